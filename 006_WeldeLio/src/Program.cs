@@ -1,0 +1,67 @@
+using System;
+using Microsoft.Win32;
+using System.Windows.Forms;
+
+namespace WeldeLio
+{
+    /// <summary>
+    /// Momenty uruchomienia aplikacji.
+    /// </summary>
+    static class Program
+    {
+        /// <summary>
+        /// Argumenty - ścieżka do pliku wtyczki, przekazana przez Windowsa.
+        /// </summary>
+        public static string[] Arguments;
+
+        /// <summary>
+        /// Główny punkt wejścia dla programu.
+        /// </summary>
+        [STAThread]
+        static void Main(string[] args)
+        {
+            try
+            {
+                Arguments = args;
+
+                RegistryKey hklm = Registry.ClassesRoot;
+                // Rejestracja rozszerzenia
+                RegistryKey key = hklm.OpenSubKey(".aup");
+                if (key == null)
+                {
+                    key = hklm.CreateSubKey(".aup");
+                    key.SetValue("", @"AgentUbezpieczeniowy.Plugin");
+                    RegistryKey rk = hklm.CreateSubKey("AgentUbezpieczeniowy.Plugin");
+                    rk.SetValue("", @"Wtyczka programu AgentUbezpieczeniowy");
+                    RegistryKey shellKey = rk.CreateSubKey("shell");
+                    RegistryKey openKey = shellKey.CreateSubKey("Open");
+                    openKey.SetValue("", @"&Instaluj wtyczkę");
+                    key = openKey.CreateSubKey("command");
+                    key.SetValue("", string.Format("\"{0}\\PluginInstaller.exe\" \"%1\"", Application.StartupPath));
+
+                    key = rk.CreateSubKey("DefaultIcon");
+                    key.SetValue("", string.Format("\"{0}\\PluginInstaller.exe,0\"", Application.StartupPath));
+                }
+
+                if (args != null && args.Length > 0)
+                {
+                    // Instalacja wtyczki
+                    if (!args[0].StartsWith("-i"))
+                    {
+                        Application.EnableVisualStyles();
+                        Application.SetCompatibleTextRenderingDefault(false);
+                        Application.Run(new PluginInstall());
+                    }
+                }
+                else
+                {
+                    MessageBox.Show("Aplikacja została uruchomiona nieprawidłowo!", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+            }
+            catch (System.Exception ex)
+            {
+
+            }
+        }
+    }
+}

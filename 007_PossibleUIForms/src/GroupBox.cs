@@ -1,0 +1,8 @@
+namespace Possible.UI.Forms {
+	/// <summary>
+	/// Empty subclass so forms can refer to one library type.
+	/// </summary>
+	public class GroupBox : System.Windows.Forms.GroupBox {
+
+	}
+}

@@ -1,0 +1,7 @@
+namespace Possible.UI.Forms {
+	/// <summary>
+	/// Empty subclass so forms can refer to one library type.
+	/// </summary>
+	public class ListView : System.Windows.Forms.ListView {
+	}
+}

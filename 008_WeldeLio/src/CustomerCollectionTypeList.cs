@@ -1,0 +1,125 @@
+using System;
+using System.Windows.Forms;
+using WeldeLio.Data;
+using Possible.UI.Forms;
+
+namespace WeldeLio
+{
+    public partial class CustomerCollectionTypeList : Form
+    {
+        // -2 - 'Utwórz nowy'
+        private int Index = -2;
+        
+        private Data.CollectionType[] type;
+
+        public CustomerCollectionTypeList()
+        {
+            InitializeComponent();
+            // Binding the list raises SelectedIndexChanged, which overwrites Index, so LoadData
+            // ends by setting Index back to -2.
+            LoadData();
+            Index = -2;
+        }
+
+        private void LoadData()
+        {
+            // The list shows this array's rows in order, so Index values of 0 and up index
+            // straight into it.
+            type = WeldeLio.Data.CollectionType.FindAll();
+            listCollection.DataSource = type;
+            listCollection.DisplayMember = "Name";
+            Index = -2;
+        }
+
+        private void btNew_Click(object sender, EventArgs e)
+        {
+            tbCollection.Text = "";
+            Index = -2;
+        }
+
+        private void listCategories_DoubleClick(object sender, EventArgs e)
+        {
+            Index = listCollection.SelectedIndex;
+
+            if (Index != -1)
+            {
+                tbCollection.Text = type[Index].Name;                
+            }
+        }
+
+        private void btDelete_Click(object sender, EventArgs e)
+        {
+            // Index -2 (new entry) and -1 (no selection) do not index the array, so the in-use
+            // check runs only for a real row.
+            if (Index > -1 && Data.PolicyYears.IsCollectionUsed(type[Index].Id))
+            {
+                MessageBox.Show(Properties.Resources.DictionaryCanNotBeDeleted, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+
+            if (Index != -1)
+            {
+                string question = String.Format("Wybrano '{0}'\n{1}", listCollection.Text, Properties.Resources.CustomerCollectionTypeListDeleteConfirmation);
+                if (MessageBox.Show(question, "", MessageBoxButtons.YesNo,
+                    MessageBoxIcon.Question) == DialogResult.Yes)
+                {
+                    type[listCollection.SelectedIndex].Delete();
+                    LoadData();
+                }
+            }
+        }
+
+        private void btSave_Click(object sender, EventArgs e)
+        {
+            // A new object is built on every save. Copying the Id of the loaded row makes Save
+            // update that row; without an Id a new row is added.
+            WeldeLio.Data.CollectionType collectiontype = new WeldeLio.Data.CollectionType();
+
+            collectiontype.Name = tbCollection.Text;
+
+            bool saveObject = false;
+
+            if (Index == -2)
+            {
+                saveObject = true;
+            }
+            else if (Index != -1)
+            {
+                saveObject = true;
+                collectiontype.Id = type[Index].Id;
+            }
+
+            // Nothing is saved when Index is -1.
+            if (saveObject)
+            {
+                try
+                {
+                    // A failed save is ignored and the list still reloads.
+                    collectiontype.Save();
+                }
+                catch
+                {
+                }
+                
+                // Odświeżenie danych                
+                LoadData();
+            }
+        }
+
+        private void listCollection_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // This also runs while LoadData binds the list.
+            Index = listCollection.SelectedIndex;
+
+            if (Index != -1)
+            {
+                tbCollection.Text = type[Index].Name;
+            }
+        }
+
+        private void btCancel_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using System.IO;
+using System.Reflection;
+
+namespace WeldeLioPDA
+{
+    public class Utils
+    {
+        /// <summary>
+        /// Gets application startup path
+        /// </summary>
+        /// <returns>String: application path</returns>
+        public static string ApplicationPath()
+        {
+            // CodeBase gives the assembly location; its directory is the base for the data folder.
+            string strPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+            return strPath;
+        }
+    }
+}
