@@ -1,0 +1,10 @@
+namespace SmartMail.SMTP
+{
+    /// <summary>
+    /// How an SMTP host authenticates the sender.
+    /// </summary>
+    public enum SMTPHostAuthType
+    {
+        None
+    }
+}
