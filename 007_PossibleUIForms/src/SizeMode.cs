@@ -1,9 +1,11 @@
 namespace Possible.UI.Forms {
 	/// <summary>
-	/// Two sizing choices: scroll the content or stretch it keeping ratio.
+	/// How a Viewer sizes its image: as is from the top-left corner, as is with scrolling, or
+	/// stretched keeping ratio.
 	/// </summary>
 	public enum SizeMode {
 		Scrollable,
-		RatioStretch
+		RatioStretch,
+		Normal
 	}
 }
