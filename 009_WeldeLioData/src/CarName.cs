@@ -2,7 +2,6 @@ using System;
 using NHibernate;
 using NHibernate.Expression;
 using Castle.ActiveRecord;
-using WeldeLio.ActiveRecord;
 using log4net;
 
 namespace WeldeLio.Data

@@ -1,6 +1,5 @@
 using System;
 using Castle.ActiveRecord;
-using WeldeLio.Scenario;
 using NHibernate.Expression;
 
 namespace WeldeLio.Data

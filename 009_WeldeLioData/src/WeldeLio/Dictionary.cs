@@ -277,7 +277,6 @@ namespace WeldeLio
             {
                 return "\n\t\t\t<companyid>" + _companyid + "</companyid>\r\n" +
                     "\t\t\t<companyname>" + _companyname + "</companyname>\r\n" +
-                    "\t\t\t<holder>" + _holder + "</holder>\r\n" +
                     "\t\t\t<nip>" + _nip + "</nip>\r\n" +
                     "\t\t\t<regon>" + _regon + "</regon>\r\n";
             }
