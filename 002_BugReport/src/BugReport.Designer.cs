@@ -42,14 +42,14 @@ namespace BugReport
             this.txtInfo.Name = "txtInfo";
             this.txtInfo.ReadOnly = true;
             this.txtInfo.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.txtInfo.Size = new System.Drawing.Size(410, 110);
+            this.txtInfo.Size = new System.Drawing.Size(410, 125);
             this.txtInfo.TabIndex = 1;
             this.txtInfo.TabStop = false;
             // 
             // lblDescription
             // 
             this.lblDescription.AutoSize = true;
-            this.lblDescription.Location = new System.Drawing.Point(12, 145);
+            this.lblDescription.Location = new System.Drawing.Point(12, 160);
             this.lblDescription.Name = "lblDescription";
             this.lblDescription.Size = new System.Drawing.Size(250, 13);
             this.lblDescription.TabIndex = 2;
@@ -58,23 +58,23 @@ namespace BugReport
             // txtDescription
             // 
             this.txtDescription.AcceptsReturn = true;
-            this.txtDescription.Location = new System.Drawing.Point(12, 161);
+            this.txtDescription.Location = new System.Drawing.Point(12, 176);
             this.txtDescription.Multiline = true;
             this.txtDescription.Name = "txtDescription";
             this.txtDescription.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.txtDescription.Size = new System.Drawing.Size(410, 110);
+            this.txtDescription.Size = new System.Drawing.Size(410, 100);
             this.txtDescription.TabIndex = 3;
             // 
             // lblStatus
             // 
-            this.lblStatus.Location = new System.Drawing.Point(12, 280);
+            this.lblStatus.Location = new System.Drawing.Point(12, 285);
             this.lblStatus.Name = "lblStatus";
             this.lblStatus.Size = new System.Drawing.Size(248, 40);
             this.lblStatus.TabIndex = 6;
             // 
             // btSend
             // 
-            this.btSend.Location = new System.Drawing.Point(266, 280);
+            this.btSend.Location = new System.Drawing.Point(266, 285);
             this.btSend.Name = "btSend";
             this.btSend.Size = new System.Drawing.Size(75, 23);
             this.btSend.TabIndex = 4;
@@ -85,7 +85,7 @@ namespace BugReport
             // btClose
             // 
             this.btClose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btClose.Location = new System.Drawing.Point(347, 280);
+            this.btClose.Location = new System.Drawing.Point(347, 285);
             this.btClose.Name = "btClose";
             this.btClose.Size = new System.Drawing.Size(75, 23);
             this.btClose.TabIndex = 5;
@@ -99,7 +99,7 @@ namespace BugReport
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btClose;
-            this.ClientSize = new System.Drawing.Size(434, 326);
+            this.ClientSize = new System.Drawing.Size(434, 331);
             this.Controls.Add(this.btClose);
             this.Controls.Add(this.btSend);
             this.Controls.Add(this.lblStatus);
