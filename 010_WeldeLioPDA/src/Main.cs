@@ -169,7 +169,7 @@ namespace WeldeLioPDA
             string[] files = System.IO.Directory.GetFiles(Utils.ApplicationPath() + @"\data\", "*.htm");
             foreach (string file in files)
             {
-                int fileNameIndex = file.LastIndexOf('\\');
+                int fileNameIndex = file.LastIndexOfAny(new char[] { '\\', '/' });
                 string fileName = file.Substring(fileNameIndex + 1);
 
 

@@ -12,8 +12,8 @@ namespace WeldeLioPDA
         /// <returns>String: application path</returns>
         public static string ApplicationPath()
         {
-            // CodeBase gives the assembly location; its directory is the base for the data folder.
-            string strPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+            // Location gives the assembly's file path; its directory is the base for the data folder.
+            string strPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
             return strPath;
         }
     }
