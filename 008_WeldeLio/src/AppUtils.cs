@@ -257,7 +257,7 @@ namespace WeldeLio
 
                 try
                 {
-                    string hdMachineKey = Possible.PossibleRC.GetMachineKey();
+                    string hdMachineKey = PossibleRegistration.GetMachineKey();
                    string userName = "";
                     WeldeLio.Data.Updates upd = null;
                         upd = WeldeLio.Data.Updates.Get("AgentUbezpieczeniowy");

@@ -10,6 +10,7 @@ using Castle.ActiveRecord;
 
 namespace WeldeLio
 {
+	using Calendar = WeldeLio.Data.Calendar;
 	/// <summary>
 	/// This is the dialog for one calendar event. DialogResult Yes means saved, No means deleted,
 	/// and Ignore means the customer window was requested.
@@ -135,7 +136,7 @@ namespace WeldeLio
 				// index is unchanged.
 				cbRepeatType_SelectedIndexChanged(this, EventArgs.Empty);  // => enable dtRepeatDate
 
-				if (repeat == Calendar.Repeat.YearByDate || repeat == Calendar.Repeat.MonthByDate) {
+				if (repeat == Calendar.Repeat.EveryYear || repeat == Calendar.Repeat.EveryMonth) {
 					dpRepeatDate.Value = cal.RepeatDate;
 				}
 				if (repeat != Calendar.Repeat.None) {
@@ -286,7 +287,7 @@ namespace WeldeLio
 			}
 			ev.RepeatType = (int) repeatType;
 			// For other repeat types, RepeatDate keeps the value already on the record.
-			if (repeatType == Calendar.Repeat.YearByDate || repeatType == Calendar.Repeat.MonthByDate) {
+			if (repeatType == Calendar.Repeat.EveryYear || repeatType == Calendar.Repeat.EveryMonth) {
 				ev.RepeatDate = dpRepeatDate.Value;
 			}
 			if (repeatType != Calendar.Repeat.None) {
@@ -510,7 +511,7 @@ namespace WeldeLio
 					tbFrequency.Enabled = false;
 					cbAlways.Enabled = false;
 				} else {
-					if (r == Calendar.Repeat.MonthByDate || r == Calendar.Repeat.YearByDate) {
+					if (r == Calendar.Repeat.EveryMonth || r == Calendar.Repeat.EveryYear) {
 						dpRepeatDate.Enabled = true;
 					} else {
 						dpRepeatDate.Enabled = false;

@@ -43,7 +43,7 @@ namespace WeldeLio
 		{
 			this.policy = policy;
 			InitializeComponent();
-			listContracts.DataSource = ContractDictionary.FindAllByType('D');
+			listContracts.DataSource = Data.ContractDictionary.FindAllByType('D');
 			listContracts.DisplayMember = "Name";
 			LoadChoosedContracts(policy);
 			// Binding a DataSource selects the first item, so both lists are cleared to start with
@@ -56,7 +56,7 @@ namespace WeldeLio
 		private void LoadChoosedContracts(Policy policy)
 		{
 			ArrayList additionalContracts = new ArrayList();
-			foreach (Contract contract in Contract.FindByPolicy(policy.PolicyNumber))
+			foreach (Data.Contract contract in Data.Contract.FindByPolicy(policy.PolicyNumber))
 			{
 				if (contract.ContractDictionary != null)
 				{
@@ -91,7 +91,7 @@ namespace WeldeLio
 				this.Index = listContracts.SelectedIndex;
 				// SecondType 1 contracts carry no date, sum or premium; tbDateHide sits over the
 				// date picker to show that.
-				if (((ContractDictionary) listContracts.SelectedItem).SecondType == 1)
+				if (((Data.ContractDictionary) listContracts.SelectedItem).SecondType == 1)
 				{
 					dpContractDate.Enabled = false;
 					tbDateHide.Visible = true;
@@ -119,20 +119,20 @@ namespace WeldeLio
 
 		private void btSave_Click(object sender, System.EventArgs e)
 		{
-			ContractDictionary contractDictionary;
+			Data.ContractDictionary contractDictionary;
 			if (this.Index == -2)
 			{
-				contractDictionary = new ContractDictionary();
+				contractDictionary = new Data.ContractDictionary();
 			}
 			else
 			{
-				contractDictionary = (ContractDictionary) listContracts.Items[Index];
+				contractDictionary = (Data.ContractDictionary) listContracts.Items[Index];
 			}
 			contractDictionary.Name = "";
 			contractDictionary.Type = 'D';
 			contractDictionary.Save();
 
-			listContracts.DataSource = ContractDictionary.FindAllByType('D');
+			listContracts.DataSource = Data.ContractDictionary.FindAllByType('D');
 			listContracts.DisplayMember = "Name";
 		}
 
@@ -141,14 +141,14 @@ namespace WeldeLio
 			if (this.Index != -2)
 			{
 				// An entry still used by any contract cannot be deleted.
-				Contract[] cont = Contract.FindAllByContractType(((ContractDictionary) listContracts.Items[Index]).Id);
+				Data.Contract[] cont = Data.Contract.FindAllByContractType(((Data.ContractDictionary) listContracts.Items[Index]).Id);
 				if (cont.Length > 0)
 				{
 					MessageBox.Show(Resources.ContractError, Resources.ContractErrorTitle, MessageBoxButtons.OK);
 					return;
 				}
-				((ContractDictionary) listContracts.Items[Index]).Delete();
-				listContracts.DataSource = ContractDictionary.FindAllByType('D');
+				((Data.ContractDictionary) listContracts.Items[Index]).Delete();
+				listContracts.DataSource = Data.ContractDictionary.FindAllByType('D');
 				listContracts.DisplayMember = "Name";
 				// After a delete the first remaining entry is selected, or the form falls back to
 				// new-entry mode when the list is empty.
@@ -170,7 +170,7 @@ namespace WeldeLio
 			{
 				listContracts.SelectedIndex = -1;
 				IndexChoosed = listChoosedContracts.SelectedIndex;
-				if (((Contract) listChoosedContracts.SelectedItem).ContractDictionary.SecondType == 1)
+				if (((Data.Contract) listChoosedContracts.SelectedItem).ContractDictionary.SecondType == 1)
 				{
 					dpContractDate.Enabled = false;
 					tbDateHide.Visible = true;
@@ -185,7 +185,7 @@ namespace WeldeLio
 					tbContractTotal.Enabled = true;
 					tbPayment.Enabled = true;
 					tbDateHide.Visible = false;
-					Contract additionalContract = (Contract) listChoosedContracts.SelectedItem;
+					Data.Contract additionalContract = (Data.Contract) listChoosedContracts.SelectedItem;
 					dpContractDate.Value = additionalContract.StartDate;
 					tbContractTotal.Text = additionalContract.ContractTotal.ToString();
 					tbPayment.Text = additionalContract.Payment.ToString();
@@ -197,7 +197,7 @@ namespace WeldeLio
 		{
 			if (listContracts.SelectedIndex != -1)
 			{
-				Contract contract = new Contract();
+				Data.Contract contract = new Data.Contract();
 				// tbPayment is enabled only for types other than SecondType 1, so those contracts
 				// are saved without date or amounts.
 				if (tbPayment.Enabled)
@@ -215,7 +215,7 @@ namespace WeldeLio
 				// The contract is tied to the policy by its number, the same key FindByPolicy
 				// reads.
 				contract.PolicyName = policy.PolicyNumber;
-				contract.ContractDictionaryId = ((ContractDictionary) listContracts.SelectedItem).Id;
+				contract.ContractDictionaryId = ((Data.ContractDictionary) listContracts.SelectedItem).Id;
 				contract.Save();
 				LoadChoosedContracts(policy);
 			}
@@ -225,7 +225,7 @@ namespace WeldeLio
 		{
 			if (listChoosedContracts.SelectedIndex != -1)
 			{
-				((Contract) listChoosedContracts.SelectedItem).Delete();
+				((Data.Contract) listChoosedContracts.SelectedItem).Delete();
 				LoadChoosedContracts(policy);
 			}
 		}
@@ -238,7 +238,7 @@ namespace WeldeLio
 				{
 					if (tbPayment.Value != -1 && tbContractTotal.Value != -1 && listChoosedContracts.SelectedItem != null)
 					{
-						Contract contract = (Contract) listChoosedContracts.SelectedItem;
+						Data.Contract contract = (Data.Contract) listChoosedContracts.SelectedItem;
 						contract.StartDate = dpContractDate.Value;
 						contract.Payment = tbPayment.Value;
 						contract.ContractTotal = tbContractTotal.Value;
@@ -263,7 +263,7 @@ namespace WeldeLio
 			caEdit.ShowDialog();
 			// ShowDialog blocks until the editor closes, so the list is reloaded to show its
 			// changes.
-			listContracts.DataSource = ContractDictionary.FindAllByType('D');
+			listContracts.DataSource = Data.ContractDictionary.FindAllByType('D');
 			listContracts.DisplayMember = "Name";
 		}
 

@@ -613,10 +613,10 @@ namespace WeldeLio
 
                             // The main contract is looked up by name and created when not found,
                             // so later rows with the same name share it.
-                            ContractDictionary cd = ContractDictionary.FindByName(customer.MainContract);
+                            Data.ContractDictionary cd = Data.ContractDictionary.FindByName(customer.MainContract);
                             if (cd == null)
                             {
-                                cd = new ContractDictionary();
+                                cd = new Data.ContractDictionary();
                                 cd.Name = CheckNull(customer.MainContract);
                                 cd.Id = -1;
                                 cd.Type = 'G';
@@ -624,7 +624,7 @@ namespace WeldeLio
                                 cd.Create();
                             }
 
-                            Contract contract = new Contract();
+                            Data.Contract contract = new Data.Contract();
                             contract.ContractDictionaryId = cd.Id;
                             contract.ContractTotal = 0;
                             contract.Payment = 0;

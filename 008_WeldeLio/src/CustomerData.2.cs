@@ -11,17 +11,10 @@ using Telerik.Reporting.Processing;
 
 using Castle.ActiveRecord;
 
-using Possible.UI.AppModules;
 using Possible.UI.Forms;
 
-using Possible.Forms.StandardControls;
 using WeldeLio.AppModules.Customer;
-using WeldeLio.AppModules.CustomerData;
 using WeldeLio.Data;
-using WeldeLio.Log;
-using Splash;
-using Message=PossiblePlugin.Message;
-using CustomerCollection=WeldeLio.AppModules.CustomerList.CustomerCollection;
 
 namespace WeldeLio
 {

@@ -3,12 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using OpenNETCFx.Runtime.Serialization;
 using WeldeLio.Data;
-using WeldeLio.Helpers;
 using Possible.UI.Forms;
-using WeldeLio.Controllers;
-using ReportViewerForms;
 using System.Data.OleDb;
 using Telerik.Reporting;
 using Data = WeldeLio.Data;
@@ -357,7 +353,7 @@ namespace WeldeLio
         private void SetupTabPages()
         {
             List<TabPage> tabsToRemove = new List<TabPage>();
-            String checkedTabsSetting = Settings.Get("CustomerDataCheckedTabs");
+            String checkedTabsSetting = Data.Settings.Get("CustomerDataCheckedTabs");
             String[] checkedTabs = checkedTabsSetting.Split(Convert.ToChar(";"));
 
             List<String> tabsSettings = new List<string>();

@@ -12,12 +12,12 @@ using WeldeLio.Data;
 using WeldeLio.AppModules.Customer;
 using WeldeLio.AppModules.Customer.Mails;
 using WeldeLio.AppModules.Customer.Events;
-using WeldeLio.AppModules.Customer.Telephony;
 using WeldeLio.AppModules.Customer.CustomerSummary;
 using System.Threading;
 
 namespace WeldeLio
 {
+    using Calendar = WeldeLio.Data.Calendar;
     public partial class CustomerData : Possible.UI.Forms.Form
     {
 
@@ -529,7 +529,7 @@ namespace WeldeLio
                 LoadInsuranceKFreq();
                 // For a new customer, the OFE choice defaults to the company stored in the
                 // settings.
-                cbOfes.SelectedItem = Settings.Get("Company");
+                cbOfes.SelectedItem = Data.Settings.Get("Company");
             }
 
             // The handler is attached only after loading finishes, so setting cbCompany.Checked

@@ -5,11 +5,8 @@ using System.Collections;
 using Possible.UI.Forms;
 using System.Drawing;
 
-using WeldeLio.Common;
 using WeldeLio.Data;
 
-using PossibleRC;
-using PossiblePlugin;
 using System.ComponentModel;
 
 namespace WeldeLio
@@ -44,8 +41,8 @@ namespace WeldeLio
       {
         try
         {
-          Settings setFonts = Settings.FindByKey("CustomerListFontFamily");
-          Settings setFontSize = Settings.FindByKey("CustomerListFontSize");
+          Data.Settings setFonts = Data.Settings.FindByKey("CustomerListFontFamily");
+          Data.Settings setFontSize = Data.Settings.FindByKey("CustomerListFontSize");
 
           Font ret = new Font(setFonts.Value, float.Parse(setFontSize.Value));
           return ret;
@@ -60,12 +57,12 @@ namespace WeldeLio
       // back with float.Parse in the same culture.
       set
       {
-        Settings setFonts = null;
-        setFonts = Settings.FindByKey("CustomerListFontFamily");
+        Data.Settings setFonts = null;
+        setFonts = Data.Settings.FindByKey("CustomerListFontFamily");
 
         if (setFonts == null)
         {
-          setFonts = new Settings();
+          setFonts = new Data.Settings();
         }
 
         setFonts.Key = "CustomerListFontFamily";
@@ -73,11 +70,11 @@ namespace WeldeLio
         setFonts.Save();
 
         setFonts = null;
-        setFonts = Settings.FindByKey("CustomerListFontSize");
+        setFonts = Data.Settings.FindByKey("CustomerListFontSize");
 
         if (setFonts == null)
         {
-          setFonts = new Settings();
+          setFonts = new Data.Settings();
         }
 
         setFonts.Key = "CustomerListFontSize";
@@ -93,7 +90,7 @@ namespace WeldeLio
         // 12 is used when the setting is missing or is not an integer.
         try
         {
-          Settings setRowsHeight = Settings.FindByKey("CustomerListRowsHeight");
+          Data.Settings setRowsHeight = Data.Settings.FindByKey("CustomerListRowsHeight");
 
           return Convert.ToInt32(setRowsHeight.Value);
         }
@@ -105,12 +102,12 @@ namespace WeldeLio
       set
       {
 
-        Settings setRowsHeight = null;
-        setRowsHeight = Settings.FindByKey("CustomerListRowsHeight");
+        Data.Settings setRowsHeight = null;
+        setRowsHeight = Data.Settings.FindByKey("CustomerListRowsHeight");
 
         if (setRowsHeight == null)
         {
-          setRowsHeight = new Settings();
+          setRowsHeight = new Data.Settings();
         }
 
         setRowsHeight.Key = "CustomerListRowsHeight";
@@ -217,7 +214,7 @@ namespace WeldeLio
         customerListFilter.Dock = DockStyle.None;
         customerListFilter.Visible = false;
 
-        if (Settings.Get("EmailAskOpen") == "false")
+        if (Data.Settings.Get("EmailAskOpen") == "false")
         {
           EmailAsk = false;
         }
@@ -237,11 +234,11 @@ namespace WeldeLio
         HiddenFields.Add("TelephoneMainValue");
         HiddenFields.Add("IsCompany");
 
-        if (Settings.FindByKey("CustomerList_SplitterOrientation") != null)
+        if (Data.Settings.FindByKey("CustomerList_SplitterOrientation") != null)
         {
           // Stored as Orientation.ToString(), and any value other than "Vertical" gives
           // Horizontal.
-          string value = Settings.FindByKey("CustomerList_SplitterOrientation").Value;
+          string value = Data.Settings.FindByKey("CustomerList_SplitterOrientation").Value;
           if (value == "Vertical")
             splitMain.Orientation = Orientation.Vertical;
           else splitMain.Orientation = Orientation.Horizontal;
@@ -395,7 +392,7 @@ namespace WeldeLio
     /// key "Id" to { 80.0, true, 2 }, that is width, visible and display index in that order. Blank
     /// segments are skipped. A segment with fewer than four parts, or a key that repeats, throws.
     /// </summary>
-    private System.Collections.Hashtable GetColumnsHash(Settings cs)
+    private System.Collections.Hashtable GetColumnsHash(Data.Settings cs)
     {
       System.Collections.Hashtable ret = new System.Collections.Hashtable();
 
@@ -475,8 +472,8 @@ namespace WeldeLio
     {
       System.Text.StringBuilder sbXml = new System.Text.StringBuilder();
 
-      Settings scs = Settings.FindByKey("CustomerListColumns");
-      Settings scrs = Settings.FindByKey("CustomerListReportColumns");
+      Data.Settings scs = Data.Settings.FindByKey("CustomerListColumns");
+      Data.Settings scrs = Data.Settings.FindByKey("CustomerListReportColumns");
 
       // Values are inverted: a column stored as visible maps to false, and a hidden one maps to
       // true. Only columns present in the report setting are listed, in dgvReport order. Without
@@ -605,8 +602,8 @@ namespace WeldeLio
       // Restoring widths must not trigger ColumnsSave, which would overwrite the stored layout
       // with a half-applied one. The handler is reattached at the end.
       dgvClients.ColumnWidthChanged -= new DataGridViewColumnEventHandler(dgvClients_ColumnWidthChanged);
-      Settings CustomerListColumns = null;
-      CustomerListColumns = Settings.FindByKey("CustomerListColumns");
+      Data.Settings CustomerListColumns = null;
+      CustomerListColumns = Data.Settings.FindByKey("CustomerListColumns");
 
       if (CustomerListColumns != null)
       {
@@ -681,12 +678,12 @@ namespace WeldeLio
 
     public void ColumnsSave(string keyName, System.Windows.Forms.DataGridView dgv)
     {
-      Settings cs = null;
-      cs = Settings.FindByKey(keyName);
+      Data.Settings cs = null;
+      cs = Data.Settings.FindByKey(keyName);
 
       if (cs == null)
       {
-        cs = new Settings();
+        cs = new Data.Settings();
       }
 
       cs.Key = keyName;
@@ -918,7 +915,7 @@ namespace WeldeLio
       }
       catch (Exception exc)
       {
-        WeldeLio.Common.Logging.Error("[customerlist barlist] exception ", exc);
+        Logging.Error("[customerlist barlist] exception ", exc);
       }
 
     }
@@ -1049,11 +1046,11 @@ namespace WeldeLio
       dgvClients.Visible = true;
       HideColumns();
 
-      if (Settings.Get("ColumnDefaultSorting") != "")
+      if (Data.Settings.Get("ColumnDefaultSorting") != "")
       {
         ListSortDirection direction;
         SortOrder columnSortingDirection;
-        if (Settings.Get("ColumnDefaultSortingDirection") == SortOrder.Ascending.ToString())
+        if (Data.Settings.Get("ColumnDefaultSortingDirection") == SortOrder.Ascending.ToString())
         {
           columnSortingDirection = SortOrder.Ascending;
           direction = ListSortDirection.Ascending;
@@ -1065,8 +1062,8 @@ namespace WeldeLio
         }
         // Sorting the bound list raises DataBindingComplete again, so Lp follows the sorted order
         // and all check marks are cleared. The stored column name must still exist in the grid.
-        dgvClients.Sort(dgvClients.Columns[Settings.Get("ColumnDefaultSorting")], direction);
-        dgvClients.Columns[Settings.Get("ColumnDefaultSorting")].HeaderCell.SortGlyphDirection = columnSortingDirection;
+        dgvClients.Sort(dgvClients.Columns[Data.Settings.Get("ColumnDefaultSorting")], direction);
+        dgvClients.Columns[Data.Settings.Get("ColumnDefaultSorting")].HeaderCell.SortGlyphDirection = columnSortingDirection;
       }
       splitMain.Visible = true;
       return true;
@@ -1174,7 +1171,7 @@ namespace WeldeLio
           if (email != "")
           {
             // sprawdzenie ustawien wywietlania tego komunikatu;
-            if (Settings.Get("EmailAskOpen") == "false" || MessageBox.Show("Otworzyć program pocztowy?", "Pytanie", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            if (Data.Settings.Get("EmailAskOpen") == "false" || MessageBox.Show("Otworzyć program pocztowy?", "Pytanie", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
               // The mailto: target is handed to the shell, which opens the default mail client.
               System.Diagnostics.Process pProcess = new System.Diagnostics.Process();
@@ -1465,15 +1462,15 @@ namespace WeldeLio
         {
           dgvClients.Sort(dgvClients.Columns[e.ColumnIndex], ListSortDirection.Ascending);
           dgvClients.Columns[e.ColumnIndex].HeaderCell.SortGlyphDirection = SortOrder.Ascending;
-          Settings.Set("ColumnDefaultSorting", dgvClients.Columns[e.ColumnIndex].DataPropertyName);
-          Settings.Set("ColumnDefaultSortingDirection", SortOrder.Ascending.ToString());
+          Data.Settings.Set("ColumnDefaultSorting", dgvClients.Columns[e.ColumnIndex].DataPropertyName);
+          Data.Settings.Set("ColumnDefaultSortingDirection", SortOrder.Ascending.ToString());
         }
         else if (dgvClients.Columns[e.ColumnIndex].HeaderCell.SortGlyphDirection == SortOrder.Ascending)
         {
           dgvClients.Sort(dgvClients.Columns[e.ColumnIndex], ListSortDirection.Descending);
           dgvClients.Columns[e.ColumnIndex].HeaderCell.SortGlyphDirection = SortOrder.Descending;
-          Settings.Set("ColumnDefaultSorting", dgvClients.Columns[e.ColumnIndex].DataPropertyName);
-          Settings.Set("ColumnDefaultSortingDirection", SortOrder.Descending.ToString());
+          Data.Settings.Set("ColumnDefaultSorting", dgvClients.Columns[e.ColumnIndex].DataPropertyName);
+          Data.Settings.Set("ColumnDefaultSortingDirection", SortOrder.Descending.ToString());
         }
       }
     }
@@ -1511,14 +1508,14 @@ namespace WeldeLio
       else
         splitMain.Orientation = Orientation.Vertical;
 
-      Settings cs = null;
-      if (Settings.FindByKey("CustomerList_SplitterOrientation") != null)
+      Data.Settings cs = null;
+      if (Data.Settings.FindByKey("CustomerList_SplitterOrientation") != null)
       {
-        cs = Settings.FindByKey("CustomerList_SplitterOrientation");
+        cs = Data.Settings.FindByKey("CustomerList_SplitterOrientation");
       }
       else
       {
-        cs = new Settings();
+        cs = new Data.Settings();
       }
 
       cs.Key = "CustomerList_SplitterOrientation";
@@ -1545,11 +1542,11 @@ namespace WeldeLio
 
       if (IsLoaded)
       {
-        Settings.Set("CustomerList_SplitterDistance", splitMain.SplitterDistance.ToString());
+        Data.Settings.Set("CustomerList_SplitterDistance", splitMain.SplitterDistance.ToString());
       }
-      else if (Settings.FindByKey("CustomerList_SplitterDistance") != null)
+      else if (Data.Settings.FindByKey("CustomerList_SplitterDistance") != null)
       {
-        int SplitterDistance = int.Parse(Settings.Get("CustomerList_SplitterDistance"));
+        int SplitterDistance = int.Parse(Data.Settings.Get("CustomerList_SplitterDistance"));
         splitMain.SplitterDistance = SplitterDistance;
       }
       else if (splitMain.Orientation == Orientation.Vertical)

@@ -94,14 +94,14 @@ namespace WeldeLio
             cbAdditionalContracts.ValueMember = "Id";
             // 'D' pairs with the "D" contract type searched for when this list's filter is on. Id
             // becomes SelectedValue, which GetFilterCriterias unboxes as int.
-            cbAdditionalContracts.DataSource = ContractDictionary.FindAllByType('D');
+            cbAdditionalContracts.DataSource = Data.ContractDictionary.FindAllByType('D');
             cbAdditionalContracts.DisplayMember = "Name";
         }
 
         private void LoadMainContracts()
         {
             // 'G' pairs with the "G" contract type used by the main-contract filter.
-            cbContractMain.DataSource = ContractDictionary.FindAllByType('G');
+            cbContractMain.DataSource = Data.ContractDictionary.FindAllByType('G');
             cbContractMain.ValueMember = "Id";
             cbContractMain.DisplayMember = "Name";
         }

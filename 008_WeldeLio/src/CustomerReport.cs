@@ -225,7 +225,7 @@ namespace WeldeLio
                                 xml += GetTabs(2) + GetXmlRow("number", policy.PolicyNumber, tabs, true);
                                 xml += GetTabs(2) + GetXmlRow("insured", policy.Insured, tabs, true);
                                 xml += GetTabs(2) + GetXmlRow("uposazeni", policy.Uposazenia, tabs, true);
-                                var c = Company.Find(policy.CompanyId);
+                                var c = Data.Company.Find(policy.CompanyId);
                                 if (c != null)
                                 {
                                     xml += GetTabs(2) + GetXmlRow("company", c.Name, tabs, true);
@@ -240,7 +240,7 @@ namespace WeldeLio
                                     xml += GetTabs(2) + GetXmlRow("enddate", policy.EndDate.Value.ToShortDateString(), tabs, true);
                                 }
 
-                                var cd = ContractDictionary.Find(policy.MainContractId);
+                                var cd = Data.ContractDictionary.Find(policy.MainContractId);
                                 // Only a main contract whose dictionary type is 'G' is written.
                                 // Other types are silently omitted.
                                 if (cd != null && cd.Type == char.Parse("G"))
@@ -251,7 +251,7 @@ namespace WeldeLio
                                 if (policy.Contracts != null && policy.Contracts.Length > 0)
                                 {
                                     xml += GetTabs(4) + "<contractssubs>\n";
-                                    foreach (Contract con in policy.Contracts)
+                                    foreach (Data.Contract con in policy.Contracts)
                                     {                                     
                                         var cdsub = con.ContractDictionary;
                                         // Inside contractssubs, only contracts whose dictionary
@@ -601,7 +601,7 @@ namespace WeldeLio
                     // is then written with a trailing space, for example "1500 ".
                     try
                     {
-                        currency = Currencies.Find(ins.CurrencyId).Name;
+                        currency = Data.Currencies.Find(ins.CurrencyId).Name;
                     }
                     catch (Exception ex)
                     {

@@ -578,7 +578,7 @@ namespace WeldeLio
                 Appointment item = new Appointment {
                     CustomerName = string.Empty
                 };
-                Checks check = Checks.Find(installments.CheckId);
+                Data.Checks check = Data.Checks.Find(installments.CheckId);
                 item.StartDate = new DateTime(installments.PayDate.Year, installments.PayDate.Month, installments.PayDate.Day, 4, 0, 0);
                 item.EndDate = new DateTime(installments.PayDate.Year, installments.PayDate.Month, installments.PayDate.Day, 5, 0, 0);
                 // Reported 1 makes the info panel show the instalment as done.
@@ -597,7 +597,7 @@ namespace WeldeLio
                     // A check whose type is not FortuneInsurance, or that is not found, is treated
                     // as driving insurance. The type id is set before the lookups, so the colour
                     // lookup below still has a valid index if they fail.
-                    if ((check != null) && (check.CheckInsuranceType == Checks.CheckInsuranceTypeNames.FortuneInsurance))
+                    if ((check != null) && (check.CheckInsuranceType == Data.Checks.CheckInsuranceTypeNames.FortuneInsurance))
                     {
                         item.CalendarEventTypeId = EventTypeFortuneInsuranceId;
                         FortuneInsurance fortuneInsurance = FortuneInsurance.FindByCheckId(installments.CheckId);
@@ -1005,7 +1005,7 @@ namespace WeldeLio
         public void SetStartHour()
         {
             // Repaints only when the setting exists; its value is not read here.
-            if (Settings.FindByKey("CalendarStartHour") != null)
+            if (Data.Settings.FindByKey("CalendarStartHour") != null)
             {
                 this.appDay.Invalidate();
             }

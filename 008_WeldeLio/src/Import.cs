@@ -11,6 +11,7 @@ using WeldeLio;
 
 namespace WeldeLio
 {
+    using Calendar = WeldeLio.Data.Calendar;
     class Import
     {
         private XmlNode myNode;
@@ -481,9 +482,9 @@ namespace WeldeLio
                                             getData(DocumentPolicy.ChildNodes[j].ChildNodes, "nip", ref companyNip);
                                             getData(DocumentPolicy.ChildNodes[j].ChildNodes, "regon", ref companyRegon);
 
-                                            Company[] companies = Company.FindAll();
+                                            Data.Company[] companies = Data.Company.FindAll();
                                             policyFound = false;
-                                            foreach (Company com in companies)
+                                            foreach (Data.Company com in companies)
                                             {
                                                 if (com.NIP.Equals(companyNip))
                                                 {
@@ -494,7 +495,7 @@ namespace WeldeLio
 
                                             if (!policyFound)
                                             {
-                                                Company com = new Company();
+                                                Data.Company com = new Data.Company();
                                                 com.Name = companyName;
                                                 com.NIP = companyNip;
                                                 com.Regon = companyRegon;
@@ -594,7 +595,7 @@ namespace WeldeLio
                                         XmlNode DocumentContract = fetchNode(DocumentPolicy.ChildNodes[j].ChildNodes, "contracts");
                                         for (int z = 0; z < DocumentContract.ChildNodes.Count; z++)
                                         {
-                                            Contract policyContract = new Contract();
+                                            Data.Contract policyContract = new Data.Contract();
                                             string name = "";
                                             // Takes the last name element, because the contract
                                             // element may hold more than one and the last is the
@@ -604,10 +605,10 @@ namespace WeldeLio
                                             // The dictionary entry is looked up by name and
                                             // created from this contract's fields only when
                                             // absent. Its id is then stored on the contract.
-                                            ContractDictionary dict = ContractDictionary.FindByName(name);
+                                            Data.ContractDictionary dict = Data.ContractDictionary.FindByName(name);
                                             if (dict == null)
                                             {
-                                                dict = new ContractDictionary();
+                                                dict = new Data.ContractDictionary();
                                                 fill(dict, DocumentContract.ChildNodes[z], false, "contract");
                                                 dict.Name = name;
                                                 dict.Create();

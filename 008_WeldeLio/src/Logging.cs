@@ -60,6 +60,16 @@ namespace WeldeLio
       {
          Error(comment, ex);
       }
+      public static void Fatal(string line)
+      {
+         if (LogType.Fatal >= WhatToLog && _sw != null)
+            try
+            {
+               _sw.WriteLine(Prefix[(int)LogType.Fatal] + line);
+               _sw.Flush();
+            }
+            catch { }
+      }
       public static void Error(string comment, Exception ex)
 		{
          LogType type = LogType.Error;

@@ -153,7 +153,7 @@ namespace WeldeLio
         private void DoLogin()
         {
             Message(Resources.LoginMsgLoging, MsgType.Information);
-            if (Settings.Get("OwnerPassword").Trim() == tbPassword.Text.Trim())
+            if (Data.Settings.Get("OwnerPassword").Trim() == tbPassword.Text.Trim())
             {
                 Message(Resources.LoginMsgLoging, MsgType.Information);
                 Update();
@@ -186,8 +186,8 @@ namespace WeldeLio
         {
             try
             {
-                String email = Settings.Get("Email");
-                String pass = Settings.Get("OwnerPassword");
+                String email = Data.Settings.Get("Email");
+                String pass = Data.Settings.Get("OwnerPassword");
                 if (email.Length > 0 && email.Contains("@"))
                 {
                     MessageBox.Show(String.Format("Naciśnij OK aby wysłać hasło na email: {0} ", email));

@@ -10,7 +10,7 @@ namespace WeldeLio
 
         public static int GetPortNumber()
         {
-            string value = Settings.Get("MailPort");
+            string value = Data.Settings.Get("MailPort");
             int port;
             if (value != "" && int.TryParse(value, out port) && port >= MIN_PORTS && port <= MAX_PORTS)
                 return port;

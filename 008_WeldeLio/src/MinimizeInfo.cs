@@ -29,7 +29,7 @@ namespace WeldeLio
             // true.
             if (checkBox1.Checked)
             {
-                Settings.MinimizeDialogShow = false;
+                Data.Settings.MinimizeDialogShow = false;
             }
         }
     }

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using WeldeLio.Data;
 using SMcMaster;
-using WeldeLio.Data.Helpers;
 
 namespace WeldeLio
 {

@@ -568,7 +568,7 @@ namespace WeldeLio
                 // The instalment start date is one year before the policy end date, plus one day.
                 // An end date on the 15th of a month gives a start on the 16th of that month a
                 // year earlier.
-                AppModules.Checks checks = new AppModules.Checks(customer, tbPolicyNumber.Text, prov, SelectedPolicy.CheckId, Data.Checks.CheckInsuranceTypeNames.KOMUNIKACYJNE, prowCost, dpEndDate.Value.AddYears(-1).AddDays(1));
+                AppModules.Checks checks = new AppModules.Checks(customer, tbPolicyNumber.Text, prov, SelectedPolicy.CheckId, Data.Checks.CheckInsuranceTypeNames.DrivingInsurance, prowCost, dpEndDate.Value.AddYears(-1).AddDays(1));
                 checks.ShowDialog();
                 // The new CheckId is set only on the in-memory policy. It is stored when the form
                 // is next saved, because the edit path reuses this same SelectedPolicy object.

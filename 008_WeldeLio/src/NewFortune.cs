@@ -387,7 +387,7 @@ namespace WeldeLio
                     return;
                 }
                 WeldeLio.AppModules.Checks checks = new WeldeLio.AppModules.Checks(customer, tbPolicyNumber.Text, tempProv, SelectedPolicy.CheckId,
-                                    WeldeLio.Data.Checks.CheckInsuranceTypeNames.Życie,
+                                    WeldeLio.Data.Checks.CheckInsuranceTypeNames.FortuneInsurance,
                                     tempcol, dtFrom.Value);
                 checks.ShowDialog();
                 // The check id is set only on the in-memory policy. It reaches the database on the

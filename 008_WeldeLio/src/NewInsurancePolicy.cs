@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using WeldeLio.Data;
 using WeldeLio.AppModules.Customer.Policies;
-using WeldeLio.AppModules.Customer.Policies.InsurancePolicy;
 using SMcMaster;
 using WeldeLio.Properties;
 
@@ -25,7 +24,7 @@ namespace WeldeLio
 		private System.Windows.Forms.ColumnHeader WartoscWyk;
 		private PolicyYears[] policyYears=null;
 		private WeldeLio.Data.Company[] companies;
-		private List<ContractDictionary> subcontractlist;
+		private List<Data.ContractDictionary> subcontractlist;
 		private CustomerData customerData;
 		private Policy _policy;
 		private WeldeLio.Data.PolicyStatus polStat;
@@ -36,7 +35,7 @@ namespace WeldeLio
 
 		#region Delegates
 
-		public delegate void AddContractListDelegate(List<ContractDictionary> list);
+		public delegate void AddContractListDelegate(List<Data.ContractDictionary> list);
 		public delegate void AddMainContractDelegate(WeldeLio.Data.Contract contract);
 		public delegate void AddStatusDelegate(WeldeLio.Data.PolicyStatus stat);
 		public delegate void AddTypeDelegate(WeldeLio.Data.PolicyType type);
@@ -442,9 +441,9 @@ namespace WeldeLio
 						contractlist += subContract.ContractName + ", ";
 						if (subcontractlist == null)
 						{
-							subcontractlist = new List<ContractDictionary> ();
+							subcontractlist = new List<Data.ContractDictionary> ();
 						}
-						subcontractlist.Add (ContractDictionary.Find (subContract.ContractDictionaryId));
+						subcontractlist.Add (Data.ContractDictionary.Find (subContract.ContractDictionaryId));
 					}
 					tbPolicyContractSub.Text = contractlist;
 				}else
@@ -486,7 +485,7 @@ namespace WeldeLio
 		/// Metoda ustawiająca listę umów dodatkowych na polisie.
 		/// </summary>
 		/// <param name="list"></param>
-		public void AddContractList(List<ContractDictionary> list)
+		public void AddContractList(List<Data.ContractDictionary> list)
 		{
 			if (subcontractlist != null)
 			{
@@ -495,7 +494,7 @@ namespace WeldeLio
 			}
 			subcontractlist = list;
 			string subcontractString = string.Empty;
-			foreach (ContractDictionary contractDictionary in list)
+			foreach (Data.ContractDictionary contractDictionary in list)
 			{
 				subcontractString += contractDictionary.Name + ", ";
 			}
@@ -589,7 +588,7 @@ namespace WeldeLio
 				WeldeLio.Data.Contract subContract = null;
 				if (subcontractlist!=null && subcontractlist.Count > 0)
 				{
-					foreach (ContractDictionary subDictionary in subcontractlist)
+					foreach (Data.ContractDictionary subDictionary in subcontractlist)
 					{
 						subContract = new WeldeLio.Data.Contract ();
 						subContract.ContractDictionaryId = subDictionary.Id;

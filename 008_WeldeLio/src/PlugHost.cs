@@ -177,7 +177,7 @@ namespace WeldeLio
         /// <param name="key">Klucz</param>
 	    public string GetSetting(string key)
 	    {
-            Settings setting = Settings.FindByKey(key);
+            Data.Settings setting = Data.Settings.FindByKey(key);
             if (setting != null)
 	        {
 	            return setting.Value;
@@ -194,10 +194,10 @@ namespace WeldeLio
 	    public void SetSetting(string key, string value)
 	    {
             // An existing record for the key is updated rather than duplicated.
-            Settings setting = Settings.FindByKey(key);
+            Data.Settings setting = Data.Settings.FindByKey(key);
             if (setting == null)
 	        {
-	            setting = new Settings();
+	            setting = new Data.Settings();
 	        }
             setting.Key = key;
             setting.Value = value;

@@ -5,7 +5,6 @@ using Castle.ActiveRecord;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
-using WeldeLio.Forms.Reports;
 using WeldeLio.Data;
 
 namespace WeldeLio
@@ -32,11 +31,11 @@ namespace WeldeLio
 				return false;
 
 			bool f_c = false;
-			Settings frb = Settings.FindByKey("FirstRunDate");
+			Data.Settings frb = Data.Settings.FindByKey("FirstRunDate");
 			// The first run records the date and never reports expiry, whatever the customer
 			// count.
 			if (frb == null) {
-				frb = new Settings();
+				frb = new Data.Settings();
 				frb.Key = "FirstRunDate";
 				frb.Value = DateTime.Now.ToString("yyyy-MM-dd");
 				frb.Save();
@@ -90,9 +89,9 @@ namespace WeldeLio
 		}
 		private static void SetLastRunDate()
 		{
-			Settings s = Settings.FindByKey("LastRun");
+			Data.Settings s = Data.Settings.FindByKey("LastRun");
 			if (s == null)
-				s = new Settings();
+				s = new Data.Settings();
 			s.Key = "LastRun";
 			s.Value = DateTime.Now.ToString();
 			s.Save();

@@ -5,9 +5,7 @@ using NHibernate.Expression;
 using NHibernate;
 using WeldeLio.Data;
 using WeldeLio.AppModules.AuOrder;
-using WeldeLio.Ods;
 using Possible.UI.Forms;
-using Possible.UI.Skinning;
 
 namespace WeldeLio {
     /// <summary>

@@ -7,10 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Castle.ActiveRecord;
 using Possible.UI.Forms;
-using WeldeLio.AppModules.Reports;
 using WeldeLio.Data;
-using WeldeLio.PhonePlugin;
-using WeldeLio.Controls.EventList;
 using Design;
 
 namespace WeldeLio

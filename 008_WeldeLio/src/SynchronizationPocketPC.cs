@@ -92,7 +92,7 @@ namespace WeldeLio
                 StreamWriter writer = new StreamWriter(s + ".xml", false, Encoding.GetEncoding("utf-8"));
 
                 writer.WriteLine("<?xml version=\"1.0\" encoding=\"utf-8\"?>");
-                string ansi = CustomerReport.GetReportXML(c.Id, true);
+                string ansi = ReportsXML.CustomerReport.GetReportXML(c.Id, true);
                 writer.Write(ansi);
                 writer.Close();
 

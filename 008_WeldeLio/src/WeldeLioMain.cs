@@ -98,7 +98,7 @@ namespace WeldeLio
 
             //Load plugins
 
-            Program.PluginHost.AddPluginMenu += new AddPluginMenuDelegate(PluginHost_AddPluginMenu);
+            Program.PluginHost.AddPluginMenu += new PlugHost.AddPluginMenuDelegate(PluginHost_AddPluginMenu);
             Program.PluginHost.Initialize(System.IO.Path.Combine(Application.StartupPath, "plugins\\"), "aup");
 
             try
@@ -709,7 +709,7 @@ namespace WeldeLio
 
                     if ((update.Key != null) && (update.Key.Length > 2))
                     {
-                        string id = Possible.PossibleRC.GetMachineKey();
+                        string id = PossibleRegistration.GetMachineKey();
 
                         CheckActivationResult checkActivationResult = agentService.CheckActivation_1_1_40(id, update.Key, Program.VERSION);
 

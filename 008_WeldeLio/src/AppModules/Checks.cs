@@ -3,19 +3,13 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Possible.UI.Forms;
-using WeldeLio.Common;
 using Castle.ActiveRecord;
 using System.Resources;
 using WeldeLio.Properties;
 using WeldeLio.Data;
 using System.IO;
-using WeldeLio.Other;
-using WeldeLio.AppModules.Reports;
 using System.Drawing.Imaging;
-using Telerik.WinControls.UI;
-using Telerik.WinControls.Primitives;
 using OpenNETCF.Desktop.Communication;
-using WeldeLio.Other.Office;
 using DotNetOpenMail;
 
 
@@ -43,13 +37,13 @@ namespace WeldeLio.AppModules
         Data.Checks.CheckInsuranceTypeNames CheckInsuranceType;
         decimal CheckTotalValue;
         DateTime StartDate;
-        Customer cust;
+        Data.Customer cust;
         double provi;
         string policyNumber;
 
 
         #region Constructors
-        public Checks(Customer cust, string policyNumber, double provi, int checkId, Data.Checks.CheckInsuranceTypeNames type, decimal value, DateTime start)
+        public Checks(Data.Customer cust, string policyNumber, double provi, int checkId, Data.Checks.CheckInsuranceTypeNames type, decimal value, DateTime start)
         {
             this.cust = cust;
             this.provi = provi;

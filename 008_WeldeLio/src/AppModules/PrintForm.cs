@@ -7,7 +7,6 @@ using WeldeLio;
 using Microsoft.Reporting.WinForms;
 using System.Xml.Serialization;
 using System.Xml.XPath;
-using Possible.UI.Skinning;
 
 
 namespace WeldeLio.AppModules {

@@ -29,7 +29,7 @@ namespace WeldeLio.ReportsXML{
      pol+="<EndDate>"+he(p.EndDate.Value.ToString("yyyy-MM-dd"))+"</EndDate>";
     string ctrx="";
     if(p.Contracts!=null&&p.Contracts.Length>0)
-     foreach(Contract c in p.Contracts)
+     foreach(Data.Contract c in p.Contracts)
      {
       string ctr="";
       ctr+="<Name>"+he(c.PolicyName)+"</Name>";
@@ -60,7 +60,7 @@ namespace WeldeLio.ReportsXML{
    string reportxml = "<customerReport>\r\n";
    reportxml += "<ReportTitle>Raport informacji o kliencie</ReportTitle>";
    reportxml += "<ReportDate>" + System.DateTime.Now.ToString("dd-MM-yyyy HH:mm") + "</ReportDate>";
-   reportxml += "<ReportDoneBy>" + Settings.Get("ForeName") + " " + Settings.Get("LastName") + "</ReportDoneBy>";
+   reportxml += "<ReportDoneBy>" + Data.Settings.Get("ForeName") + " " + Data.Settings.Get("LastName") + "</ReportDoneBy>";
    
    WeldeLio.CustomerReport cr = new WeldeLio.CustomerReport();
    WeldeLio.Data.Customer c = WeldeLio.Data.Customer.Find(CustomerId);

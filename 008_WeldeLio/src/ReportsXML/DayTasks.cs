@@ -7,6 +7,7 @@ using System.Web;
 
 namespace WeldeLio.ReportsXML
 {
+	using Calendar = WeldeLio.Data.Calendar;
 	class DayTasks
 	{
 		public static string GetReportXML(DateTime[] days)

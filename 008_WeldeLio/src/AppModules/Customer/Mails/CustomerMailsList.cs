@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using Possible.UI.Forms;
 using WeldeLio.Data;
-using WeldeLio.Data.Components;
 namespace WeldeLio.AppModules.Customer.Mails
 {
     /// <summary>

@@ -79,7 +79,7 @@ namespace WeldeLio.AppModules.Settings.OutlookImport
                 {
                     try 
                     {
-                        Data.Customer customer = new Customer();
+                        Data.Customer customer = new Data.Customer();
                         customer.Id = -1;
                         customer.FirstName = oContactItem.FirstName;
                         customer.LastName = oContactItem.LastName;
