@@ -2,6 +2,8 @@
 // of the built database bin/db/weldelio.db, opened through new WeldeLio.Data.Data(path) as Program does.
 using System;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using WeldeLio.Data;
 using Xunit;
 
@@ -68,6 +70,117 @@ namespace WeldeLio.Tests
             Assert.Null(Customer.CheckIfCustomerExsists("80010112345"));
             Assert.Empty(Address.FindByCustomer(c.Id));
             Assert.Empty(Telephone.FindByCustomer(c.Id));
+        }
+
+        [Fact]
+        public void CustomerNamedAsBeneficiaryIsNotDeleted()
+        {
+            Customer c = NewCustomer("Anna", "Nowak", "85020254321");
+            Uposazeni u = new Uposazeni();
+            u.CustomerId = c.Id; u.PolicyNumber = "B/1"; u.Percent = 100;
+            u.Create();
+            c.Delete();
+            Assert.NotNull(Customer.CheckIfCustomerExsists("85020254321"));
+            u.Delete();
+            c.Delete();
+            Assert.Null(Customer.CheckIfCustomerExsists("85020254321"));
+        }
+
+        [Fact]
+        public void TodayListsBirthdaysNameDaysAndComingPolicyAnniversaries()
+        {
+            DateTime today = DateTime.Today;
+            Customer c = NewCustomer("Ewa", "Solenizantka", "70030312345");
+            c.BirthDate = today.AddYears(-30); c.NamesDay = today.AddYears(-1);
+            c.Save();
+            Policy p = new Policy();
+            p.PolicyNumber = "R/" + c.Id; p.CustomerId = c.Id; p.Description = "";
+            p.StartDate = today.AddDays(5).AddYears(-2); p.RemindEnd = today.AddYears(1); p.EndDate = Nullables.NullableDateTime.Default;
+            p.Create();
+            Assert.Contains(c.Id, Customer.FindAllBirthDaysAndNamesDays(today.AddDays(-1), today.AddDays(1)).Select(x => x.Id));
+            Assert.Contains(p.PolicyNumber, Policy.FindAll(today, today.AddDays(10)).Select(x => x.PolicyNumber));
+
+            string html = new Events().TodayEvents();
+            string birthdays = html.Substring(html.IndexOf("Urodziny"));
+            Assert.Contains("?0/" + c.Id + "\"", birthdays);
+            Assert.Contains("?1/" + c.Id + "\"", birthdays);
+            Assert.Contains("?2/" + c.Id + "\"", birthdays);
+        }
+
+        [Fact]
+        public void CalendarFindsEventsInRangeRepeatsAndNotDone()
+        {
+            DateTime day = new DateTime(2030, 5, 6);
+            Calendar once = NewEvent(day.AddHours(9), 0);
+            Calendar weekly = NewEvent(day.AddDays(-14).AddHours(12), (int)Calendar.Repeat.EveryWeek);
+            Calendar[] found = Calendar.FindBetween(day, day.AddDays(1));
+            Assert.Contains(found, x => x.Id == once.Id && x.Start == day.AddHours(9));
+            Assert.Contains(found, x => x.Id == weekly.Id && x.Start == day.AddHours(12));
+            Assert.Equal(day.AddDays(-14).AddHours(12), Calendar.Find(weekly.Id).Start);
+
+            Assert.Contains(Calendar.FindNotDone(day.AddDays(1)), x => x.Id == once.Id);
+            once.Reported = 1; once.Save();
+            Assert.DoesNotContain(Calendar.FindNotDone(day.AddDays(1)), x => x.Id == once.Id);
+        }
+
+        private static Calendar NewEvent(DateTime start, int repeat)
+        {
+            Calendar e = new Calendar();
+            e.Start = start; e.End = start.AddHours(1); e.Title = "Spotkanie"; e.EventTypeId = 1; e.CustomerId = -1;
+            e.RepeatType = repeat; e.RepeatAlways = 1;
+            e.Create();
+            return e;
+        }
+
+        [Fact]
+        public void SettingsKeepOneRowPerKey()
+        {
+            Settings.Set("PolicyRemind", "30");
+            Settings.Set("PolicyRemind", "45");
+            Assert.Equal("45", Settings.Get("PolicyRemind"));
+            Assert.Equal("45", Settings.FindByKey("PolicyRemind").Value);
+            Assert.Single(Settings.FindAll(), x => x.Key == "PolicyRemind");
+        }
+
+        [Fact]
+        public void DictionaryEntryInUseIsNotDeleted()
+        {
+            ContractDictionary d = new ContractDictionary();
+            d.Name = "Umowa dodatkowa"; d.Type = 'D';
+            d.Create();
+            Contract k = new Contract();
+            k.ContractDictionaryId = d.Id; k.PolicyName = "K/1"; k.StartDate = DateTime.Today;
+            k.Create();
+            Assert.Equal(1, ClosingMessages(d.Delete));
+            Assert.NotNull(ContractDictionary.Find(d.Id));
+            k.Delete();
+            Assert.Equal(0, ClosingMessages(d.Delete));
+            Assert.Null(ContractDictionary.Find(d.Id));
+        }
+
+        /// <summary>Runs the action, closing every window it opens (the "in use" message); returns how many.</summary>
+        private static int ClosingMessages(Action action)
+        {
+            int closed = 0;
+            using (Timer t = new Timer())
+            {
+                t.Interval = 100;
+                t.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) { closed++; f.Close(); } };
+                t.Start();
+                action();
+            }
+            return closed;
+        }
+
+        [Fact]
+        public void RawSqlAndMappedClassesShareTheDatabase()
+        {
+            Assert.Null(Updates.Get("AgentUbezpieczeniowy"));
+            Assert.Equal(1, Data.Data.ExecuteSQL("INSERT INTO Updates (ProductName, Version, LicenceKey, InstallDate, ActivationDate) VALUES ('Test', '1.0', 'ABC', '2008-01-02 00:00:00', '2008-01-02 00:00:00')"));
+            Updates u = Updates.Get("Test");
+            Assert.Equal("ABC", u.Key);
+            Assert.Equal(new DateTime(2008, 1, 2), u.InstallDate);
+            Assert.Null(Data.Data.ExecuteScalarSQL("SELECT * FROM Updates WHERE ProductName = 'Brak'"));
         }
     }
 }

@@ -376,9 +376,8 @@ namespace WeldeLio.Data
 
 		public static Calendar[] FindRemainingEvents(DateTime from)
 		{
-			string dateStr = from.ToShortDateString();
-			// The date is passed as a culture-formatted short date string, so the comparison
-			// depends on how the stored EventStart text sorts against that string.
+			string dateStr = from.ToString("yyyy-MM-dd");
+			// The date is passed as yyyy-MM-dd text and compared with the stored EventStart text.
 			return (Calendar[])ActiveRecordBase.ExecuteQuery(new Castle.ActiveRecord.Queries.SimpleQuery(typeof(Calendar), "FROM Calendar where EventStart >= ? and Reported like 0",new object[] {dateStr}));
 		}
 
@@ -401,7 +400,7 @@ namespace WeldeLio.Data
 
 		public static Calendar[] FindByEventType(int eventtypeid)
 		{
-			return (Calendar[])ActiveRecordBase.FindAllByProperty(typeof(Calendar), "EventType", eventtypeid);
+			return (Calendar[])ActiveRecordBase.FindAllByProperty(typeof(Calendar), "EventTypeId", eventtypeid);
 		}
 
 		/// <summary>

@@ -680,11 +680,10 @@ namespace WeldeLio.Data
         // Zwróci mi wszyskie urodziny i imienin wystapiajace w przedziale czasowym
         public static Customer[] FindAllBirthDaysAndNamesDays(DateTime from, DateTime to)
         {
-            // The range bounds are passed as text and compared with strftime output as text. The
-            // short date format must therefore sort the same way as yyyy-MM-dd, or the between
-            // tests match the wrong rows.
-            string strfrom = from.ToShortDateString();
-            string strto = to.ToShortDateString();
+            // The range bounds are passed as yyyy-MM-dd text and compared with strftime output as
+            // text.
+            string strfrom = from.ToString("yyyy-MM-dd");
+            string strto = to.ToString("yyyy-MM-dd");
             // strftime swaps the stored year for the year of the range, so only month and day
             // count. A range that crosses a year end, such as December to January, is tested once
             // against each year so dates on both sides are found.

@@ -273,8 +273,8 @@ namespace WeldeLio.Data
 
         public static Policy[] FindAll(DateTime from, DateTime to)
         {
-            string fromDate = from.ToShortDateString();
-            string toDate = to.ToShortDateString();
+            string fromDate = from.ToString("yyyy-MM-dd");
+            string toDate = to.ToString("yyyy-MM-dd");
 
             // Compares only month and day of StartDate: each row's year is replaced by the range's
             // year and the result is compared as text with the from/to strings. When the range

@@ -102,6 +102,9 @@ namespace Castle.ActiveRecord
             }
             cfg.SetProperties(props);
             cfg.SetInterceptor(new DeleteHookInterceptor());
+            // SQLite functions the product's HQL calls; registered so that they render right inside || too.
+            cfg.AddSqlFunction("substr", new NHibernate.Dialect.Function.StandardSQLFunction("substr", NHibernateUtil.String));
+            cfg.AddSqlFunction("strftime", new NHibernate.Dialect.Function.StandardSQLFunction("strftime", NHibernateUtil.String));
             keyProperty.Clear();
             foreach (Type t in types) cfg.AddXmlString(Mapping(t));
             ISessionFactory old = factory;
