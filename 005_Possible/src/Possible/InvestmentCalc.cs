@@ -98,7 +98,8 @@ namespace Possible
             this.tableLayoutPanel1.RowStyles.Add(new RowStyle());
             this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Absolute, 31f));
             this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Absolute, 30f));
-            this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Absolute, 8f));
+            // The last row takes the space left over (as on .NET); under Mono an 8px row hid the buttons.
+            this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
             this.tableLayoutPanel1.Size = new Size(430, 0xe8);
             this.tableLayoutPanel1.TabIndex = 2;
             this.label1.Anchor = AnchorStyles.None;
