@@ -3,6 +3,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using WeldeLio.Data;
 using Xunit;
@@ -121,6 +122,8 @@ namespace WeldeLio.Tests
             Assert.Contains(Calendar.FindNotDone(day.AddDays(1)), x => x.Id == once.Id);
             once.Reported = 1; once.Save();
             Assert.DoesNotContain(Calendar.FindNotDone(day.AddDays(1)), x => x.Id == once.Id);
+            Assert.Contains(Calendar.FindRemainingEvents(day.AddDays(-20)), x => x.Id == weekly.Id);
+            Assert.DoesNotContain(Calendar.FindRemainingEvents(day.AddDays(-20)), x => x.Id == once.Id);
         }
 
         private static Calendar NewEvent(DateTime start, int repeat)
@@ -130,6 +133,30 @@ namespace WeldeLio.Tests
             e.RepeatType = repeat; e.RepeatAlways = 1;
             e.Create();
             return e;
+        }
+
+        [Fact]
+        public void EveryRegisteredClassReadsItsTable()
+        {
+            Data.Data data = (Data.Data)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Data.Data));
+            Type[] types = (Type[])typeof(Data.Data).GetMethod("prepareTypes", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(data, null);
+            MethodInfo findAll = typeof(Castle.ActiveRecord.ActiveRecordBase).GetMethod("FindAll", BindingFlags.NonPublic | BindingFlags.Static, null, new[] { typeof(Type) }, null);
+            Assert.Equal(54, types.Length);
+            foreach (Type t in types) Assert.NotNull(findAll.Invoke(null, new object[] { t }));
+        }
+
+        [Fact]
+        public void MailAttachmentsNumberOnAndMailIsDeletedById()
+        {
+            Mail m = new Mail();
+            m.Sender = "agent@example.com"; m.Subject = "Oferta"; m.SentDate = DateTime.Now;
+            m.Create();
+            MailAttachment a = new MailAttachment();
+            a.FileName = "oferta.pdf"; a.MailId = m.Id;
+            a.Create();
+            Assert.Equal(a.Id + 1, MailAttachment.getNextId());
+            Mail.DeleteByMail(m.Id);
+            Assert.Null(Mail.FindByEmail(m.Id));
         }
 
         [Fact]

@@ -147,7 +147,7 @@ namespace WeldeLio.Data
         public static DrivingPolicyType FindByName(string name)
         {
             return (DrivingPolicyType)FindFirst(typeof(DrivingPolicyType),
-                                        Expression.Eq("Name", name));
+                                        Expression.Eq("Type", name));
         }
 
     }

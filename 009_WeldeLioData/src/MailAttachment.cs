@@ -156,8 +156,8 @@ namespace WeldeLio.Data
                 // Sorts descending and takes element 0 plus one; with ids 3 and 7 it returns 8. An
                 // empty table throws on the index, which gives -1.
                 nextid = ((MailAttachment[])MailAttachment.FindAll(typeof(MailAttachment),
-                    new Order[] { Order.Desc("MailAttachmentId") },
-                    new ICriterion[] { Expression.IsNotNull("MailAttachmentId") }))[0].Id + 1;
+                    new Order[] { Order.Desc("Id") },
+                    new ICriterion[] { Expression.IsNotNull("Id") }))[0].Id + 1;
                 return nextid;
             }
             catch

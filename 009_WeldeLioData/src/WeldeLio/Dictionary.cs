@@ -817,7 +817,7 @@ namespace WeldeLio
             public static ContractDictionary[] FindAllByType(string type)
             {
                 System.Collections.IDictionary models = new System.Collections.Hashtable();
-                models.Add("ContractType", type);
+                models.Add("Type", type);
                 return (ContractDictionary[])ActiveRecordBase.FindAll(typeof(ContractDictionary),
                     new Order[] {
                         Order.Asc("Name")
