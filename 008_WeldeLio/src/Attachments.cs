@@ -13,7 +13,7 @@ using System.Collections;
 
 namespace WeldeLio
 {
-    public partial class Attachments : Form, IMessageFilter
+    public partial class Attachments : Possible.UI.Forms.Form, IMessageFilter
     {
         public int UserId = -1;
         int attachmentsIndex = -1;

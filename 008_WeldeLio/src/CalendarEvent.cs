@@ -15,7 +15,7 @@ namespace WeldeLio
 	/// This is the dialog for one calendar event. DialogResult Yes means saved, No means deleted,
 	/// and Ignore means the customer window was requested.
 	/// </summary>
-	public class CalendarEvent : Form
+	public class CalendarEvent : Possible.UI.Forms.Form
 	{
 		public WeldeLioMain MainParent;
 		/// <summary>

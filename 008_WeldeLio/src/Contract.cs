@@ -11,7 +11,7 @@ namespace WeldeLio
     /// Lets the user pick a contract type from the dictionary and hands it back through
     /// AddMainContract.
     /// </summary>
-    public class Contract : Form
+    public class Contract : Possible.UI.Forms.Form
     {
         public delegate void AddMainContractDelegate(WeldeLio.Data.Contract contract);
         public AddMainContractDelegate AddMainContract = null;

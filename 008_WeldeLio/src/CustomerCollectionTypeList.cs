@@ -5,7 +5,7 @@ using Possible.UI.Forms;
 
 namespace WeldeLio
 {
-    public partial class CustomerCollectionTypeList : Form
+    public partial class CustomerCollectionTypeList : Possible.UI.Forms.Form
     {
         // -2 - 'Utwórz nowy'
         private int Index = -2;

@@ -10,7 +10,7 @@ namespace WeldeLio
     /// <summary>
     /// Edits the list of dependency types. Index decides what Save does.
     /// </summary>
-    public class CustomerDependencyList : Form
+    public class CustomerDependencyList : Possible.UI.Forms.Form
     {
         /// <summary>
         /// Result of the last load. List positions index into this array.

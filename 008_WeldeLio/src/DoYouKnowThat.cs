@@ -10,7 +10,7 @@ namespace WeldeLio
     /// <summary>
     /// Czy wiesz, że....
     /// </summary>
-    public partial class DoYouKnowThat : Form
+    public partial class DoYouKnowThat : Possible.UI.Forms.Form
     {
         /// <summary>
         /// Tips

@@ -5,7 +5,7 @@ using Possible.UI.Forms;
 
 namespace WeldeLio
 {
-    public partial class EditOfe : Form
+    public partial class EditOfe : Possible.UI.Forms.Form
     {
 
         /// <summary>

@@ -4,7 +4,7 @@ using Possible.UI.Forms;
 
 namespace WeldeLio
 {
-    public partial class Emails : Form
+    public partial class Emails : Possible.UI.Forms.Form
     {
         private Data.Mail[] mails;
         private Data.MailRecipient[] recipients;

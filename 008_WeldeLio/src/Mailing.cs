@@ -77,11 +77,11 @@ namespace WeldeLio
 		private Possible.UI.Forms.TextBox textBox1;
 		private List<string> CustomersMail;
 		private Possible.UI.Forms.SplitContainer splitContainer2;
-		private ListView lvAttachments;
+		private System.Windows.Forms.ListView lvAttachments;
 		private ContextMenuStrip contextMenuStrip1;
 		private ToolStripMenuItem dodajToolStripMenuItem;
 		private ToolStripMenuItem usuńToolStripMenuItem;
-		private Panel panel1;
+		private System.Windows.Forms.Panel panel1;
 		private Possible.UI.Forms.Button attAdd;
 		private Possible.UI.Forms.Button attDel;
 		private bool lastMailErr = false;
@@ -1154,7 +1154,7 @@ namespace WeldeLio
 
 		private void attDel_Click(object sender, EventArgs e)
 		{
-			ListView.SelectedListViewItemCollection lvi = lvAttachments.SelectedItems;
+			System.Windows.Forms.ListView.SelectedListViewItemCollection lvi = lvAttachments.SelectedItems;
 			foreach (ListViewItem lv in lvi)
 			{
 				DeleteAttachment(lv);

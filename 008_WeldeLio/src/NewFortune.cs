@@ -11,7 +11,7 @@ using Castle.ActiveRecord;
 
 namespace WeldeLio
 {
-    public partial class NewFortune : Form
+    public partial class NewFortune : Possible.UI.Forms.Form
     {
         public Customer customer = null;
         FortuneInsurance fortune = null;

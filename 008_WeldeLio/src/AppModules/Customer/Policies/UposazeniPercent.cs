@@ -10,7 +10,7 @@ namespace WeldeLio.AppModules.Customer.Policies
     /// <summary>
     /// Editor for percent
     /// </summary>
-    public partial class UposazeniPercent : Form
+    public partial class UposazeniPercent : Possible.UI.Forms.Form
     {
         private float toUse;
         int customerId = -1;
