@@ -3,7 +3,6 @@
 // text; the tool bar wraps the selected text in bold, italic, underline, paragraph or link tags, and
 // inserts an image from a file as <img src="file:///..."> (the mailing embeds such images).
 using System;
-using System.Net;
 using System.Windows.Forms;
 
 namespace Design
@@ -44,7 +43,7 @@ namespace Design
         /// <summary>Replaces the content with plain text (HTML-encoded, line breaks as &lt;br&gt;).</summary>
         public string BodyText
         {
-            set { source.Text = WebUtility.HtmlEncode(value ?? "").Replace("\r\n", "<br>").Replace("\n", "<br>"); }
+            set { source.Text = (value ?? "").Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("\r\n", "<br>").Replace("\n", "<br>"); }
         }
 
         private ToolStripButton Button(string text, string tip, string open, string close)
