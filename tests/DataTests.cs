@@ -160,6 +160,17 @@ namespace WeldeLio.Tests
         }
 
         [Fact]
+        public void NullableInsurerIsStoredAsNullAndFoundByPlainId()
+        {
+            FortuneInsurance with = new FortuneInsurance(), without = new FortuneInsurance();
+            with.Number = "M/1"; with.InsuranceCompanyId = (Nullables.NullableInt32)77;
+            without.Number = "M/2"; without.InsuranceCompanyId = (Nullables.NullableInt32)DBNull.Value;
+            with.Create(); without.Create();
+            Assert.Equal(new[] { with.Id }, FortuneInsurance.FindByInsuranceCompanyId(77).Select(x => x.Id));
+            Assert.False(FortuneInsurance.FindByNumber("M/2").InsuranceCompanyId.HasValue);
+        }
+
+        [Fact]
         public void SettingsKeepOneRowPerKey()
         {
             Settings.Set("PolicyRemind", "30");

@@ -14,7 +14,8 @@ namespace Nullables.NHibernate
     public abstract class NullableTypeBase : IUserType
     {
         public abstract SqlType[] SqlTypes { get; }
-        public abstract Type ReturnedType { get; }
+        /// <summary>Object, so that NHibernate's criteria take a plain DateTime/int value for these properties too.</summary>
+        public Type ReturnedType { get { return typeof(object); } }
         protected abstract object FromDb(object value);
         protected abstract object ToDb(object value);
 
@@ -42,7 +43,6 @@ namespace Nullables.NHibernate
     public class NullableDateTimeType : NullableTypeBase
     {
         public override SqlType[] SqlTypes { get { return new SqlType[] { SqlTypeFactory.DateTime }; } }
-        public override Type ReturnedType { get { return typeof(NullableDateTime); } }
 
         protected override object FromDb(object value)
         {
@@ -62,7 +62,6 @@ namespace Nullables.NHibernate
     public class NullableInt32Type : NullableTypeBase
     {
         public override SqlType[] SqlTypes { get { return new SqlType[] { SqlTypeFactory.Int32 }; } }
-        public override Type ReturnedType { get { return typeof(NullableInt32); } }
 
         protected override object FromDb(object value)
         {
