@@ -196,14 +196,14 @@ namespace WeldeLio.Tests
             Assert.Null(ContractDictionary.Find(d.Id));
         }
 
-        /// <summary>Runs the action, closing every window it opens (the "in use" message); returns how many.</summary>
+        /// <summary>Runs the action, closing the windows it opens on this thread (the "in use" message); returns how many.</summary>
         private static int ClosingMessages(Action action)
         {
             int closed = 0;
             using (Timer t = new Timer())
             {
                 t.Interval = 100;
-                t.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) { closed++; f.Close(); } };
+                t.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToArray()) { closed++; f.Close(); } };
                 t.Start();
                 action();
             }
