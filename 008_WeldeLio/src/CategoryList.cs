@@ -89,10 +89,9 @@ namespace WeldeLio
             {
                 category.Save();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 // The name is unique in the table.
-                Logging.Error("[categorylist] Save error", ex);
                 MessageBox.Show("Kategoria o tej nazwie już istnieje.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             LoadData();
