@@ -36,7 +36,7 @@ namespace WeldeLio
 		{
 			InitializeComponent();
 			
-			NewsAggregator NewsAggregatorControl = new NewsAggregator();
+			News NewsAggregatorControl = new News();
 			{
 				NewsAggregatorControl.Dock = DockStyle.Fill;
 				NewsAggregatorControl.Location = new Point(0, remainderPanel.Height);

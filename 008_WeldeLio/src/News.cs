@@ -116,7 +116,7 @@ namespace WeldeLio
         {
             WebClient wc = new WebClient();
             wc.DownloadFileCompleted += new System.ComponentModel.AsyncCompletedEventHandler(wc_DownloadFileCompleted);
-            wc.DownloadFileAsync(new Uri("http://www.agent-news.example/news.xml"), Application.StartupPath + "\\news.new.xml");
+            wc.DownloadFileAsync(new Uri(System.Configuration.ConfigurationManager.AppSettings["NewsUrl"]), Application.StartupPath + "\\news.new.xml");
         }
 
         private void wc_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
