@@ -56,8 +56,8 @@ namespace WeldeLio {
 
                 emailMessage.TextPart = new DotNetOpenMail.TextAttachment(messageBody.Text);
 
-                DotNetOpenMail.SmtpServer smtpserver = new DotNetOpenMail.SmtpServer("mail.helpdesk.example");
-                smtpserver.SmtpAuthToken = new DotNetOpenMail.SmtpAuth.SmtpAuthToken("support@helpdesk.example", "<smtp-password>");
+                DotNetOpenMail.SmtpServer smtpserver = new DotNetOpenMail.SmtpServer(Data.Settings.Get("MailServer"), MailUtil.GetPortNumber());
+                smtpserver.SmtpAuthToken = new DotNetOpenMail.SmtpAuth.SmtpAuthToken(Data.Settings.Get("MailLogin"), Data.Settings.Get("MailPassword"));
 
                 emailMessage.ContentType = "utf-8";
                 emailMessage.HeaderCharSet = System.Text.Encoding.UTF8;

@@ -197,8 +197,8 @@ namespace WeldeLio
                     mailMessage.Subject = "Hasło do programu Polisa Pro";
                     mailMessage.TextPart = new TextAttachment(String.Format("Hasło to: {0} ", pass));
 
-                    SmtpServer smtpServer = new SmtpServer("mail.insurance-office.example");
-                    smtpServer.SmtpAuthToken = new SmtpAuthToken("pomoc@insurance-office.example", "<SMTP_PASSWORD>");
+                    SmtpServer smtpServer = new SmtpServer(Data.Settings.Get("MailServer"), MailUtil.GetPortNumber());
+                    smtpServer.SmtpAuthToken = new SmtpAuthToken(Data.Settings.Get("MailLogin"), Data.Settings.Get("MailPassword"));
                     mailMessage.ContentType = "utf-8";
                     mailMessage.HeaderCharSet = Encoding.UTF8;
                     ((AbstractEmailAttachment)mailMessage.TextPart).CharSet = Encoding.UTF8;
