@@ -72,11 +72,13 @@ CREATE VIEW ContractList AS SELECT c.ContractId, c.ContractDictionaryId, c.Polic
   FROM Contract c JOIN ContractDictionary d ON d.ContractId = c.ContractDictionaryId;
 
 -- Rows the jobs need: the calendar event types by their fixed ids (CalendarEventType.TypeNameShort; 4, 5 and 6
--- are the birthdays, name days and policy anniversaries the calendar makes itself), the address types the
--- Outlook import looks up, the collection types the CSV import looks up, one customer category, one currency.
+-- are the birthdays, name days and policy anniversaries the calendar makes itself, 9 and 10 its instalments of
+-- property and motor policies), the address types
+-- the Outlook import looks up, the collection types the CSV import looks up, one customer category, one currency.
 INSERT INTO CalendarEventType VALUES (1,'Spotkanie',255,224,192,'n',24), (2,'Przypomnienie',192,224,255,'n',24),
   (3,'Wydarzenie całodniowe',224,255,192,'n',24), (4,'Urodziny',255,192,192,'y',24), (5,'Imieniny',255,192,255,'y',24),
-  (6,'Rocznica polisy',255,255,192,'y',24), (7,'Inne',224,224,224,'n',24), (8,'Telefon',192,255,255,'n',24);
+  (6,'Rocznica polisy',255,255,192,'y',24), (7,'Inne',224,224,224,'n',24), (8,'Telefon',192,255,255,'n',24),
+  (9,'Rata polisy majątkowej',255,224,224,'y',24), (10,'Rata polisy komunikacyjnej',224,240,255,'y',24);
 INSERT INTO AddressType (AddressTypeName) VALUES ('dom'), ('praca'), ('kontaktowy');
 INSERT INTO CollectionType (CollectionTypeName) VALUES ('Miesięcznie'), ('Kwartalnie'), ('Półrocznie'), ('Rocznie'), ('Jednorazowo');
 INSERT INTO Categories (CategoryName, ColorR, ColorG, ColorB, Visible) VALUES ('Klienci', 255, 255, 255, 1);
