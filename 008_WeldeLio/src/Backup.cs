@@ -10,14 +10,14 @@ namespace WeldeLio {
     class Backup {
         private List<string> files = new List<string>();
         /// <summary>
-        /// Both paths are normalised and given a trailing backslash so "C:\app" does not match a
+        /// Both paths are normalised and given a trailing separator so "C:\app" does not match a
         /// sibling such as "C:\app2"; the comparison ignores case as Windows paths do.
         /// </summary>
         private static bool IsInsideDirectory(string baseDir, string path) {
             string root = Path.GetFullPath(baseDir);
-            if(!root.EndsWith(@"\")) root += @"\";
+            if(!root.EndsWith(Path.DirectorySeparatorChar.ToString())) root += Path.DirectorySeparatorChar;
             string full = Path.GetFullPath(path);
-            if(!full.EndsWith(@"\")) full += @"\";
+            if(!full.EndsWith(Path.DirectorySeparatorChar.ToString())) full += Path.DirectorySeparatorChar;
             return full.StartsWith(root, StringComparison.OrdinalIgnoreCase);
         }
         /// <summary>

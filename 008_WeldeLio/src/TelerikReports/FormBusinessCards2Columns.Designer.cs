@@ -162,6 +162,7 @@ namespace WeldeLio.TelerikReports
             this.Name = "FormBusinessCards2Columns";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Wydruk etykiet pocztowych";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormBusinessCards2Columns_FormClosing);
             this.gbWho.ResumeLayout(false);
             this.gbWho.PerformLayout();
             this.gbAddress.ResumeLayout(false);

@@ -15,14 +15,18 @@ namespace WeldeLio.TelerikReports
             cbAddressType.DisplayMember = "Name";
         }
 
+        private bool selectedCustomers = true;
+        private bool mainAddress = true;
+        private int addressType = -1;
+
         public bool SelectedCustomers
         {
-            get { return rbSelected.Checked; }
+            get { return selectedCustomers; }
         }
 
         public bool MainAddress
         {
-            get { return rbMainAddress.Checked; }
+            get { return mainAddress; }
         }
 
         /// <summary>
@@ -30,11 +34,18 @@ namespace WeldeLio.TelerikReports
         /// </summary>
         public int AddressType
         {
-            get
-            {
-                Data.AddressType type = (Data.AddressType)cbAddressType.SelectedItem;
-                return type == null ? -1 : type.Id;
-            }
+            get { return addressType; }
+        }
+
+        /// <summary>
+        /// The choices are kept when the window closes, since the caller reads them after Close.
+        /// </summary>
+        private void FormBusinessCards2Columns_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
+        {
+            selectedCustomers = rbSelected.Checked;
+            mainAddress = rbMainAddress.Checked;
+            Data.AddressType type = (Data.AddressType)cbAddressType.SelectedItem;
+            addressType = type == null ? -1 : type.Id;
         }
 
         private void rbAddressType_CheckedChanged(object sender, EventArgs e)
