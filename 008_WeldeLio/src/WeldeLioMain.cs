@@ -278,7 +278,8 @@ namespace WeldeLio
             if (IsCustomerListActive())
             {
                 cl = (CustomerList)activeControl;
-                if (cl.toMailing)
+                // 'Wydruki' prints for the ticked customers too (SetActiveCustomersReport).
+                if (cl.toMailing || controlname == "Reports")
                 {
                     customerList = cl.GetSelectedCustomers();
                 }
