@@ -1,7 +1,7 @@
 // A stand-in for the maker's AgentUbezpieczeniowy web service, which can't be had. It serves, on this
-// machine only, the four SOAP methods the program calls: Version and GetUpdates answer from its own
-// folder, LogError_1_1_40 appends to errors.log there, and CheckActivation_1_1_40 refuses every
-// activation. Update files of the folder are served by plain GET under /updates/.
+// machine only, the SOAP methods the program calls: Version and GetUpdates answer from its own
+// folder, LogError_1_1_40 appends to errors.log there, and CheckActivation_1_1_40 and Register_1_1_40
+// refuse every activation and registration. Update files of the folder are served by plain GET under /updates/.
 //   AgentUbezpieczeniowy.Server.exe [prefix] [folder]
 //   prefix defaults to http://127.0.0.1:8731/, folder to ws\ beside the program.
 // In the folder: <product>.version holds the newest version of a product, <product>.update the
@@ -78,6 +78,8 @@ namespace AgentUbezpieczeniowy.Server
                     return update == "" ? "-ERROR brak aktualizacji" : update;
                 case "CheckActivation_1_1_40":
                     return "NoLicenceKey";
+                case "Register_1_1_40":
+                    return "false";
                 case "LogError_1_1_40":
                     Directory.CreateDirectory(folder);
                     File.AppendAllText(Path.Combine(folder, "errors.log"), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " " + string.Join(" | ", arg) + Environment.NewLine);

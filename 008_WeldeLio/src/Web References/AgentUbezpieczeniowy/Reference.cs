@@ -49,6 +49,18 @@ namespace WeldeLio.AgentUbezpieczeniowy {
             return ((CheckActivationResult)(results[0]));
         }
         
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/Register_1_1_40", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool Register_1_1_40(string identificationCode, string foreName, string lastName, string email, string phone, string version) {
+            object[] results = this.Invoke("Register_1_1_40", new object[] {
+                        identificationCode,
+                        foreName,
+                        lastName,
+                        email,
+                        phone,
+                        version});
+            return ((bool)(results[0]));
+        }
+        
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/LogError_1_1_40", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public void LogError_1_1_40(string identificationCode, string userName, string email, string foreName, string lastName, string phone, bool isRegistered, bool isLicenceFilled, bool isLicenceOk, string errorText) {
             this.Invoke("LogError_1_1_40", new object[] {
