@@ -7,7 +7,6 @@ using System.IO;
 using System.Windows.Forms;
 
 using Telerik.Reporting;
-using Telerik.Reporting.Processing;
 
 using Castle.ActiveRecord;
 

@@ -8,7 +8,6 @@ using Possible.UI.Forms;
 using System.Data.OleDb;
 using Telerik.Reporting;
 using Data = WeldeLio.Data;
-using Telerik.Reporting.Processing;
 using System.Drawing.Printing;
 using WeldeLio.AppModules.Customer;
 

@@ -8,7 +8,6 @@ using OpenNETCF.Desktop.Communication;
 using DotNetOpenMail;
 using System.Web;
 using WeldeLio;
-using Telerik.Reporting.Processing;
 
 namespace WeldeLio
 {

@@ -5,7 +5,6 @@ using WeldeLio.Data;
 using System.IO;
 using NHibernate;
 using NHibernate.Cfg;
-using Telerik.Reporting.Processing;
 using Castle.ActiveRecord;
 
 
