@@ -10,6 +10,13 @@ using Xunit;
 
 namespace WeldeLio.Tests
 {
+    // the data classes, not the forms of WeldeLio.exe with the same names
+    using Contract = WeldeLio.Data.Contract;
+    using ContractDictionary = WeldeLio.Data.ContractDictionary;
+    using CustomerList = WeldeLio.Data.CustomerList;
+    using Events = WeldeLio.Data.Events;
+    using Settings = WeldeLio.Data.Settings;
+
     /// <summary>One copy of the built database per test run, opened once (ActiveRecord and Data's raw connection
     /// are process-wide). Tests that use the data layer join the "Data" collection and call Open().</summary>
     public static class DataTestDb
