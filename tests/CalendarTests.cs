@@ -227,6 +227,32 @@ namespace WeldeLio.Tests
         }
 
         [Fact]
+        public void CustomerListBesideCalendarFiltersAndPlansMeeting()
+        {
+            Customer c = NewCustomer("Feliks", "Planowany");
+            Events ev = NewEvents();
+            var customers = Get<WeldeLio.AppModules.CustomersListWithFilter>(ev, "customersListWithFilter1");
+            using (Form f = new Form { Width = 1000, Height = 700 })
+            {
+                f.Controls.Add(ev);
+                f.Show();
+                Get<TextBox>(customers, "tbFilter").Text = "planowan";
+                ListBox lb = Get<ListBox>(customers, "lbCustomers");
+                Assert.Equal(new[] { c.Id }, lb.Items.Cast<Customer>().Select(x => x.Id));
+                lb.SelectedIndex = 0;
+                object chosen = null;
+                OnDialog<CalendarEvent>(ce =>
+                {
+                    chosen = Get<ComboBox>(ce, "cbCustomer").SelectedValue;
+                    Get<TextBox>(ce, "tbTitle").Text = "Plan";
+                    Answer(IsMessageBox, DialogResult.OK, () => Get<Button>(ce, "btSave").PerformClick());
+                }, () => Call(customers, "lbCustomers_DoubleClick"));
+                Assert.Equal(c.Id, chosen);
+                Assert.Contains(DataCalendar.FindByCustomer(c.Id), x => x.Title == "Plan" && x.Start.Minute == 0);
+            }
+        }
+
+        [Fact]
         public void CalendarEventIsResizedEditedAndDeleted()
         {
             Customer c = NewCustomer("Beata", "Zmienna");
@@ -295,7 +321,7 @@ namespace WeldeLio.Tests
                 // the pointer over the birthday fills the panel under the calendar
                 view.Refresh();
                 System.Drawing.Point at = Enumerable.Range(0, 200).SelectMany(x => Enumerable.Range(0, 100).Select(y => new System.Drawing.Point(x * 5, y * 5)))
-                    .First(pt => view.GetAppointmentAt(pt.X, pt.Y) == birthday);
+                    .First(pt => { Appointment a = view.GetAppointmentAt(pt.X, pt.Y); return a != null && a.CalendarEventTypeId == Events.EventTypeBirthDayId && a.CustomerId == c.Id; });
                 Call(ev, "appDay_MouseMove", view, new MouseEventArgs(MouseButtons.None, 0, at.X, at.Y, 0));
                 EventAppointmentStatus status = Get<EventAppointmentStatus>(ev, "eventAppointmentStatus");
                 Assert.True(status.Visible);
@@ -372,7 +398,7 @@ namespace WeldeLio.Tests
             };
 
             EventListItem item = load(Get<RadioButton>(er, "rbEventTypeNotDone"));
-            Assert.Equal(c.ListValue, Get<LinkLabel>(item, "llCustomer").Text);
+            Assert.Equal("Dariusz Zaległy", Get<LinkLabel>(item, "llCustomer").Text);
             Get<CheckBox>(item, "cbDone").Checked = true;
             Assert.Equal(1, DataCalendar.Find(late.Id).Reported);
             Assert.Null(load(Get<RadioButton>(er, "rbEventTypeNotDone")));
