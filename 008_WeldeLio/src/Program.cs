@@ -147,6 +147,9 @@ namespace WeldeLio
 				System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);
 
 				if (AppUtils.DebugMode == false) {
+					// Mono posts every later BeginInvoke of the WinForms synchronization context to the
+					// thread that first uses that class; the main thread takes it before the splash does.
+					bool autoInstall = WindowsFormsSynchronizationContext.AutoInstall;
 					BackgroundWorker bw = new BackgroundWorker();
 
 					bw.WorkerSupportsCancellation = false;

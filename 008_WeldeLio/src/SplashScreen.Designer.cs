@@ -17,11 +17,9 @@ namespace WeldeLio
 
         private void InitializeComponent()
         {
-            this.components = new System.ComponentModel.Container();
             this.lbTitle = new System.Windows.Forms.Label();
             this.lbVersion = new System.Windows.Forms.Label();
             this.lbLoading = new System.Windows.Forms.Label();
-            this.timerClose = new System.Windows.Forms.Timer(this.components);
             this.SuspendLayout();
             // 
             // lbTitle
@@ -51,12 +49,6 @@ namespace WeldeLio
             this.lbLoading.Text = "Trwa uruchamianie programu...";
             this.lbLoading.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // timerClose
-            // 
-            this.timerClose.Enabled = true;
-            this.timerClose.Interval = 200;
-            this.timerClose.Tick += new System.EventHandler(this.timerClose_Tick);
-            // 
             // SplashScreen
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -72,6 +64,8 @@ namespace WeldeLio
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Agent Ubezpieczeniowy";
             this.TopMost = true;
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.SplashScreen_FormClosed);
+            this.Load += new System.EventHandler(this.SplashScreen_Load);
             this.ResumeLayout(false);
         }
 
@@ -80,6 +74,5 @@ namespace WeldeLio
         private System.Windows.Forms.Label lbTitle;
         private System.Windows.Forms.Label lbVersion;
         private System.Windows.Forms.Label lbLoading;
-        private System.Windows.Forms.Timer timerClose;
     }
 }

@@ -9,19 +9,31 @@ namespace WeldeLio
     /// </summary>
     public partial class SplashScreen : Form
     {
+        // A thread timer: the splash runs its own message loop on a worker thread.
+        private System.Threading.Timer closeTimer;
+
         public SplashScreen()
         {
             InitializeComponent();
             lbVersion.Text = "wersja " + Program.VERSION;
         }
 
-        private void timerClose_Tick(object sender, EventArgs e)
+        private void SplashScreen_Load(object sender, EventArgs e)
         {
-            if (Program.splash == false)
-            {
-                timerClose.Stop();
-                this.Close();
-            }
+            closeTimer = new System.Threading.Timer(CheckClose, null, 200, 200);
+        }
+
+        private void CheckClose(object state)
+        {
+            // Asked again at every tick until the window is gone: a modal box shown on this thread
+            // meanwhile can swallow a close.
+            if (Program.splash == false && this.IsHandleCreated)
+                this.BeginInvoke(new MethodInvoker(this.Close));
+        }
+
+        private void SplashScreen_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            closeTimer.Dispose();
         }
     }
 }

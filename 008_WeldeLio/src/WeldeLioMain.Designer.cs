@@ -138,7 +138,7 @@ namespace WeldeLio
             this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanel2.Controls.Add(this.menuMain, 0, 0);
             this.tableLayoutPanel2.Controls.Add(this.tableMenu, 0, 1);
-            this.tableLayoutPanel2.Controls.Add(this.Icons16, 2, 2);
+            this.tableLayoutPanel2.Controls.Add(this.Icons16, 0, 2);
             this.tableLayoutPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel2.Location = new System.Drawing.Point(0, 0);
             this.tableLayoutPanel2.Name = "tableLayoutPanel2";
