@@ -1072,7 +1072,7 @@ namespace WeldeLio
 		}
 		private void AddAttachment(string istr,MailAttachment att)
 		{
-			string[] val = istr.Split('\\');
+			string[] val = istr.Split('\\', '/');
 			string fileName = val[val.Length - 1];
 			int id = 0;
             MailAttachment ma = null;
