@@ -164,19 +164,24 @@ namespace WeldeLio.Tests
         {
             Customer jan = NewCustomer("Jan", "Wysylkowy", "jan.w@klient.test", true);
             Customer anna = NewCustomer("Anna", "Wysylkowa", "anna.w@klient.test", false);
-            string file = Path.Combine(Path.GetTempPath(), "oferta-" + Guid.NewGuid().ToString("N") + ".txt");
+            string file = Path.Combine(Path.GetTempPath(), "oferta-" + Guid.NewGuid().ToString("N") + ".txt"), logo = Path.Combine(Path.GetTempPath(), "logo.gif");
             File.WriteAllText(file, "Oferta");
+            File.WriteAllText(logo, "GIF89a");
             Mailing m = OpenMailing();
             AddRecipient(m, jan.Email, MailListItem.ModeType.To);
             AddRecipient(m, anna.Email, MailListItem.ModeType.Cc);
             m.SetSubject("Nowa oferta");
-            m.SetBody("<p>{Plec} {Imie} {Nazwisko}</p>");
+            // an image as the editor inserts it: sent inline, named by its content id
+            m.SetBody("<img src=\"file:///" + logo + "\"><p>{Plec} {Imie} {Nazwisko}</p>");
             Call(m, "AddAttachment", file, null);
 
             string sent = SendMailing(m);
             Assert.Equal(2, smtp.Messages.Count);
             Assert.Contains("<p>Pan Jan Wysylkowy</p><br>Agent Jan", sent);
             Assert.Contains("<p>Pani Anna Wysylkowa</p><br>Agent Jan", sent);
+            Assert.Matches("(?i)\n--\\S+\ncontent-type: text/html", sent);
+            Assert.Contains("src=3D\"cid:logo.gif\"", sent);
+            Assert.Contains("<logo.gif>\n", sent);
             Assert.Contains(Path.GetFileName(file), sent);
             Assert.Contains("agent tajne", sent);
             Mail mail = Mail.FindAll().OrderBy(x => x.Id).Last();

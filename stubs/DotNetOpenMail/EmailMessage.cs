@@ -186,6 +186,12 @@ namespace DotNetOpenMail
             }
             else
             {
+                // Mono's SmtpClient loses a message's only alternate view (written before the first part
+                // delimiter when files are attached, without its linked resources otherwise), so the HTML
+                // is the body, and goes again as a view only to carry the inline images.
+                m.Body = HtmlPart.Html;
+                m.IsBodyHtml = true;
+                m.BodyEncoding = HtmlPart.charSet;
                 if (TextPart != null)
                     m.AlternateViews.Add(AlternateView.CreateAlternateViewFromString(TextPart.Text, TextPart.charSet, TextPart.contentType));
                 AlternateView html = AlternateView.CreateAlternateViewFromString(HtmlPart.Html, HtmlPart.charSet, HtmlPart.contentType);
@@ -195,7 +201,8 @@ namespace DotNetOpenMail
                     r.ContentId = f.ContentId;
                     html.LinkedResources.Add(r);
                 }
-                m.AlternateViews.Add(html);
+                if (related.Count > 0)
+                    m.AlternateViews.Add(html);
             }
             foreach (FileAttachment f in mixed)
             {
