@@ -7,6 +7,7 @@ using Xunit;
 
 namespace WeldeLio.Tests
 {
+    [Collection("WinForms")]
     public class BackupTests
     {
         // a program folder with the database, an attachment and an empty file
