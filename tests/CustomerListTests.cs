@@ -167,7 +167,7 @@ namespace WeldeLio.Tests
             Assert.True(File.Exists(file));
             Assert.False(File.Exists(Path.Combine(Application.StartupPath, "users.xml")));
 
-            ImportDialog import = new ImportDialog(null, file, Program.VERSION);
+            ImportDialog import = new ImportDialog(null, file, (string)typeof(WeldeLioMain).Assembly.GetType("WeldeLio.Program").GetField("VERSION").GetValue(null));
             var names = ((System.Windows.Forms.ListView)Get(import, "customersList")).Items.Cast<ListViewItem>()
                 .Select(i => i.SubItems[1].Text + " " + i.SubItems[2].Text).ToList();
             Assert.Contains("Eksportowy " + a.Pesel, names);
@@ -229,6 +229,25 @@ namespace WeldeLio.Tests
             Assert.Contains("<td>Spotkanie raportowe</td>", html);
             Assert.Contains("omówienie polisy", html);
             Assert.DoesNotContain("style_data", html);
+        }
+
+        [Fact]
+        public void CustomerCardReportIsShownAsHtml()
+        {
+            Customer a = NewCustomer("Karol", "Kartowy", "Opole");
+            Telephone t = new Telephone();
+            t.Number = "501 002 003"; t.Type = "komórka"; t.CustomerId = a.Id;
+            t.Create();
+            WeldeLioMain main = (WeldeLioMain)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(WeldeLioMain));
+            main.UserId = a.Id;
+            CustomerData card = new CustomerData(main);
+            card.Show();
+            Call(card, "button5_Click");
+            string html = File.ReadAllText(Path.Combine(Application.StartupPath, "Report", "CustomerReport.htm"));
+            Assert.Contains("<h1>Raport informacji o kliencie</h1>", html);
+            Assert.Contains("<h2>Karol Kartowy</h2>", html);
+            Assert.Contains("<td>501 002 003</td>", html);
+            card.Hide();
         }
 
         [Fact]
