@@ -37,6 +37,12 @@ namespace WeldeLio.Tests
             o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { sender, e });
         }
 
+        /// <summary>Calls a method with the given arguments.</summary>
+        static void Call(object o, string method, object[] args)
+        {
+            o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+        }
+
         static void Call(object o, string handler, EventArgs e = null) { Call(o, handler, o, e ?? EventArgs.Empty); }
 
         /// <summary>Runs run; meanwhile every modal window matching match (a message box, say) gets result.</summary>
@@ -169,6 +175,25 @@ namespace WeldeLio.Tests
             delays d = Reminder.delayList.Last();
             Assert.Equal(4242, d.eventid);
             Assert.Equal(1, d.delay); // under 15: hours, as the reminder reads it
+        }
+
+        [Fact]
+        public void DesktopNewsShowsTheSavedFeedOrSaysItCouldNotLoad()
+        {
+            Main().LoadControl("MainWindowsPanel");
+            Func<Control, IEnumerable<Control>> all = null;
+            all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
+            News news = all(Main().activeControl).OfType<News>().Single();
+            List<string> page = Record(Get<WebBrowser>(news, "webPage"));
+            string feed = Path.Combine(Application.StartupPath, "news.xml");
+            File.Delete(feed);
+            Call(news, "ShowRss", new object[0]);
+            Assert.Contains(page, call => call.Contains("Nie udało się pobrać aktualności."));
+            File.WriteAllText(feed, "<?xml version=\"1.0\" encoding=\"utf-8\"?><rss version=\"2.0\"><channel><title>Aktualności</title>"
+                + "<item><title>Nowe stawki OC</title><description>Od maja</description></item></channel></rss>");
+            try { Call(news, "ShowRss", new object[0]); }
+            finally { File.Delete(feed); }
+            Assert.Contains(page, call => call.Contains("<div class=\"title\">Nowe stawki OC</div>"));
         }
 
         [Fact]
