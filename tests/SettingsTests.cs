@@ -48,13 +48,14 @@ namespace WeldeLio.Tests
             o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
         }
 
-        /// <summary>Runs the action, closing every window it opens on this thread (message boxes); returns how many.</summary>
+        /// <summary>Runs the action, closing the windows it opens on this thread (message boxes); returns how many.</summary>
         static int Closing(Action action)
         {
             int closed = 0;
+            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
             using (var t = new System.Windows.Forms.Timer { Interval = 100 })
             {
-                t.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !f.InvokeRequired).ToArray()) { closed++; f.Close(); } };
+                t.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !f.InvokeRequired && !before.Contains(f)).ToArray()) { closed++; f.Close(); } };
                 t.Start();
                 action();
             }
