@@ -160,7 +160,7 @@ namespace WeldeLio
                         }
                         else
                         {
-                            string[] fn = fileNamePath.Split('\\');
+                            string[] fn = fileNamePath.Split('\\', '/');
                             gDest = fn[fn.Length-1];
                             
                             CopyFile(fileNamePath, gDest);
@@ -628,8 +628,8 @@ namespace WeldeLio
                         gFileD = destFile;
                         gFileS = srcFile;
                         Thread t = new Thread(new ThreadStart(Thread_InternalCopyFile));
-                        t.Start();
                         cf = new AttachmentCopyForm();
+                        t.Start();
 
                         if (cf.ShowDialog() == DialogResult.Abort)
                         {
@@ -656,8 +656,8 @@ namespace WeldeLio
                         gFileD = destFile;
                         gFileS = srcFile;
                         Thread t = new Thread(new ThreadStart(Thread_InternalCopyDirectory));
-                        t.Start();
                         cf = new AttachmentCopyForm();
+                        t.Start();
 
                         if (cf.ShowDialog() == DialogResult.Abort)
                         {
