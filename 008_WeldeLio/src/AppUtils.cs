@@ -166,7 +166,7 @@ namespace WeldeLio
         /// </summary>
         public static void BackupStart(bool runProgramAgainAfterBackup)
         {
-            string exeName = String.Format("{0}\\Backup.exe", Application.StartupPath);
+            string exeName = Path.Combine(Application.StartupPath, "Backup.exe");
             if (File.Exists(exeName))
             {
                 string agent = "";

@@ -1302,7 +1302,7 @@ namespace WeldeLio
 
 		private void btRestore_Click(object sender, EventArgs e)
 		{
-			string backupFile = Application.StartupPath + @"\Backup.exe";
+			string backupFile = System.IO.Path.Combine(Application.StartupPath, "Backup.exe");
 			if (System.IO.File.Exists(backupFile))
 			{
 				ProcessStartInfo p = new ProcessStartInfo();

@@ -48,6 +48,8 @@ namespace AgentUbezpieczeniowy.Server
                 response.OutputStream.Write(data, 0, data.Length);
                 return;
             }
+            // Anything else asked by GET (the desktop's news feed) is not served here.
+            if (context.Request.HttpMethod == "GET") { response.StatusCode = 404; return; }
             XmlDocument request = new XmlDocument();
             request.Load(context.Request.InputStream);
             XmlNamespaceManager nsm = new XmlNamespaceManager(request.NameTable);
