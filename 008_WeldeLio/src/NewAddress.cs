@@ -243,13 +243,13 @@ namespace WeldeLio
                 {
                     customerData.SaveCustomerData();
                     this.SaveAddress();
-                    this.Dispose();
+                    this.Close();
                 }
             }
             else
             {
                 SaveAddress();
-                this.Dispose();
+                this.Close();
             }
         }
 
@@ -264,7 +264,7 @@ namespace WeldeLio
             {
                 address.Delete();
                 customerData.Message("Adres został usunięty");
-                this.Dispose();
+                this.Close();
             }
         }
 
@@ -298,7 +298,7 @@ namespace WeldeLio
 
         private void btAddressLeave_Click(object sender, EventArgs e)
         {
-            this.Dispose();
+            this.Close();
         }
     }
 }

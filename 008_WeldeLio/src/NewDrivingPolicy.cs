@@ -467,7 +467,7 @@ namespace WeldeLio
 
                     // The form stays open when the policy number was missing.
                     if (closeForm)
-                        this.Dispose();
+                        this.Close();
                 }
                 else if (tbPolicyNumber.Text.Trim() != "")
                 {

@@ -239,7 +239,7 @@ namespace WeldeLio
                     customerData.Message("Dane polisy zapisane");
 
                     if (closeAfterSave)
-                        this.Dispose();
+                        this.Close();
                      
                 }
                 else

@@ -116,18 +116,18 @@ namespace WeldeLio {
 			}
 			// Reached on both branches, so the form also closes after the missing-name message;
 			// only the missing-customer case keeps it open.
-			base.Dispose();
+			base.Close();
 
 		}
 
 		private void btFundDel_Click(object sender, EventArgs e) {
 			Delete();
-			base.Dispose();
+			base.Close();
 		}
 
 
 		private void btCancel_Click(object sender, EventArgs e) {
-			base.Dispose();
+			base.Close();
 		}
 
 		protected override void Dispose(bool disposing) {
