@@ -39,7 +39,7 @@ namespace Backup
             }
             if (make_backup_now || make_restore_now)
             {
-                parent_form.Close();
+                parent_form.BeginInvoke(new MethodInvoker(parent_form.Close));
             }
         }
 
