@@ -49,6 +49,7 @@ namespace WeldeLio.Tests
             int ok = new CSMTPMail.CSMTPMail("127.0.0.1", "agent@localhost").SendMail("serwis@localhost", "Raport", "Treść", new List<string> { file });
             t.Join(10000);
             l.Stop();
+            File.Delete(file);
             Assert.Equal(1, ok);
             Assert.Contains("Subject: Raport", data);
             Assert.Contains("raport.log", data);
