@@ -20,7 +20,6 @@ namespace WeldeLio.Tests
         public CustomerListTests()
         {
             DataTestDb.Open();
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             // The program reads its report stylesheets from Report\ under Application.StartupPath, which in the
             // test host is the host's folder, so they are put there from bin/.
             string from = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Report"), to = Path.Combine(Application.StartupPath, "Report");
@@ -66,15 +65,23 @@ namespace WeldeLio.Tests
             return c;
         }
 
+        /// <summary>Shows a screen in a window. Background workers report back to the window's thread only under
+        /// the WinForms context, which xunit replaces around each test, so it is set again here.</summary>
+        static void Host(Control screen)
+        {
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            Form host = new Form();
+            host.Controls.Add(screen);
+            host.Show();
+        }
+
         /// <summary>The customer list as the main window opens it ('Lista klientów').</summary>
         static CustomerList OpenList()
         {
-            Form host = new Form();
             CustomerList list = new CustomerList();
             list.Dock = DockStyle.Fill;
             list.Reloadable = true;
-            host.Controls.Add(list);
-            host.Show();
+            Host(list);
             list.ReloadData();
             return list;
         }
@@ -218,10 +225,8 @@ namespace WeldeLio.Tests
             ev.Title = "Spotkanie raportowe"; ev.Description = "omówienie polisy"; ev.EventTypeId = 1;
             ev.Start = DateTime.Today.AddDays(1).AddHours(9); ev.End = ev.Start.AddHours(1); ev.RepeatDate = ev.Start;
             ev.Create();
-            Form host = new Form();
             EventReport report = new EventReport();
-            host.Controls.Add(report);
-            host.Show();
+            Host(report);
             ((RadioButton)Get(report, "rbEventTypeAll")).Checked = true;
             Call(report, "bPrint_Click");
             string html = File.ReadAllText(Path.Combine(Application.StartupPath, "Report", "EventsReport.htm"));
@@ -238,6 +243,7 @@ namespace WeldeLio.Tests
             Telephone t = new Telephone();
             t.Number = "501 002 003"; t.Type = "komórka"; t.CustomerId = a.Id;
             t.Create();
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             WeldeLioMain main = (WeldeLioMain)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(WeldeLioMain));
             main.UserId = a.Id;
             CustomerData card = new CustomerData(main);
@@ -254,11 +260,9 @@ namespace WeldeLio.Tests
         public void PrintsScreenReportsTheHandedOverCustomers()
         {
             Customer a = NewCustomer("Rafał", "Raportowy", "Opole"), b = NewCustomer("Róża", "Raportowa", "Opole");
-            Form host = new Form();
             Reports reports = new Reports();
             reports.Hide();
-            host.Controls.Add(reports);
-            host.Show();
+            Host(reports);
             reports.SelectedCustomers = new List<WeldeLio.Data.CustomerList>();
             reports.SelectedCustomers.Add(WeldeLio.Data.CustomerList.FindByCustomerId(a.Id));
             reports.SelectedCustomers.Add(WeldeLio.Data.CustomerList.FindByCustomerId(b.Id));
