@@ -43,12 +43,26 @@ namespace WeldeLio.Tests
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += delegate
             {
+                DismissStrays();
                 T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
                 if (form == null) return;
                 timer.Stop();
                 act(form);
             };
             timer.Start();
+        }
+
+        /// <summary>A main window made by another test may end its licence check while a dialog here runs its
+        /// loop; its prompts (message boxes, registration, activation) are answered with Cancel. A message box of
+        /// the code under test goes the same way, so the test then fails instead of waiting.</summary>
+        static void DismissStrays()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                if (f.Visible && (f.GetType().Name == "MessageBoxForm" || f is RegistrationForm || f is ActivationForm))
+                {
+                    if (f.Modal) f.DialogResult = DialogResult.Cancel;
+                    else f.Close();
+                }
         }
 
         static Customer NewCustomer(string first, string last, string city)
