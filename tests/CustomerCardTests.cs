@@ -1,0 +1,395 @@
+// The customer card (CustomerData) as the main window opens it (WeldeLioMain.LoadCustomerWindow), on a copy of
+// the built database: fields are filled, the buttons pressed (PerformClick on the shown card), and the dialogs
+// and message boxes it opens are answered from inside their modal loop.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using WeldeLio.Data;
+using Xunit;
+
+namespace WeldeLio.Tests
+{
+    [Collection("Data")]
+    public class CustomerCardTests : IDisposable
+    {
+        readonly WeldeLioMain main;
+        readonly Queue<KeyValuePair<string, Action<Form>>> expected = new Queue<KeyValuePair<string, Action<Form>>>();
+        readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+        readonly HashSet<Form> seen = new HashSet<Form>();
+        readonly Dictionary<Form, DateTime> opened = new Dictionary<Form, DateTime>();
+        readonly List<string> stray = new List<string>();
+        // Once its background check ends, the main window asks whether to register the program and, past 50
+        // customers in an unregistered database, sends to registration and activation: those windows are closed.
+        const string Unregistered = "Używasz niezarejestrowanej wersji programu!";
+        const string OverLimit = "Została przekroczona maksymalna liczba klientów";
+
+        public CustomerCardTests()
+        {
+            DataTestDb.Open();
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("pl-PL");
+            main = new WeldeLioMain();
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.Text == Unregistered && seen.Add(f))
+                        f.DialogResult = DialogResult.No;
+                    else if ((Said(f).StartsWith(OverLimit) || f.GetType().Name == "RegistrationForm" || f.GetType().Name == "ActivationForm") && seen.Add(f))
+                        f.Close();
+                    else if (f.Modal && !seen.Contains(f) && Stuck(f))
+                    {
+                        // Nothing answers it: closed, so that the test fails instead of hanging.
+                        stray.Add(f.GetType().Name + " " + Said(f));
+                        seen.Add(f);
+                        f.Close();
+                    }
+                    else if (expected.Count > 0 && f.Visible && f.GetType().Name == expected.Peek().Key && seen.Add(f))
+                    {
+                        // Posted, so that a dialog the action opens gets answered by later ticks.
+                        Action<Form> act = expected.Dequeue().Value;
+                        Form target = f;
+                        f.BeginInvoke((Action)(() => act(target)));
+                        break;
+                    }
+            };
+            timer.Start();
+        }
+
+        bool Stuck(Form f)
+        {
+            if (!opened.ContainsKey(f))
+                opened[f] = DateTime.Now;
+            return DateTime.Now - opened[f] > TimeSpan.FromSeconds(10);
+        }
+
+        public void Dispose()
+        {
+            timer.Stop();
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is CustomerData).ToList())
+                f.Dispose();
+            main.Dispose();
+            Assert.Empty(stray);
+        }
+
+        /// <summary>The text of a Mono message box (empty for other forms).</summary>
+        static string Said(Form f)
+        {
+            FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            return text == null ? "" : (string)text.GetValue(f);
+        }
+
+        static T F<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+        }
+
+        /// <summary>The next form named type opening is handled by act (a message box is "MessageBoxForm").</summary>
+        void When(string type, Action<Form> act)
+        {
+            expected.Enqueue(new KeyValuePair<string, Action<Form>>(type, act));
+        }
+
+        void Answer(DialogResult r)
+        {
+            When("MessageBoxForm", f => f.DialogResult = r);
+        }
+
+        static Action<Form> Fill(params object[] nameText)
+        {
+            return f =>
+            {
+                for (int i = 0; i < nameText.Length - 1; i += 2)
+                    F<Control>(f, (string)nameText[i]).Text = (string)nameText[i + 1];
+                Press(f, (string)nameText[nameText.Length - 1]);
+            };
+        }
+
+        /// <summary>Shows the tab the button sits on and clicks it.</summary>
+        static void Press(Control owner, string button)
+        {
+            Button b = F<Button>(owner, button);
+            for (Control p = b.Parent; p != null; p = p.Parent)
+                if (p is TabPage)
+                    ((TabControl)p.Parent).SelectedTab = (TabPage)p;
+            Application.DoEvents();
+            b.PerformClick();
+        }
+
+        CustomerData Open(int id)
+        {
+            main.LoadCustomerWindow(id);
+            Application.DoEvents();
+            return Application.OpenForms.OfType<CustomerData>().Last();
+        }
+
+        static Customer Person(string first, string last, string pesel)
+        {
+            Customer c = new Customer();
+            c.FirstName = first; c.LastName = last; c.Pesel = pesel; c.Occupation = ""; c.CategoryId = 1;
+            c.Create();
+            return c;
+        }
+
+        [Fact]
+        public void NewPersonIsSavedWithBirthDateFromPeselAndReopened()
+        {
+            CustomerData card = Open(-1);
+            Assert.Equal("Dodaj Klienta", card.Text);
+            Assert.False(F<TabControl>(card, "tabClients").Enabled);
+            Control person = F<Control>(card, "cdp");
+            F<Control>(person, "tbForename").Text = "Jan";
+            F<Control>(person, "tbLastname").Text = "Kartowy";
+            F<Control>(person, "tbPesel").Text = "75021512345";
+            Press(card, "btTopSave");
+
+            Customer c = Customer.FindByPesel("75021512345");
+            Assert.Equal("Kartowy", c.LastName);
+            Assert.Equal(new DateTime(1975, 2, 15), c.BirthDate.Value);
+            Assert.True(F<TabControl>(card, "tabClients").Enabled);
+
+            card.Dispose();
+            card = Open(c.Id);
+            Assert.Equal("Kartowy Jan", card.Text);
+            Assert.Equal("Jan", F<Control>(F<Control>(card, "cdp"), "tbForename").Text);
+        }
+
+        [Fact]
+        public void SameNameOrPeselIsWarnedAndCanBeCancelled()
+        {
+            Person("Ewa", "Podwojna", "60010154321");
+            Open(-1);
+            Answer(DialogResult.OK);
+            Answer(DialogResult.Cancel);
+            Assert.False(AppModules.Customer.CustomerDataPerson.CheckExistingUsers("Ewa", "Podwojna", "60010154321"));
+            Assert.Empty(expected);
+            Assert.True(AppModules.Customer.CustomerDataPerson.CheckExistingUsers("Ewa", "Inna", "60010100000"));
+        }
+
+        [Fact]
+        public void PhoneOfNewCustomerAsksToSaveFirstThenOpensPhoneList()
+        {
+            CustomerData card = Open(-1);
+            Control person = F<Control>(card, "cdp");
+            F<Control>(person, "tbForename").Text = "Piotr";
+            F<Control>(person, "tbLastname").Text = "Telefoniczny";
+            Answer(DialogResult.No);
+            Press(card, "btTelephone");
+            Assert.Empty(Customer.FindAllByNameSurname("Telefoniczny", "Piotr"));
+
+            Answer(DialogResult.Yes);
+            When("CustomerTelephoneList", f => { Fill("cbType", "Komórkowy", "tbNumber", "600700800", "btSave")(f); f.Close(); });
+            Press(card, "btTelephone");
+            Customer c = Customer.FindAllByNameSurname("Telefoniczny", "Piotr").Single();
+            Assert.Equal("600700800", Telephone.FindByCustomer(c.Id).Single().Number);
+            Assert.Equal("Komórkowy 600700800", c.TelephoneMainValue);
+            Assert.Single(F<ListView>(card, "lvTelephone").Items.Cast<ListViewItem>());
+        }
+
+        [Fact]
+        public void AddressIsAddedThroughAddressForm()
+        {
+            Customer c = Person("Adam", "Adresowy", "70030312345");
+            CustomerData card = Open(c.Id);
+            When("NewAddress", Fill("tbStreet", "Długa 5", "tbCity", "Gdańsk", "btAddressSave"));
+            Press(card, "ADDv2");
+            Address a = Address.FindByCustomer(c.Id).Single();
+            Assert.Equal("Gdańsk", a.City);
+            Assert.Equal(a.Id, Customer.Find(c.Id).MainAddressId);
+            Assert.Equal("Długa 5", F<ListView>(card, "lvAddress").Items[0].Text);
+        }
+
+        [Fact]
+        public void CompanyIsSaved()
+        {
+            CustomerData card = Open(-1);
+            Answer(DialogResult.OK);
+            F<CheckBox>(card, "cbCompany").Checked = true;
+            Control company = F<Control>(card, "cdp");
+            Assert.Equal("CustomerDataCompany", company.GetType().Name);
+            F<Control>(company, "tbCompanyName").Text = "Kartowa Sp. z o.o.";
+            Press(card, "btTopSave");
+            Assert.Contains(Customer.FindAll(false), x => x.IsCompany && x.CompanyName == "Kartowa Sp. z o.o.");
+        }
+
+        [Fact]
+        public void DeleteIsRefusedWhileCustomerIsFamilyOfAnotherAndWorksOtherwise()
+        {
+            Customer a = Person("Olga", "Rodzinna", "55050512345");
+            Customer b = Person("Igor", "Rodzinny", "56060612345");
+            CustomerData card = Open(a.Id);
+            When("CustomerChooser", f =>
+            {
+                F<Control>(f, "tbFilter").Text = "Rodzinny";
+                F<ListBox>(f, "listCustomers").SelectedIndex = 0;
+                F<Control>(f, "cbRelation").Text = "mąż";
+                Press(f, "btAdd");
+            });
+            Press(card, "btFamilyNew");
+            Assert.Equal("mąż", Relationship.FindByCustomer(a.Id).Single().RelationType);
+            Assert.Equal(1, F<DataGridView>(card, "dgvRelationshipFirst").Rows.Count);
+            card.Dispose();
+
+            // Confirm, read the refusal, then leave the closing card without saving.
+            card = Open(b.Id);
+            Answer(DialogResult.Yes);
+            Answer(DialogResult.OK);
+            Answer(DialogResult.No);
+            Press(card, "btTopDel");
+            Assert.NotNull(Customer.Find(b.Id));
+
+            card = Open(a.Id);
+            Answer(DialogResult.Yes);
+            Answer(DialogResult.No);
+            Press(card, "btTopDel");
+            Assert.Null(Customer.Find(a.Id));
+            Assert.Empty(Relationship.FindBySecondCustomer(b.Id));
+            Assert.Empty(expected);
+        }
+
+        [Fact]
+        public void RecommendingCustomerIsLinked()
+        {
+            Customer a = Person("Marek", "Polecony", "57070712345");
+            Customer b = Person("Zofia", "Polecajaca", "58080812345");
+            CustomerData card = Open(a.Id);
+            When("CustomerChooser", f =>
+            {
+                F<Control>(f, "tbFilter").Text = "Polecajaca";
+                F<ListBox>(f, "listCustomers").SelectedIndex = 0;
+                Press(f, "btAdd");
+            });
+            Press(card, "button31");
+            Relationship r = Relationship.FindByCustomer(a.Id).Single();
+            Assert.Equal(b.Id, r.SecondPerson);
+            Assert.Equal("Polecający", r.RelationType);
+        }
+
+        [Fact]
+        public void CreditIsSavedAndDeletedThroughCreditForm()
+        {
+            Customer c = Person("Karol", "Kredytowy", "59090912345");
+            CustomerData card = Open(c.Id);
+            When("NewCredit", Fill("tbBankName", "PKO", "tbCreditValue", "25000", "tbInterestValue", "7,5", "btSave"));
+            Press(card, "btCreditNew");
+            Credit cr = Credit.FindByCustomer(c.Id).Single();
+            Assert.Equal(25000f, cr.CreditValue);
+            Assert.Equal(7.5f, cr.InterestValue);
+
+            ListView list = F<ListView>(card, "listView");
+            list.Items[0].Selected = true;
+            When("NewCredit", f => { Answer(DialogResult.Yes); Press(f, "btDelete"); });
+            typeof(CustomerData).GetMethod("listView_MouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(card, new object[] { list, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0) });
+            Assert.Empty(Credit.FindByCustomer(c.Id));
+        }
+
+        [Fact]
+        public void FundOfeAndOtherInsuranceAreSaved()
+        {
+            Customer c = Person("Filip", "Funduszowy", "61010112345");
+            OfeCompanyName ofe = new OfeCompanyName();
+            ofe.OfeName = "OFE Testowe";
+            ofe.Save();
+            CustomerData card = Open(c.Id);
+
+            When("NewFund", Fill("tbFundName", "Fundusz Akcji", "btFundSave"));
+            Press(card, "btFundNew");
+            Assert.Equal("Fundusz Akcji", InvestmentFund.FindByCustomer(c.Id).Single().Name);
+
+            F<ComboBox>(card, "cbOfes").SelectedValue = ofe.Id;
+            F<Control>(card, "tbOfeDeclarationNumber").Text = "D-1";
+            Press(card, "btOfeSave");
+            Assert.Equal(ofe.Id.ToString(), OfeCompany.FindByCustomer(c.Id).Name);
+
+            F<Control>(card, "tbInsuranceOther").Text = "NNW dzieci";
+            Press(card, "btInsuranceOtherSave");
+            Assert.Equal("NNW dzieci", InsuranceOther.FindByCustomer(c.Id).Single().Description);
+        }
+
+        [Fact]
+        public void AttachmentFileIsAdded()
+        {
+            Customer c = Person("Anna", "Zalacznikowa", "62020212345");
+            string src = Path.Combine(Path.GetTempPath(), "umowa-" + c.Id + ".txt");
+            File.WriteAllText(src, "umowa");
+            CustomerData card = Open(c.Id);
+            When("Attachments", f => { Press(f, "btNew"); f.Close(); });
+            When("AddFile", Fill("tbFile", src, "tbTitle", "Umowa", "btOk"));
+            Press(card, "btTopFiles");
+            Files file = Files.FindAll().Single(x => x.CustomerId == c.Id);
+            Assert.Equal("Umowa", file.Title);
+            Assert.True(File.Exists(Path.Combine(Application.StartupPath, "attachments", c.Id.ToString(), file.Filename)));
+        }
+
+        [Fact]
+        public void EventsMailsAndSummaryOfCustomerAreShown()
+        {
+            Customer c = Person("Ewelina", "Zdarzeniowa", "63030312345");
+            c.Email = "ewelina@example.com";
+            c.Save();
+            WeldeLio.Data.Calendar cal = new WeldeLio.Data.Calendar();
+            cal.CustomerId = c.Id; cal.Title = "Spotkanie w sprawie polisy"; cal.EventTypeId = 1;
+            cal.Start = new DateTime(2026, 5, 4, 10, 0, 0); cal.End = cal.Start.AddHours(1);
+            cal.Create();
+            Mail m = new Mail();
+            m.Subject = "Oferta"; m.Body = "<p>Dzień dobry</p>"; m.Sender = "agent@example.com"; m.SentDate = DateTime.Now;
+            m.Create();
+            MailRecipient r = new MailRecipient();
+            r.SetMailRecipient(m.Id, c.Id, c.Email, true);
+            r.Create();
+
+            CustomerData card = Open(c.Id);
+            Assert.Equal(1, F<AppModules.Customer.Events.CustomerEventsList>(card, "customerEventsList").EventsCount);
+            Assert.Single(F<Control>(F<Control>(card, "custMails"), "mailPanel").Controls.Cast<Control>());
+            string summary = F<Control>(F<Control>(card, "customerSummary1"), "tbSummary").Text;
+            Assert.Contains("Zdarzeniowa Ewelina, PESEL: 63030312345", summary);
+        }
+
+        [Fact]
+        public void NoteIsSavedAndPrintedOnOnePage()
+        {
+            Customer c = Person("Nina", "Notatkowa", "64040412345");
+            CustomerData card = Open(c.Id);
+            F<Control>(card, "rtxNote").Text = "Zadzwonić w maju.";
+            Press(card, "btTopSave");
+            Assert.Equal("Zadzwonić w maju.", Customer.Find(c.Id).Note);
+
+            // No printer here: the page handler of printDoc draws on a bitmap instead.
+            using (Bitmap page = new Bitmap(850, 1100))
+            using (Graphics g = Graphics.FromImage(page))
+            {
+                g.Clear(Color.White);
+                PrintPageEventArgs e = new PrintPageEventArgs(g, new Rectangle(100, 100, 650, 900), new Rectangle(0, 0, 850, 1100), null);
+                typeof(CustomerData).GetMethod("printDoc_PrintPage", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(card, new object[] { null, e });
+                Assert.False(e.HasMorePages);
+                Assert.NotEqual(Color.White.ToArgb(), Enumerable.Range(100, 200).Select(x => page.GetPixel(x, 110).ToArgb()).Min());
+            }
+        }
+
+        [Fact]
+        public void HiddenTabIsRememberedAndLeftOutNextTime()
+        {
+            Customer c = Person("Tadeusz", "Zakladkowy", "65050512345");
+            CustomerData card = Open(c.Id);
+            When("CustomerTabsVisibility", f =>
+            {
+                CheckedListBox tabs = F<CheckedListBox>(f, "clbTabs");
+                for (int i = 0; i < tabs.Items.Count; i++)
+                    tabs.SetItemChecked(i, (string)tabs.Items[i] != "OFE");
+                Press(f, "btSave");
+            });
+            Press(card, "btTopTabs");
+            Assert.DoesNotContain("tabOFE", WeldeLio.Data.Settings.Get("CustomerDataCheckedTabs"));
+            card.Dispose();
+            card = Open(c.Id);
+            Assert.Equal(11, F<TabControl>(card, "tabClients").TabPages.Count);
+            WeldeLio.Data.Settings.Set("CustomerDataCheckedTabs", "");
+        }
+    }
+}
