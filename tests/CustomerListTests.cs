@@ -2,6 +2,7 @@
 // shared copy of bin/db/weldelio.db. Screens are hosted in a shown form as the main window hosts them; modal
 // dialogs are handled by a timer that finds them among the open forms, sets them and presses their button.
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
@@ -15,8 +16,17 @@ using Xunit;
 namespace WeldeLio.Tests
 {
     [Collection("Data")]
-    public class CustomerListTests
+    public class CustomerListTests : IDisposable
     {
+        readonly List<Form> before = Application.OpenForms.Cast<Form>().ToList();
+
+        /// <summary>The windows a test opened are disposed (not closed: the card would ask to save).</summary>
+        public void Dispose()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Except(before).Where(f => !f.InvokeRequired).ToList())
+                f.Dispose();
+        }
+
         public CustomerListTests()
         {
             DataTestDb.Open();
@@ -79,11 +89,33 @@ namespace WeldeLio.Tests
             return c;
         }
 
-        /// <summary>Shows a screen in a window. Background workers report back to the window's thread only under
-        /// the WinForms context, which xunit replaces around each test, so it is set again here.</summary>
+        /// <summary>Runs what background workers post back (progress, completion) on the test's thread, from a timer
+        /// that ticks in the dialogs' loops. xunit puts its own context around each test, and Mono's WinForms context
+        /// posts to the thread that first made one, which may be another test's.</summary>
+        class UiContext : SynchronizationContext
+        {
+            readonly ConcurrentQueue<Tuple<SendOrPostCallback, object>> posted = new ConcurrentQueue<Tuple<SendOrPostCallback, object>>();
+
+            public UiContext()
+            {
+                var timer = new System.Windows.Forms.Timer { Interval = 20 };
+                timer.Tick += delegate
+                {
+                    Tuple<SendOrPostCallback, object> call;
+                    while (posted.TryDequeue(out call)) call.Item1(call.Item2);
+                };
+                timer.Start();
+            }
+
+            public override void Post(SendOrPostCallback d, object state) { posted.Enqueue(Tuple.Create(d, state)); }
+
+            public override SynchronizationContext CreateCopy() { return this; }
+        }
+
+        /// <summary>Shows a screen in a window, as the main window shows it.</summary>
         static void Host(Control screen)
         {
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            SynchronizationContext.SetSynchronizationContext(new UiContext());
             Form host = new Form();
             host.Controls.Add(screen);
             host.Show();
@@ -257,7 +289,7 @@ namespace WeldeLio.Tests
             Telephone t = new Telephone();
             t.Number = "501 002 003"; t.Type = "komórka"; t.CustomerId = a.Id;
             t.Create();
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            SynchronizationContext.SetSynchronizationContext(new UiContext());
             WeldeLioMain main = (WeldeLioMain)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(WeldeLioMain));
             main.UserId = a.Id;
             CustomerData card = new CustomerData(main);
