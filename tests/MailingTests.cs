@@ -153,9 +153,22 @@ namespace WeldeLio.Tests
             return ((MailList)Field(m, "mlMaling")).Mails;
         }
 
+        /// <summary>Posts to the thread of a screen. Mono posts WinForms completions to the thread that made the first
+        /// control, in a full test run another test's thread; the mailing's worker reports back here through this.</summary>
+        private sealed class ScreenContext : SynchronizationContext
+        {
+            private readonly Control screen;
+            public ScreenContext(Control screen) { this.screen = screen; screen.Handle.ToString(); }
+            public override void Post(SendOrPostCallback d, object state) { screen.BeginInvoke(d, state); }
+            public override void Send(SendOrPostCallback d, object state) { screen.Invoke(d, state); }
+        }
+
         private string SendMailing(Mailing m)
         {
-            Answering(f => { }, () => Press(m, "tbbSend"));
+            SynchronizationContext old = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new ScreenContext(m));
+            try { Answering(f => { }, () => Press(m, "tbbSend")); }
+            finally { SynchronizationContext.SetSynchronizationContext(old); }
             return string.Join("\n", smtp.Messages);
         }
 
