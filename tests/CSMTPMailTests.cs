@@ -36,6 +36,24 @@ namespace WeldeLio.Tests
             }
         }
 
+        // Sent from a fresh AppDomain reading tests/App.config: once a test has read the program's application
+        // settings, Mono reads the test host's own config file for the rest of this domain.
+        static int SendInFreshDomain(string file)
+        {
+            var setup = new System.AppDomainSetup { ApplicationBase = System.AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = System.AppDomain.CurrentDomain.SetupInformation.ConfigurationFile };
+            System.AppDomain domain = System.AppDomain.CreateDomain("CSMTPMail", null, setup);
+            try { return ((Sender)domain.CreateInstanceAndUnwrap(typeof(Sender).Assembly.FullName, typeof(Sender).FullName)).Send(file); }
+            finally { System.AppDomain.Unload(domain); }
+        }
+
+        public class Sender : System.MarshalByRefObject
+        {
+            public int Send(string file)
+            {
+                return new CSMTPMail.CSMTPMail("127.0.0.1", "agent@localhost").SendMail("serwis@localhost", "Raport", "Treść", new List<string> { file });
+            }
+        }
+
         [Fact]
         public void SendsMailWithAttachment()
         {
@@ -46,7 +64,7 @@ namespace WeldeLio.Tests
             string data = null;
             var t = new Thread(() => data = Serve(l));
             t.Start();
-            int ok = new CSMTPMail.CSMTPMail("127.0.0.1", "agent@localhost").SendMail("serwis@localhost", "Raport", "Treść", new List<string> { file });
+            int ok = SendInFreshDomain(file);
             t.Join(10000);
             l.Stop();
             File.Delete(file);

@@ -8,6 +8,9 @@ using System.Windows.Forms;
 using WeldeLio.Data;
 using Xunit;
 
+// Windows Forms under Mono (X11, libgdiplus) is not safe to drive from several test threads at once.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace WeldeLio.Tests
 {
     // the data classes, not the forms of WeldeLio.exe with the same names
