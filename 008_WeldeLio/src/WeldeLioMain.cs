@@ -192,6 +192,7 @@ namespace WeldeLio
             if (e.Button.Name.Equals("tbbMinimize"))
             {
                 WindowState = FormWindowState.Minimized;
+                return;
             }
 
             if (e.Button.Name.Equals("tbbLogout"))

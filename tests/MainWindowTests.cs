@@ -1,0 +1,161 @@
+// The main window of WeldeLio.exe built as Program.Main builds it (on a copy of the built database, DataTestDb):
+// every toolbar button, tray item and menu item through the handler its Designer wires, the licence check at
+// start (no web service answering) and the backup question on closing.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Configuration;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace WeldeLio.Tests
+{
+    [Collection("Data")]
+    public class MainWindowTests
+    {
+        const BindingFlags All = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+        static WeldeLioMain main;
+        static List<string> startWindows;
+        static Control startScreen;
+
+        public MainWindowTests()
+        {
+            DataTestDb.Open();
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            if (main != null) return;
+            // The reminder thread is the calendar's job (CalendarTests); the web service is pointed at a port
+            // where nothing answers, so the check falls back to the Updates table (no row: not registered).
+            WeldeLio.Data.Settings.ReminderRunOnStartup = false;
+            var settings = (ApplicationSettingsBase)typeof(WeldeLioMain).Assembly.GetType("WeldeLio.Properties.Settings").GetProperty("Default").GetValue(null, null);
+            const string key = "WeldeLio_AgentUbezpieczeniowy_AgentUbezpieczeniowy";
+            object url = settings[key];
+            settings[key] = "http://127.0.0.1:8739/ws/AgentUbezpieczeniowy.asmx";
+            try
+            {
+                startWindows = Opened(() =>
+                {
+                    main = new WeldeLioMain();
+                    // the test host does not run from bin/: the plug-ins are loaded from bin/plugins as the
+                    // constructor loads plugins\ beside WeldeLio.exe
+                    var host = (PlugHost)typeof(WeldeLioMain).Assembly.GetType("WeldeLio.Program").GetField("PluginHost").GetValue(null);
+                    host.Initialize(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "plugins"), "aup");
+                    var worker = (BackgroundWorker)main.GetType().GetField("worker", All).GetValue(main);
+                    for (int i = 0; i < 400 && worker.IsBusy; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                });
+            }
+            finally { settings[key] = url; }
+            startScreen = main.activeControl;
+        }
+
+        static T Field<T>(string name) { return (T)typeof(WeldeLioMain).GetField(name, All).GetValue(main); }
+
+        /// <summary>Runs run and closes every window it opens (answering No to a question); returns their types.</summary>
+        static List<string> Opened(Action run)
+        {
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            var seen = new List<Form>();
+            using (var t = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main && f.Visible && !before.Contains(f)).ToArray())
+                    {
+                        if (!seen.Contains(f)) seen.Add(f);
+                        if (f.Modal) f.DialogResult = DialogResult.No; else f.Close();
+                    }
+                };
+                t.Start();
+                run();
+                for (int i = 0; i < 15; i++) { Application.DoEvents(); Thread.Sleep(20); }
+            }
+            foreach (Form f in seen) f.Dispose();
+            return seen.Select(f => f.GetType().Name).Distinct().ToList();
+        }
+
+        [Fact]
+        public void StartsOnTheDesktopAndTheUnregisteredCopyIsAskedToRegister()
+        {
+            Assert.IsType<MainWindowsPanel>(startScreen);
+            Assert.Contains("MessageBoxForm", startWindows);               // "Zarejestruj program bezpłatnie już dziś!"
+            Assert.False(Field<ToolBarButton>("tbbPlugins").Enabled);      // 'Kalkulatory' wait for the registration
+            Assert.Contains("wersja darmowa", main.Text);
+            // the installed plug-in (bin/plugins/KalkulatorInwestycyjny.aup) put its menu under 'Kalkulatory'
+            MenuItem calc = Field<ToolBarButton>("tbbPlugins").DropDownMenu.MenuItems.Cast<MenuItem>().First(m => m.Text == "Kalkulator Inwestycyjny");
+            Assert.Contains("InvestmentCalc", Opened(calc.PerformClick));
+        }
+
+        [Fact]
+        public void EveryToolbarButtonShowsItsScreen()
+        {
+            var toolbar = Field<ToolBar>("tbWeldeLio");
+            Func<string, List<string>> press = name => Opened(() => typeof(WeldeLioMain).GetMethod("toolBar1_ButtonClick", All)
+                .Invoke(main, new object[] { toolbar, new ToolBarButtonClickEventArgs(Field<ToolBarButton>(name)) }));
+            var screens = new Dictionary<string, Type> { { "tbbCustomerList", typeof(CustomerList) }, { "tbbEvents", typeof(Events) },
+                { "tbbEventReport", typeof(EventReport) }, { "tbbNews", typeof(MainWindowsPanel) }, { "tbbMailing", typeof(Mailing) },
+                { "tbbReports", typeof(Reports) }, { "tbbPDA", typeof(SynchronizationPocketPC) } };
+            foreach (var s in screens)
+            {
+                press(s.Key);
+                Assert.IsType(s.Value, main.activeControl);
+            }
+            Assert.Contains("PaymentsReport", press("tbbPayments"));
+            press("tbbSettings");                                      // hidden, does nothing
+            Assert.IsType<SynchronizationPocketPC>(main.activeControl);
+            press("tbbMinimize");
+            Assert.Equal(FormWindowState.Minimized, main.WindowState);
+            main.WindowState = FormWindowState.Normal;
+        }
+
+        [Fact]
+        public void TrayAndMenuItemsOpenTheirScreensAndWindows()
+        {
+            var screens = new Dictionary<string, Type> { { "tsmCustomersList", typeof(CustomerList) }, { "tsmEvents", typeof(Events) },
+                { "tsmEventsReport", typeof(EventReport) }, { "tsmNews", typeof(MainWindowsPanel) }, { "tsmMailing", typeof(Mailing) },
+                { "tsmReports", typeof(Reports) }, { "tsmPhone", typeof(SynchronizationPocketPC) } };
+            foreach (var s in screens)
+            {
+                Opened(Field<ToolStripMenuItem>(s.Key).PerformClick);
+                Assert.IsType(s.Value, main.activeControl);
+            }
+            Assert.False(Field<ToolStripMenuItem>("tsmAddOns").Enabled);   // 'Dodatki' (the plug-in manager) is switched off
+            var windows = new Dictionary<string, string> { { "tsmSettings", "Settings" }, { "tsmImport", "ImportWizard" },
+                { "tsmReportTrouble", "Contactform" }, { "tsmHelp", "DocumentationBrowser" },
+                { "ustawieniaToolStripMenuItem", "Settings" }, { "zgToolStripMenuItem", "Contactform" },
+                { "pomocWFormaciePDFToolStripMenuItem", "DocumentationBrowser" }, { "sprawdźAktualizacjeToolStripMenuItem", "Update" },
+                { "importKlientowZCSVToolStripMenuItem", "ImportWizard" }, { "importKlientówZOutlookaToolStripMenuItem", "OutlookImport" },
+                { "zamówienieProgramuToolStripMenuItem", "AuOrder" } };
+            foreach (var w in windows)
+                Assert.True(Opened(Field<ToolStripMenuItem>(w.Key).PerformClick).Contains(w.Value), w.Key);
+        }
+
+        [Fact]
+        public void ClosingAWeekWithoutBackupAsksAndTheBackupStartsAfterExit()
+        {
+            Type program = typeof(WeldeLioMain).Assembly.GetType("WeldeLio.Program");
+            FieldInfo startBackup = program.GetField("startBackup");
+            bool registered = WeldeLioMain.IsAgentRegistered;
+            WeldeLioMain.IsAgentRegistered = true;
+            try
+            {
+                MethodInfo closing = typeof(WeldeLioMain).GetMethod("WeldeLioMain_FormClosing", All);
+                // no lastbackup file beside the program: the question comes; Yes leaves Backup.exe to Program.Main
+                using (var t = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    t.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray()) f.DialogResult = DialogResult.Yes; };
+                    t.Start();
+                    closing.Invoke(main, new object[] { main, new FormClosingEventArgs(CloseReason.UserClosing, false) });
+                }
+                Assert.True((bool)startBackup.GetValue(null));
+                Assert.Contains("MessageBoxForm", Opened(() => closing.Invoke(main, new object[] { main, new FormClosingEventArgs(CloseReason.UserClosing, false) })));
+                Assert.False((bool)startBackup.GetValue(null));
+                // an unregistered copy is not asked
+                WeldeLioMain.IsAgentRegistered = false;
+                Assert.Empty(Opened(() => closing.Invoke(main, new object[] { main, new FormClosingEventArgs(CloseReason.UserClosing, false) })));
+            }
+            finally { WeldeLioMain.IsAgentRegistered = registered; startBackup.SetValue(null, false); }
+        }
+    }
+}
