@@ -52,8 +52,8 @@ namespace WeldeLio.Tests
 
         static T Field<T>(string name) { return (T)typeof(WeldeLioMain).GetField(name, All).GetValue(main); }
 
-        /// <summary>Runs run and closes every window it opens (answering No to a question); returns their types.</summary>
-        static List<string> Opened(Action run)
+        /// <summary>Runs run and closes every window it opens (answering a question: No); returns their types.</summary>
+        static List<string> Opened(Action run, DialogResult answer = DialogResult.No)
         {
             var before = Application.OpenForms.Cast<Form>().ToList();
             var seen = new List<Form>();
@@ -64,7 +64,7 @@ namespace WeldeLio.Tests
                     foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main && f.Visible && !before.Contains(f)).ToArray())
                     {
                         if (!seen.Contains(f)) seen.Add(f);
-                        if (f.Modal) f.DialogResult = DialogResult.No; else f.Close();
+                        if (f.Modal) f.DialogResult = answer; else f.Close();
                     }
                 };
                 t.Start();
@@ -129,6 +129,24 @@ namespace WeldeLio.Tests
                 { "zamówienieProgramuToolStripMenuItem", "AuOrder" } };
             foreach (var w in windows)
                 Assert.True(Opened(Field<ToolStripMenuItem>(w.Key).PerformClick).Contains(w.Value), w.Key);
+        }
+
+        [Fact]
+        public void AKeyTheServiceRefusesIsToldAndTheActivationWindowOpens()
+        {
+            bool[] flags = { WeldeLioMain.IsUpdateAvailable, WeldeLioMain.IsAgentRegistered, WeldeLioMain.IsAgentLicenceFilled, WeldeLioMain.IsAgentLicenceOk };
+            try
+            {
+                // the check's result: no update, registered, key filled, key refused
+                var result = new RunWorkerCompletedEventArgs("False|True|True|False", null, false);
+                List<string> opened = Opened(() => typeof(WeldeLioMain).GetMethod("worker_RunWorkerCompleted", All).Invoke(main, new object[] { null, result }), DialogResult.OK);
+                Assert.Equal(new[] { "MessageBoxForm", "ActivationForm" }, opened);
+            }
+            finally
+            {
+                WeldeLioMain.IsUpdateAvailable = flags[0]; WeldeLioMain.IsAgentRegistered = flags[1];
+                WeldeLioMain.IsAgentLicenceFilled = flags[2]; WeldeLioMain.IsAgentLicenceOk = flags[3];
+            }
         }
 
         [Fact]
