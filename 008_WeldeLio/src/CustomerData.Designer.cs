@@ -689,7 +689,7 @@ namespace WeldeLio
             this.tabOther.Padding = new System.Windows.Forms.Padding(3);
             this.tabOther.Size = new System.Drawing.Size(490, 577);
             this.tabOther.TabIndex = 6;
-            this.tabOther.Text = "Inne ubezpieczenia";
+            this.tabOther.Text = "Inne";
             this.tabOther.UseVisualStyleBackColor = true;
             // 
             // tabRodzina
@@ -706,7 +706,7 @@ namespace WeldeLio
             this.tabRodzina.Padding = new System.Windows.Forms.Padding(3);
             this.tabRodzina.Size = new System.Drawing.Size(490, 577);
             this.tabRodzina.TabIndex = 7;
-            this.tabRodzina.Text = "Rodzina i polecenia";
+            this.tabRodzina.Text = "Rodzina";
             this.tabRodzina.UseVisualStyleBackColor = true;
             // 
             // tabEvents
@@ -1267,7 +1267,7 @@ namespace WeldeLio
             // tableLayoutPanel6
             // 
             this.tableLayoutPanel6.ColumnCount = 3;
-            this.tableLayoutPanel6.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 120F));
+            this.tableLayoutPanel6.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 135F));
             this.tableLayoutPanel6.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanel6.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 34F));
             this.tableLayoutPanel6.Controls.Add(this.label47, 0, 0);
@@ -1422,7 +1422,7 @@ namespace WeldeLio
             // tableLayoutPanel7
             // 
             this.tableLayoutPanel7.ColumnCount = 3;
-            this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 120F));
+            this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 135F));
             this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 34F));
             this.tableLayoutPanel7.Controls.Add(this.label53, 0, 0);
