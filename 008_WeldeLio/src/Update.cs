@@ -124,6 +124,12 @@ namespace WeldeLio
             else
             {
                 CanClose = true;
+                // The updater is a separate program that this product does not ship.
+                if (!File.Exists(Path.Combine(System.Windows.Forms.Application.StartupPath, "PossibleUpdate.exe")))
+                {
+                    Message("Aktualizacja została pobrana, ale brak programu PossibleUpdate.exe, który ją instaluje.", 1);
+                    return;
+                }
                 Process[] pr = Process.GetProcessesByName("Remainder");
                 if (pr != null && pr.Length > 0) pr[0].Kill();
                 Process.Start(new ProcessStartInfo()
