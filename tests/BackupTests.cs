@@ -46,6 +46,37 @@ namespace WeldeLio.Tests
             Directory.Delete(dir, true);
         }
 
+        // Restores in a fresh AppDomain: windows other tests left behind must not take part in its message box.
+        static bool RestoreInFreshDomain(string version, string dir, string zip, out string shown)
+        {
+            var setup = new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory };
+            AppDomain domain = AppDomain.CreateDomain("Backup", null, setup);
+            try
+            {
+                var r = (Restorer)domain.CreateInstanceAndUnwrap(typeof(Restorer).Assembly.FullName, typeof(Restorer).FullName);
+                bool ok = r.Restore(version, dir, zip);
+                shown = r.Shown;
+                return ok;
+            }
+            finally { AppDomain.Unload(domain); }
+        }
+
+        public class Restorer : MarshalByRefObject
+        {
+            public string Shown;
+            public bool Restore(string version, string dir, string zip)
+            {
+                var t = new Timer { Interval = 300 };
+                t.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f.Text.StartsWith("Zła wersja") || f.Text.StartsWith("Brak danych")) { Shown = f.Text; t.Stop(); f.Close(); return; }
+                };
+                t.Start();
+                return new Backup.Backup(version).RestoreData(dir, zip, true);
+            }
+        }
+
         [Fact]
         public void RestoreBringsBackDataOfSameVersionOnly()
         {
@@ -55,19 +86,12 @@ namespace WeldeLio.Tests
             File.Delete(Path.Combine(dir, "attachments", "7", "umowa.txt"));
 
             // another version: refused with a message box, which the timer reads and closes
-            string shown = null;
-            var t = new Timer { Interval = 300 };
-            t.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms)
-                    if (f.Text.StartsWith("Zła wersja") || f.Text.StartsWith("Brak danych")) { shown = f.Text; t.Stop(); f.Close(); return; }
-            };
-            t.Start();
-            Assert.False(new Backup.Backup("1.2.0").RestoreData(dir, zip, true));
+            string shown;
+            Assert.False(RestoreInFreshDomain("1.2.0", dir, zip, out shown));
             Assert.Equal("Zła wersja kopii danych", shown);
             Assert.Equal("zmieniona", File.ReadAllText(Path.Combine(dir, "db", "weldelio.db")));
 
-            Assert.True(new Backup.Backup("1.1.63").RestoreData(dir, zip, true));
+            Assert.True(RestoreInFreshDomain("1.1.63", dir, zip, out shown));
             Assert.Equal("baza", File.ReadAllText(Path.Combine(dir, "db", "weldelio.db")));
             Assert.Equal("umowa", File.ReadAllText(Path.Combine(dir, "attachments", "7", "umowa.txt")));
             Directory.Delete(dir, true);
