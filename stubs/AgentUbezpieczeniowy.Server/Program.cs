@@ -60,7 +60,7 @@ namespace AgentUbezpieczeniowy.Server
             string result = Answer(call.LocalName, arg, folder);
             string body = "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body>"
                 + "<" + call.LocalName + "Response xmlns=\"" + Ns + "\">"
-                + (result == null ? "" : "<" + call.LocalName + "Result>" + SecurityElementEscape(result) + "</" + call.LocalName + "Result>")
+                + (result == null ? "" : "<" + call.LocalName + "Result>" + System.Security.SecurityElement.Escape(result) + "</" + call.LocalName + "Result>")
                 + "</" + call.LocalName + "Response></soap:Body></soap:Envelope>";
             byte[] bytes = Encoding.UTF8.GetBytes(body);
             response.ContentType = "text/xml; charset=utf-8";
@@ -94,11 +94,6 @@ namespace AgentUbezpieczeniowy.Server
         {
             string file = Path.Combine(folder, name);
             return File.Exists(file) ? File.ReadAllText(file).Trim() : "";
-        }
-
-        static string SecurityElementEscape(string s)
-        {
-            return System.Security.SecurityElement.Escape(s);
         }
     }
 }
