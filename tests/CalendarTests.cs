@@ -16,6 +16,7 @@ using WeldeLio.Data;
 using Xunit;
 using DataCalendar = WeldeLio.Data.Calendar;
 
+using static WeldeLio.Tests.TestUtil;
 namespace WeldeLio.Tests
 {
     [Collection("Data")]
@@ -25,11 +26,6 @@ namespace WeldeLio.Tests
         {
             DataTestDb.Open();
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-        }
-
-        static T Get<T>(object o, string field)
-        {
-            return (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
         }
 
         static void Call(object o, string handler, object sender, EventArgs e)

@@ -14,6 +14,7 @@ using System.Windows.Forms;
 using WeldeLio.Data;
 using Xunit;
 
+using static WeldeLio.Tests.TestUtil;
 namespace WeldeLio.Tests
 {
     [Collection("Data")]
@@ -84,11 +85,6 @@ namespace WeldeLio.Tests
             return text == null ? "" : (string)text.GetValue(f);
         }
 
-        static T F<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
-        }
-
         /// <summary>The next form named type opening is handled by act (a message box is "MessageBoxForm").</summary>
         void When(string type, Action<Form> act)
         {
@@ -105,7 +101,7 @@ namespace WeldeLio.Tests
             return f =>
             {
                 for (int i = 0; i < nameText.Length - 1; i += 2)
-                    F<Control>(f, (string)nameText[i]).Text = (string)nameText[i + 1];
+                    Get<Control>(f, (string)nameText[i]).Text = (string)nameText[i + 1];
                 Press(f, (string)nameText[nameText.Length - 1]);
             };
         }
@@ -113,7 +109,7 @@ namespace WeldeLio.Tests
         /// <summary>Shows the tab the button sits on and clicks it.</summary>
         static void Press(Control owner, string button)
         {
-            Button b = F<Button>(owner, button);
+            Button b = Get<Button>(owner, button);
             for (Control p = b.Parent; p != null; p = p.Parent)
                 if (p is TabPage)
                     ((TabControl)p.Parent).SelectedTab = (TabPage)p;
@@ -141,22 +137,22 @@ namespace WeldeLio.Tests
         {
             CustomerData card = Open(-1);
             Assert.Equal("Dodaj Klienta", card.Text);
-            Assert.False(F<TabControl>(card, "tabClients").Enabled);
-            Control person = F<Control>(card, "cdp");
-            F<Control>(person, "tbForename").Text = "Jan";
-            F<Control>(person, "tbLastname").Text = "Kartowy";
-            F<Control>(person, "tbPesel").Text = "75021512345";
+            Assert.False(Get<TabControl>(card, "tabClients").Enabled);
+            Control person = Get<Control>(card, "cdp");
+            Get<Control>(person, "tbForename").Text = "Jan";
+            Get<Control>(person, "tbLastname").Text = "Kartowy";
+            Get<Control>(person, "tbPesel").Text = "75021512345";
             Press(card, "btTopSave");
 
             Customer c = Customer.FindByPesel("75021512345");
             Assert.Equal("Kartowy", c.LastName);
             Assert.Equal(new DateTime(1975, 2, 15), c.BirthDate.Value);
-            Assert.True(F<TabControl>(card, "tabClients").Enabled);
+            Assert.True(Get<TabControl>(card, "tabClients").Enabled);
 
             card.Dispose();
             card = Open(c.Id);
             Assert.Equal("Kartowy Jan", card.Text);
-            Assert.Equal("Jan", F<Control>(F<Control>(card, "cdp"), "tbForename").Text);
+            Assert.Equal("Jan", Get<Control>(Get<Control>(card, "cdp"), "tbForename").Text);
         }
 
         [Fact]
@@ -175,9 +171,9 @@ namespace WeldeLio.Tests
         public void PhoneOfNewCustomerAsksToSaveFirstThenOpensPhoneList()
         {
             CustomerData card = Open(-1);
-            Control person = F<Control>(card, "cdp");
-            F<Control>(person, "tbForename").Text = "Piotr";
-            F<Control>(person, "tbLastname").Text = "Telefoniczny";
+            Control person = Get<Control>(card, "cdp");
+            Get<Control>(person, "tbForename").Text = "Piotr";
+            Get<Control>(person, "tbLastname").Text = "Telefoniczny";
             Answer(DialogResult.No);
             Press(card, "btTelephone");
             Assert.Empty(Customer.FindAllByNameSurname("Telefoniczny", "Piotr"));
@@ -188,7 +184,7 @@ namespace WeldeLio.Tests
             Customer c = Customer.FindAllByNameSurname("Telefoniczny", "Piotr").Single();
             Assert.Equal("600700800", Telephone.FindByCustomer(c.Id).Single().Number);
             Assert.Equal("Komórkowy 600700800", c.TelephoneMainValue);
-            Assert.Single(F<ListView>(card, "lvTelephone").Items.Cast<ListViewItem>());
+            Assert.Single(Get<ListView>(card, "lvTelephone").Items.Cast<ListViewItem>());
         }
 
         [Fact]
@@ -201,7 +197,7 @@ namespace WeldeLio.Tests
             Address a = Address.FindByCustomer(c.Id).Single();
             Assert.Equal("Gdańsk", a.City);
             Assert.Equal(a.Id, Customer.Find(c.Id).MainAddressId);
-            Assert.Equal("Długa 5", F<ListView>(card, "lvAddress").Items[0].Text);
+            Assert.Equal("Długa 5", Get<ListView>(card, "lvAddress").Items[0].Text);
         }
 
         [Fact]
@@ -209,10 +205,10 @@ namespace WeldeLio.Tests
         {
             CustomerData card = Open(-1);
             Answer(DialogResult.OK);
-            F<CheckBox>(card, "cbCompany").Checked = true;
-            Control company = F<Control>(card, "cdp");
+            Get<CheckBox>(card, "cbCompany").Checked = true;
+            Control company = Get<Control>(card, "cdp");
             Assert.Equal("CustomerDataCompany", company.GetType().Name);
-            F<Control>(company, "tbCompanyName").Text = "Kartowa Sp. z o.o.";
+            Get<Control>(company, "tbCompanyName").Text = "Kartowa Sp. z o.o.";
             Press(card, "btTopSave");
             Assert.Contains(Customer.FindAll(false), x => x.IsCompany && x.CompanyName == "Kartowa Sp. z o.o.");
         }
@@ -225,14 +221,14 @@ namespace WeldeLio.Tests
             CustomerData card = Open(a.Id);
             When("CustomerChooser", f =>
             {
-                F<Control>(f, "tbFilter").Text = "Rodzinny";
-                F<ListBox>(f, "listCustomers").SelectedIndex = 0;
-                F<Control>(f, "cbRelation").Text = "mąż";
+                Get<Control>(f, "tbFilter").Text = "Rodzinny";
+                Get<ListBox>(f, "listCustomers").SelectedIndex = 0;
+                Get<Control>(f, "cbRelation").Text = "mąż";
                 Press(f, "btAdd");
             });
             Press(card, "btFamilyNew");
             Assert.Equal("mąż", Relationship.FindByCustomer(a.Id).Single().RelationType);
-            Assert.Equal(1, F<DataGridView>(card, "dgvRelationshipFirst").Rows.Count);
+            Assert.Equal(1, Get<DataGridView>(card, "dgvRelationshipFirst").Rows.Count);
             card.Dispose();
 
             // Confirm, read the refusal, then leave the closing card without saving.
@@ -260,8 +256,8 @@ namespace WeldeLio.Tests
             CustomerData card = Open(a.Id);
             When("CustomerChooser", f =>
             {
-                F<Control>(f, "tbFilter").Text = "Polecajaca";
-                F<ListBox>(f, "listCustomers").SelectedIndex = 0;
+                Get<Control>(f, "tbFilter").Text = "Polecajaca";
+                Get<ListBox>(f, "listCustomers").SelectedIndex = 0;
                 Press(f, "btAdd");
             });
             Press(card, "button31");
@@ -281,7 +277,7 @@ namespace WeldeLio.Tests
             Assert.Equal(25000f, cr.CreditValue);
             Assert.Equal(7.5f, cr.InterestValue);
 
-            ListView list = F<ListView>(card, "listView");
+            ListView list = Get<ListView>(card, "listView");
             list.Items[0].Selected = true;
             When("NewCredit", f => { Answer(DialogResult.Yes); Press(f, "btDelete"); });
             typeof(CustomerData).GetMethod("listView_MouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
@@ -302,12 +298,12 @@ namespace WeldeLio.Tests
             Press(card, "btFundNew");
             Assert.Equal("Fundusz Akcji", InvestmentFund.FindByCustomer(c.Id).Single().Name);
 
-            F<ComboBox>(card, "cbOfes").SelectedValue = ofe.Id;
-            F<Control>(card, "tbOfeDeclarationNumber").Text = "D-1";
+            Get<ComboBox>(card, "cbOfes").SelectedValue = ofe.Id;
+            Get<Control>(card, "tbOfeDeclarationNumber").Text = "D-1";
             Press(card, "btOfeSave");
             Assert.Equal(ofe.Id.ToString(), OfeCompany.FindByCustomer(c.Id).Name);
 
-            F<Control>(card, "tbInsuranceOther").Text = "NNW dzieci";
+            Get<Control>(card, "tbInsuranceOther").Text = "NNW dzieci";
             Press(card, "btInsuranceOtherSave");
             Assert.Equal("NNW dzieci", InsuranceOther.FindByCustomer(c.Id).Single().Description);
         }
@@ -345,9 +341,9 @@ namespace WeldeLio.Tests
             r.Create();
 
             CustomerData card = Open(c.Id);
-            Assert.Equal(1, F<AppModules.Customer.Events.CustomerEventsList>(card, "customerEventsList").EventsCount);
-            Assert.Single(F<Control>(F<Control>(card, "custMails"), "mailPanel").Controls.Cast<Control>());
-            string summary = F<Control>(F<Control>(card, "customerSummary1"), "tbSummary").Text;
+            Assert.Equal(1, Get<AppModules.Customer.Events.CustomerEventsList>(card, "customerEventsList").EventsCount);
+            Assert.Single(Get<Control>(Get<Control>(card, "custMails"), "mailPanel").Controls.Cast<Control>());
+            string summary = Get<Control>(Get<Control>(card, "customerSummary1"), "tbSummary").Text;
             Assert.Contains("Zdarzeniowa Ewelina, PESEL: 63030312345", summary);
         }
 
@@ -356,7 +352,7 @@ namespace WeldeLio.Tests
         {
             Customer c = Person("Nina", "Notatkowa", "64040412345");
             CustomerData card = Open(c.Id);
-            F<Control>(card, "rtxNote").Text = "Zadzwonić w maju.";
+            Get<Control>(card, "rtxNote").Text = "Zadzwonić w maju.";
             Press(card, "btTopSave");
             Assert.Equal("Zadzwonić w maju.", Customer.Find(c.Id).Note);
 
@@ -379,7 +375,7 @@ namespace WeldeLio.Tests
             CustomerData card = Open(c.Id);
             When("CustomerTabsVisibility", f =>
             {
-                CheckedListBox tabs = F<CheckedListBox>(f, "clbTabs");
+                CheckedListBox tabs = Get<CheckedListBox>(f, "clbTabs");
                 for (int i = 0; i < tabs.Items.Count; i++)
                     tabs.SetItemChecked(i, (string)tabs.Items[i] != "OFE");
                 Press(f, "btSave");
@@ -388,7 +384,7 @@ namespace WeldeLio.Tests
             Assert.DoesNotContain("tabOFE", WeldeLio.Data.Settings.Get("CustomerDataCheckedTabs"));
             card.Dispose();
             card = Open(c.Id);
-            Assert.Equal(11, F<TabControl>(card, "tabClients").TabPages.Count);
+            Assert.Equal(11, Get<TabControl>(card, "tabClients").TabPages.Count);
             WeldeLio.Data.Settings.Set("CustomerDataCheckedTabs", "");
         }
     }

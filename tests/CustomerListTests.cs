@@ -13,6 +13,7 @@ using System.Windows.Forms;
 using WeldeLio.Data;
 using Xunit;
 
+using static WeldeLio.Tests.TestUtil;
 namespace WeldeLio.Tests
 {
     [Collection("Data")]
@@ -35,16 +36,6 @@ namespace WeldeLio.Tests
             string from = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Report"), to = Path.Combine(Application.StartupPath, "Report");
             Directory.CreateDirectory(to);
             foreach (string f in Directory.GetFiles(from)) File.Copy(f, Path.Combine(to, Path.GetFileName(f)), true);
-        }
-
-        static object Get(object o, string field)
-        {
-            return o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
-        }
-
-        static void Call(object o, string method, params object[] args)
-        {
-            o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args.Length > 0 ? args : new object[] { null, EventArgs.Empty });
         }
 
         /// <summary>Runs act on the first shown form of type T (a modal dialog the code under test opens).</summary>

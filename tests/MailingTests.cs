@@ -17,6 +17,7 @@ using Xunit;
 using Form = System.Windows.Forms.Form;
 using Timer = System.Windows.Forms.Timer;
 
+using static WeldeLio.Tests.TestUtil;
 namespace WeldeLio.Tests
 {
     /// <summary>A small SMTP server on 127.0.0.1: takes any number of sessions, keeps each message (envelope and DATA).</summary>
@@ -97,16 +98,6 @@ namespace WeldeLio.Tests
             return c;
         }
 
-        private static object Field(object o, string name)
-        {
-            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
-        }
-
-        private static object Call(object o, string method, params object[] args)
-        {
-            return o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
-        }
-
         /// <summary>Runs the action; each window it opens on this thread is handed once to answer (posted, so the
         /// timer keeps ticking under the windows that opens), every message box is noted and answered with its first button.</summary>
         private void Answering(Action<Form> answer, Action action)
@@ -139,7 +130,7 @@ namespace WeldeLio.Tests
 
         private void Press(Mailing m, string button)
         {
-            System.Windows.Forms.ToolBar bar = (System.Windows.Forms.ToolBar)Field(m, "toolbarMailing");
+            System.Windows.Forms.ToolBar bar = (System.Windows.Forms.ToolBar)Get(m, "toolbarMailing");
             Call(m, "toolbarMailing_ButtonClick", bar, new ToolBarButtonClickEventArgs(bar.Buttons[button]));
         }
 
@@ -150,7 +141,7 @@ namespace WeldeLio.Tests
 
         private static List<MailList.RecipientList> Recipients(Mailing m)
         {
-            return ((MailList)Field(m, "mlMaling")).Mails;
+            return ((MailList)Get(m, "mlMaling")).Mails;
         }
 
         /// <summary>Posts to the thread of a screen. Mono posts WinForms completions to the thread that made the first
@@ -245,7 +236,7 @@ namespace WeldeLio.Tests
                 System.Windows.Forms.ListBox list = (System.Windows.Forms.ListBox)f.Controls.Find("lbRecipients", true)[0];
                 names = list.Items.Cast<string>().ToList();
                 for (int i = 0; i < names.Count; i++) { list.SelectedIndex = i; topics.Add(f.Controls.Find("tbTopic", true)[0].Text); }
-                previews = (List<Preview>)Field(f, "previews");
+                previews = (List<Preview>)Get(f, "previews");
                 f.Close();
             }, () => Press(m, "tbbPreview"));
 
@@ -341,7 +332,7 @@ namespace WeldeLio.Tests
                 Call(f, "btnReady_Click", null, EventArgs.Empty);
             }, () => Press(m, "tbbMails"));
 
-            Assert.Equal("Z archiwum", ((System.Windows.Forms.TextBox)Field(m, "tbSubject")).Text);
+            Assert.Equal("Z archiwum", ((System.Windows.Forms.TextBox)Get(m, "tbSubject")).Text);
             Assert.Equal(new[] { "arch1@klient.test", "arch2@klient.test" }, Recipients(m).Select(r => r.Address));
         }
 
@@ -357,8 +348,8 @@ namespace WeldeLio.Tests
             Answering(f =>
             {
                 if (!(f is AppModules.Contact.Contactform)) return;
-                Contact contact = (Contact)Field(f, "contact");
-                ((System.Windows.Forms.RichTextBox)Field(contact, "messageBody")).Text = "Brakuje wydruku polis";
+                Contact contact = (Contact)Get(f, "contact");
+                ((System.Windows.Forms.RichTextBox)Get(contact, "messageBody")).Text = "Brakuje wydruku polis";
                 contact.AddAttachment(file);
                 Call(contact, "sendMessage_Click", null, EventArgs.Empty);
             }, () => new AppModules.Contact.Contactform().ShowDialog());

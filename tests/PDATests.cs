@@ -7,6 +7,7 @@ using System.Runtime.Remoting.Proxies;
 using System.Windows.Forms;
 using Xunit;
 
+using static WeldeLio.Tests.TestUtil;
 namespace WeldeLio.Tests
 {
     // windows and message boxes of Mono's WinForms: run alone, after the parallel tests
@@ -31,11 +32,6 @@ namespace WeldeLio.Tests
                     : rt.IsValueType && rt != typeof(void) ? Activator.CreateInstance(rt) : null;
                 return new ReturnMessage(ret, null, 0, call.LogicalCallContext, call);
             }
-        }
-
-        static T Get<T>(object o, string field)
-        {
-            return (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
 
         [Fact]

@@ -16,6 +16,7 @@ using PolicyStatusForm = WeldeLio.AppModules.Customer.Policies.PolicyStatus;
 using PolicyFundsForm = WeldeLio.AppModules.Customer.Policies.PolicyFunds;
 using ChecksForm = WeldeLio.AppModules.Checks;
 
+using static WeldeLio.Tests.TestUtil;
 namespace WeldeLio.Tests
 {
     [Collection("Data")]
@@ -77,15 +78,6 @@ namespace WeldeLio.Tests
 
         public PolicyTests() { DataTestDb.Open(); }
 
-        static T Get<T>(object o, string field)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-                if (f != null) return (T)f.GetValue(o);
-            }
-            throw new MissingFieldException(field);
-        }
         static void Set(object o, string field, string text) { Get<Control>(o, field).Text = text; }
         static void Click(object o, string handler)
         {

@@ -12,6 +12,7 @@ using WeldeLio.AppModules.Settings.CsvImport;
 using WeldeLio.Data;
 using Xunit;
 
+using static WeldeLio.Tests.TestUtil;
 namespace WeldeLio.Tests
 {
     using Settings = WeldeLio.Data.Settings;
@@ -36,16 +37,6 @@ namespace WeldeLio.Tests
                     settings["WeldeLio_AgentUbezpieczeniowy_AgentUbezpieczeniowy"] = "http://127.0.0.1:8732/ws/AgentUbezpieczeniowy.asmx";
                     wsStarted = true;
                 }
-        }
-
-        static T Get<T>(object o, string field)
-        {
-            return (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
-        }
-
-        static void Call(object o, string method)
-        {
-            o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
         }
 
         /// <summary>Runs the action, closing the windows it opens on this thread (message boxes); returns how many.</summary>
