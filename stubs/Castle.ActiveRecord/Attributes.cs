@@ -4,7 +4,7 @@ using System;
 
 namespace Castle.ActiveRecord
 {
-    public enum PrimaryKeyType { Identity, Sequence, HiLo, SeqHiLo, UuidHex, UuidString, Guid, GuidComb, Native, Assigned, Foreign, Custom }
+    public enum PrimaryKeyType { Identity, Sequence, Native, Assigned, Custom }
 
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = false)]
     public class ActiveRecordAttribute : Attribute

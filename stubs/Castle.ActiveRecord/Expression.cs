@@ -14,7 +14,6 @@ namespace NHibernate.Expression
     {
         public SimpleCriterion(NC.ICriterion criterion) { Criterion = criterion; }
         public NC.ICriterion Criterion { get; private set; }
-        public override string ToString() { return Criterion.ToString(); }
     }
 
     public class OrExpression : SimpleCriterion
@@ -27,8 +26,6 @@ namespace NHibernate.Expression
         internal readonly NC.MatchMode Mode;
         private MatchMode(NC.MatchMode mode) { Mode = mode; }
         public static readonly MatchMode Exact = new MatchMode(NC.MatchMode.Exact);
-        public static readonly MatchMode Start = new MatchMode(NC.MatchMode.Start);
-        public static readonly MatchMode End = new MatchMode(NC.MatchMode.End);
         public static readonly MatchMode Anywhere = new MatchMode(NC.MatchMode.Anywhere);
     }
 
@@ -38,7 +35,6 @@ namespace NHibernate.Expression
         public Order(string propertyName, bool ascending) { Inner = new NC.Order(propertyName, ascending); }
         public static Order Asc(string propertyName) { return new Order(propertyName, true); }
         public static Order Desc(string propertyName) { return new Order(propertyName, false); }
-        public override string ToString() { return Inner.ToString(); }
     }
 
     public sealed class Expression
