@@ -94,8 +94,6 @@ namespace DotNetOpenMail
         internal readonly int Port;
         internal SmtpAuthToken token;
 
-        public SmtpServer(string host) : this(host, 25) { }
-
         public SmtpServer(string host, int port)
         {
             Host = host;
