@@ -1,20 +1,14 @@
-// Tests of the working replacements in stubs/, through the calls the program makes (008 does not
-// compile yet, so its forms can't be driven directly).
+// Tests of the working replacements in stubs/ whose rules the program's own tests don't reach, through
+// the calls the program makes.
 extern alias DayViewLib;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 using DayViewLib::Calendar;
-using DotNetOpenMail;
-using DotNetOpenMail.SmtpAuth;
 using LumenWorks.Framework.IO.Csv;
-using Rss;
 using SMcMaster;
 using Xunit;
 
@@ -29,77 +23,14 @@ namespace WeldeLio.Tests
             return Path.Combine(dir, name);
         }
 
-        [Fact]
-        public void MailingMessageWithAttachmentReachesTheSmtpServer()
-        {
-            string file = TempFile("oferta.txt");
-            File.WriteAllText(file, "Oferta dla klienta");
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            List<string> commands = new List<string>();
-            StringBuilder data = new StringBuilder();
-            Thread server = new Thread(delegate ()
-            {
-                using (TcpClient client = listener.AcceptTcpClient())
-                {
-                    NetworkStream s = client.GetStream();
-                    StreamReader r = new StreamReader(s, Encoding.ASCII);
-                    StreamWriter w = new StreamWriter(s, Encoding.ASCII) { AutoFlush = true, NewLine = "\r\n" };
-                    w.WriteLine("220 localhost SMTP");
-                    bool inData = false;
-                    string line;
-                    while ((line = r.ReadLine()) != null)
-                    {
-                        if (inData)
-                        {
-                            if (line == ".") { inData = false; w.WriteLine("250 OK"); }
-                            else data.AppendLine(line);
-                            continue;
-                        }
-                        commands.Add(line);
-                        string cmd = line.ToUpperInvariant();
-                        if (cmd == "DATA") { inData = true; w.WriteLine("354 Go ahead"); }
-                        else if (cmd == "QUIT") { w.WriteLine("221 Bye"); break; }
-                        else w.WriteLine("250 OK");
-                    }
-                }
-            });
-            server.Start();
-
-            // Built as Mailing.cs builds a mailing message.
-            EmailMessage message = new EmailMessage();
-            message.Subject = "Oferta";
-            message.FromAddress = new EmailAddress("agent@localhost");
-            message.ContentType = "html";
-            message.HeaderCharSet = Encoding.UTF8;
-            message.EnvelopeFromAddress = message.FromAddress;
-            message.AddToAddress(new EmailAddress("klient@localhost", "Jan Kowalski"));
-            message.HtmlPart = new HtmlAttachment("<p>Dzień dobry</p>");
-            message.HtmlPart.CharSet = Encoding.UTF8;
-            FileAttachment f = new FileAttachment(new FileInfo(file));
-            f.ContentType = "application/octet-stream";
-            message.AddMixedAttachment(f);
-            SmtpServer smtp = new SmtpServer("127.0.0.1", ((IPEndPoint) listener.LocalEndpoint).Port);
-            smtp.SmtpAuthToken = new SmtpAuthToken("", "");
-
-            Assert.True(message.Send(smtp));
-            Assert.True(server.Join(10000));
-            listener.Stop();
-            Assert.Contains(commands, c => c.StartsWith("RCPT TO:") && c.Contains("klient@localhost"));
-            string mail = data.ToString();
-            Assert.Contains("text/html", mail);
-            Assert.Contains("oferta.txt", mail);
-            Assert.Contains(Convert.ToBase64String(Encoding.ASCII.GetBytes("Oferta dla klienta")), mail);
-        }
-
-        private static List<string[]> ReadAsCsvImport(string path, MissingFieldAction action)
+        private static List<string[]> ReadAsCsvImport(string path)
         {
             // As CsvImport.cs reads the file: windows-1250, no header line.
             List<string[]> rows = new List<string[]>();
             StreamReader reader = new StreamReader(path, Encoding.GetEncoding("windows-1250"));
             using (CsvReader csv = new CsvReader(reader, false))
             {
-                csv.MissingFieldAction = action;
+                csv.MissingFieldAction = MissingFieldAction.ReplaceByNull;
                 int fieldCount = csv.FieldCount;
                 csv.GetFieldHeaders();
                 while (csv.ReadNextRecord())
@@ -119,34 +50,11 @@ namespace WeldeLio.Tests
             string path = TempFile("klienci.csv");
             File.WriteAllText(path, "Jan,Kowalski,Łódź,\"ul. Źródlana 5, m. 2\",601100200\r\n\r\n Anna , Żak,Gdańsk\r\n", Encoding.GetEncoding("windows-1250"));
 
-            List<string[]> rows = ReadAsCsvImport(path, MissingFieldAction.ReplaceByNull);
+            List<string[]> rows = ReadAsCsvImport(path);
 
             Assert.Equal(2, rows.Count);
             Assert.Equal(new[] { "Jan", "Kowalski", "Łódź", "ul. Źródlana 5, m. 2", "601100200" }, rows[0]);
             Assert.Equal(new[] { "Anna", "Żak", "Gdańsk", null, null }, rows[1]);
-            Assert.Throws<FormatException>(() => ReadAsCsvImport(path, MissingFieldAction.ParseError));
-        }
-
-        [Fact]
-        public void LocalRssFileIsReadIntoItems()
-        {
-            string path = TempFile("news.xml");
-            File.WriteAllText(path, "<?xml version=\"1.0\" encoding=\"utf-8\"?><rss version=\"2.0\"><channel><title>Nowości</title>"
-                + "<item><title>Nowa wersja</title><description>Opis &lt;b&gt;zmian&lt;/b&gt;</description><category>Registered</category></item>"
-                + "<item><title>Promocja</title><description>Taniej</description></item></channel></rss>");
-
-            RssFeed rss = RssFeed.Read(path);
-
-            Assert.Single(rss.Channels);
-            List<string> read = new List<string>();
-            foreach (RssItem item in rss.Channels[0].Items)
-            {
-                string categories = "";
-                foreach (RssCategory c in item.Categories)
-                    categories += c.Name.ToLower();
-                read.Add(item.Title + "|" + item.Description + "|" + categories);
-            }
-            Assert.Equal(new[] { "Nowa wersja|Opis <b>zmian</b>|registered", "Promocja|Taniej|" }, read);
         }
 
         [Fact]

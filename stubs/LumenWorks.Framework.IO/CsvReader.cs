@@ -12,7 +12,6 @@ namespace LumenWorks.Framework.IO.Csv
     /// <summary>What a record with fewer fields than the first one gives for the missing ones.</summary>
     public enum MissingFieldAction
     {
-        ParseError,
         ReplaceByNull
     }
 
@@ -24,7 +23,6 @@ namespace LumenWorks.Framework.IO.Csv
         private string[] headers = new string[0];
         private List<string> first, current;
         private int fieldCount = -1;
-        private long recordIndex = -1;
 
         public CsvReader(TextReader reader, bool hasHeaders)
         {
@@ -60,15 +58,10 @@ namespace LumenWorks.Framework.IO.Csv
             }
             else
                 current = ReadRecord();
-            if (current == null)
-                return false;
-            recordIndex++;
-            if (current.Count < fieldCount && MissingFieldAction == MissingFieldAction.ParseError)
-                throw new FormatException(string.Format("Record {0} has {1} fields, {2} expected.", recordIndex, current.Count, fieldCount));
-            return true;
+            return current != null;
         }
 
-        /// <summary>Field i of the current record; a missing field per MissingFieldAction.</summary>
+        /// <summary>Field i of the current record; a missing field is null.</summary>
         public string this[int field]
         {
             get
