@@ -12,12 +12,8 @@ namespace WeldeLio
         private Possible.UI.Forms.WebBrowser wbMap;
 
         /// <summary>
-        /// The map page used when the setting "MapUrl" is empty; the address is appended as the
-        /// query.
-        /// </summary>
-        public const string DefaultMapUrl = "http://maps.google.pl/maps?q=";
-        /// <summary>
-        /// The page the form opens.
+        /// The page the form opens: the setting "MapUrl" with the address appended as the query;
+        /// empty when the setting is empty, and then no page is opened.
         /// </summary>
         public readonly string MapUrl;
 
@@ -31,13 +27,16 @@ namespace WeldeLio
             InitializeComponent();
             string place = String.Format("{0}, {1}", street, city).Trim(' ', ',');
             string url = Data.Settings.Get("MapUrl");
-            MapUrl = (url.Length > 0 ? url : DefaultMapUrl) + Uri.EscapeDataString(place);
+            MapUrl = url.Length > 0 ? url + Uri.EscapeDataString(place) : "";
             Text = "Mapa: " + place;
         }
 
         private void MapBrowser_Load(object sender, EventArgs e)
         {
-            wbMap.Navigate(MapUrl);
+            if (MapUrl.Length > 0)
+                wbMap.Navigate(MapUrl);
+            else
+                wbMap.DocumentText = "Nie ustawiono strony map (MapUrl) - mapa nie jest otwierana.";
         }
 
         protected override void Dispose(bool disposing)
