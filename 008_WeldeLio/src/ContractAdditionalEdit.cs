@@ -16,13 +16,11 @@ namespace WeldeLio
         public delegate void AddContractListDelegate(List<Data.ContractDictionary> list);
         public AddContractListDelegate AddContractList = null;
 
-        private string policyNumber;
         private Data.ContractDictionary[] contracts;
 
         public ContractAdditionalEdit(string policyNumber)
         {
             InitializeComponent();
-            this.policyNumber = policyNumber;
             List<int> chosen = new List<int>();
             foreach (Data.ContractList contract in Data.ContractList.FindByPolicyAndContractType(policyNumber, "D"))
             {
