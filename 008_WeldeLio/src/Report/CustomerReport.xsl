@@ -47,6 +47,8 @@
           <xsl:call-template name="item"/>
         </xsl:for-each>
       </xsl:when>
+      <!-- a list of one item with only values (the customer's ofe) -->
+      <xsl:when test="*"><xsl:call-template name="item"/></xsl:when>
       <xsl:otherwise><p>brak</p></xsl:otherwise>
     </xsl:choose>
   </xsl:template>

@@ -92,6 +92,7 @@ namespace WeldeLio.AppModules.Customer
             {
                 Categories cat = new Categories();
                 cat.Name = cbCategory.Text;
+                cat.Visible = 1;
                 cat.Save();
                 // Id is read only after Save, which assigns it.
                 cs.CategoryId = cat.Id;

@@ -1082,6 +1082,7 @@ namespace WeldeLio.AppModules.Customer
                 {
                     Categories category = new Categories();
                     category.Name = cbCategory.Text;
+                    category.Visible = 1;
                     category.Save();
                     cs.CategoryId = category.Id;
                     LoadCategories();
