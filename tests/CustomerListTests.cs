@@ -195,6 +195,30 @@ namespace WeldeLio.Tests
         }
 
         [Fact]
+        public void DuplicateCategoryIsRefusedAndHiddenCategoryHidesItsCustomers()
+        {
+            Categories hidden = new Categories();
+            hidden.Name = "Ukryta"; hidden.ColorR = hidden.ColorG = hidden.ColorB = 255; hidden.Visible = 1;
+            hidden.Create();
+            Categories twin = new Categories();
+            twin.Name = "Ukryta"; twin.ColorR = twin.ColorG = twin.ColorB = 255; twin.Visible = 1;
+            Assert.ThrowsAny<Exception>(() => twin.Create());
+            Customer a = NewCustomer("Halina", "Ukryta", "Opole"), b = NewCustomer("Hubert", "Widoczny", "Opole");
+            a.CategoryId = hidden.Id; a.Update();
+            CustomerList list = OpenList();
+            When<ChooseCategories>(f =>
+            {
+                var boxes = (System.Windows.Forms.CheckedListBox)Get(f, "clbCategories");
+                boxes.SetItemChecked(boxes.Items.IndexOf("Ukryta"), false);
+                ((System.Windows.Forms.Button)Get(f, "btExit")).PerformClick();
+            });
+            Call(list, "btCategory_Click");
+            var ids = list.dgvClients.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Id"].Value.ToString()).ToList();
+            Assert.DoesNotContain(a.Id.ToString(), ids);
+            Assert.Contains(b.Id.ToString(), ids);
+        }
+
+        [Fact]
         public void TickedCustomersAreExportedAndImportDialogReadsThemBack()
         {
             Customer a = NewCustomer("Edward", "Eksportowy", "Opole"), b = NewCustomer("Ewa", "Eksportowa", "Opole");

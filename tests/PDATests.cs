@@ -65,7 +65,9 @@ namespace WeldeLio.Tests
             Assert.Equal(new[] { DateTime.Today.ToString("dd-MM-yyyy"), DateTime.Today.AddDays(1).ToString("dd-MM-yyyy"),
                                  "Kowalski Jan", "Nowak Anna" }, items);
             main.Dispose();
-            Directory.Delete(data, true);
+            // only the pages made here: data\ also holds the program's tips.tpl
+            foreach (string f in Directory.GetFiles(data, "*.htm")) File.Delete(f);
+            File.Delete(Path.Combine(data, "Report.css"));
         }
     }
 }
