@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -19,7 +20,7 @@ namespace WeldeLio.Tests
             host.Initialize(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "plugins"), "aup");
             IPlugin calc = Assert.Single(host.Plugins);
             Assert.Equal("Kalkulator Inwestycyjny", calc.Name);
-            Assert.EndsWith("kalkulatorinwestycyjny.aup", calc.Filename);
+            Assert.EndsWith("KalkulatorInwestycyjny.aup", calc.Filename);
             Assert.Same(calc, Assert.Single(menus));
             Assert.Equal("Kalkulator Inwestycyjny", calc.RegisterMenu().Text);
         }
@@ -86,6 +87,36 @@ namespace WeldeLio.Tests
             With(() => ((Button)item.Controls["btDeactivate"]).PerformClick(), f => f.DialogResult = DialogResult.OK);
             Assert.Equal((int)Status.Disabled, Data.Plugins.Find(guid).PluginStatus);
             main.Close();
+        }
+
+        // 'Usuń' queues the plug-in's file ("d <file>"); the program writes the queue at exit and Restart.exe
+        // deletes the file and empties the queue (here in a program folder of its own, without WeldeLio.exe to start).
+        [Fact]
+        public void RemovedPluginFileIsDeletedByRestart()
+        {
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            string dir = Path.Combine(Path.GetTempPath(), "weldelio-" + Guid.NewGuid().ToString("N"));
+            string aup = Path.Combine(dir, "plugins", "KalkulatorInwestycyjny.aup");
+            Directory.CreateDirectory(Path.Combine(dir, "plugins"));
+            File.Copy(Path.Combine(bin, "plugins", "KalkulatorInwestycyjny.aup"), aup);
+            File.Copy(Path.Combine(bin, "Restart.exe"), Path.Combine(dir, "Restart.exe"));
+            PlugHost host = new PlugHost();
+            host.Initialize(Path.Combine(dir, "plugins"), "aup");
+            IPlugin plugin = host.Plugins[0];
+            With(() => new PluginInstall(plugin).ShowDialog(), f => ((Button)f.Controls.Find("btInstall", true)[0]).PerformClick());
+            System.Reflection.FieldInfo scripts = typeof(PlugHost).Assembly.GetType("WeldeLio.Program").GetField("Scripts");
+            scripts.SetValue(null, new Scripter("scripts", dir));
+
+            PluginItem item = new PluginItem(plugin, (int)Status.Installed);
+            With(() => ((Button)item.Controls["btRemove"]).PerformClick(), f => f.DialogResult = DialogResult.Yes, f => f.DialogResult = DialogResult.No);
+            ((Scripter)scripts.GetValue(null)).Dispose();
+            Assert.True(File.Exists(Path.Combine(dir, "scripts")));
+            Process restart = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(dir, "Restart.exe") + "\"") { UseShellExecute = false, RedirectStandardError = true });
+            restart.StandardError.ReadToEnd();
+            Assert.True(restart.WaitForExit(20000));
+            Assert.False(File.Exists(aup));
+            Assert.False(File.Exists(Path.Combine(dir, "scripts")));
+            Directory.Delete(dir, true);
         }
     }
 }

@@ -52,7 +52,7 @@ namespace WeldeLio
                         }
 
                         // Uruchomienie programu restartu
-                        Process.Start(Application.StartupPath + "\\Restart.exe");
+                        Process.Start(Path.Combine(Application.StartupPath, "Restart.exe"));
                         
                     }
                 }

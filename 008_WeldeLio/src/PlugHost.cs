@@ -77,9 +77,7 @@ namespace WeldeLio
                                         // parameterless constructor, which must exist or creation
                                         // throws.
                                         PossiblePlugin.IPlugin plugin = (PossiblePlugin.IPlugin)Activator.CreateInstance(loadedAssembly.GetType(t.ToString()));
-                                        // The path is stored lower-cased, so comparisons against
-                                        // Filename must be lower-cased too.
-                                        plugin.Filename = __pluginFilePath.ToLower();
+                                        plugin.Filename = __pluginFilePath;
                                         this.Register(ref plugin); // umieszczamy wtyczkę w liście dostępnych wtyczek
 										plugin = null;
 								                   

@@ -87,13 +87,13 @@ namespace WeldeLio
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 // The stored record is removed only if it exists. The file is not deleted here: a
-                // "d" script naming it under the startup folder is always queued.
+                // "d" script naming it (Filename is its full path) is always queued.
                 Data.Plugins plugin = Data.Plugins.Find(Plugin.Guid);
                 if (plugin != null)
                 {
                     plugin.Delete();
                 }
-                Program.Scripts.AddScript(String.Format(@"d {0}\{1}", Application.StartupPath, Plugin.Filename));
+                Program.Scripts.AddScript(String.Format("d {0}", Plugin.Filename));
 
                 SetToDelete();
                 RestartQuestion();
@@ -149,10 +149,10 @@ namespace WeldeLio
             if (MessageBox.Show("Czy mam ponownie uruchomić program?",
                 "Restart", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                // Restart.exe is started before the main window closes. The bare file name is not
-                // tied to Application.StartupPath.
+                // Restart.exe is started before the main window closes and waits for this process to end.
                 System.Diagnostics.Process process = new System.Diagnostics.Process();
-                process.StartInfo.FileName = "Restart.exe";
+                process.StartInfo.FileName = System.IO.Path.Combine(Application.StartupPath, "Restart.exe");
+                process.StartInfo.Arguments = System.Diagnostics.Process.GetCurrentProcess().Id.ToString();
                 process.Start();
                 Program.mainApp.Close();
             }

@@ -1443,6 +1443,7 @@ namespace WeldeLio
 					File.Copy(ofdPlugins.FileName, String.Format(@"{0}\plugins\{1}", Application.StartupPath, Path.GetFileName(ofdPlugins.FileName)), true);
 					if (MessageBox.Show("Wtyczka została przygotowana do instalacji - aby dokończyć instalację musisz uruchomić ponownie Agenta!\nCzy zrobić to teraz?", "Ponowne uruchomienie", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 					{
+						this.Close();
 						Program.mainApp.Restart();
 					}
 				}

@@ -39,6 +39,7 @@ namespace WeldeLio
 
         public CustomerList CList;
         public Control activeControl = null;
+        private bool restartAfterSettings = false;
         private List<WeldeLio.Data.Customer> customerList;
         private WeldeLio.Data.Calendar ComingFromCalnedar;
         
@@ -810,8 +811,10 @@ namespace WeldeLio
 
         public void Restart()
         {
-            Process p = Process.Start(String.Format("{0}\\Restart.exe", Application.StartupPath));
-            this.Close();
+            Process p = Process.Start(System.IO.Path.Combine(Application.StartupPath, "Restart.exe"), Process.GetCurrentProcess().Id.ToString());
+            // Asked from the Settings dialog, which closes first: under Mono a window under a modal
+            // dialog does not close, so the main window closes when the dialog has ended.
+            restartAfterSettings = true;
         }
 
         #endregion
@@ -950,6 +953,7 @@ namespace WeldeLio
             Settings settings = new Settings();
             settings.ApplicationForm = this;
             settings.ShowDialog();
+            if (restartAfterSettings) { Close(); return; }
 
             if ((activeControl != null) && (activeControl.Name == "Events"))
             {
@@ -1028,6 +1032,7 @@ namespace WeldeLio
             Settings settings = new Settings();
             settings.ApplicationForm = this;
             settings.ShowDialog();
+            if (restartAfterSettings) { Close(); return; }
 
             if ((activeControl != null) && (activeControl.Name == "Events"))
             {
