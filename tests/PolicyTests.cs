@@ -326,23 +326,28 @@ namespace WeldeLio.Tests
         }
 
         [Fact]
-        public void YearAlreadyOnThePolicyIsNotAddedTwice()
+        public void NewYearIsAddedBesideTheCurrentOneWithTheAmountTyped()
         {
+            Customer c = SavedCustomer("Roczny");
             Policy p = new Policy();
-            p.PolicyNumber = "L/YEAR"; p.CustomerId = SavedCustomer("Roczny").Id; p.StartDate = DateTime.Today;
+            p.PolicyNumber = "L/YEAR"; p.CustomerId = c.Id; p.StartDate = DateTime.Today;
             p.RemindEnd = DateTime.MaxValue; p.Description = ""; p.Number = ""; p.IkeCollectionType = "";
             p.Create();
-            for (int year = 2023; year <= 2024; year++)
+            PolicyYears current = new PolicyYears();
+            current.PolicyNumber = "L/YEAR"; current.Year = DateTime.Now.Year; current.Collection = 1200; current.CollectionTypeId = 4; current.PayTypeId = -1;
+            current.Create();
+            NewInsurancePolicy f = Shown(new NewInsurancePolicy(p, Card(c), c));
+            new Dialogs().On<InsurancePolicyYearEdit>(d =>
             {
-                InsurancePolicyYearEdit f = Shown(new InsurancePolicyYearEdit());
-                f.SetPolicy(p, year);
-                Press(f, "btSave");
-            }
-            InsurancePolicyYearEdit again = Shown(new InsurancePolicyYearEdit());
-            again.SetPolicy(p, 2024);
-            Get<NumericUpDown>(again, "nudYear").Value = 2023;
-            Assert.Single(new Dialogs().Answer(DialogResult.OK).Run(() => Press(again, "btSave")).Messages);
-            Assert.Equal(2, PolicyYears.FindByPolicyNumber("L/YEAR").Length);
+                // 'Rok' one up, then "1300" typed where a click into the box leaves the caret: at its start.
+                Get<NumericUpDown>(d, "nudYear").UpButton();
+                TextBox t = Get<TextBox>(d, "tbCollection");
+                t.Select(0, 0);
+                t.SelectedText = "1300";
+                Press(d, "btSave");
+            }).Run(() => Click(f, "bAddYear_Click"));
+            Assert.Equal(new[] { DateTime.Now.Year + " 1200", DateTime.Now.Year + 1 + " 1300" },
+                PolicyYears.FindByPolicyNumber("L/YEAR").Select(y => y.Year + " " + y.Collection).OrderBy(x => x));
         }
     }
 }

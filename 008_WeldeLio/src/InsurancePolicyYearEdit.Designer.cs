@@ -65,6 +65,7 @@ namespace WeldeLio
             this.nudYear.Name = "nudYear";
             this.nudYear.Size = new System.Drawing.Size(70, 20);
             this.nudYear.TabIndex = 1;
+            this.nudYear.ValueChanged += new System.EventHandler(this.nudYear_ValueChanged);
             // 
             // label2
             // 

@@ -31,20 +31,30 @@ namespace WeldeLio
         public void SetPolicy(Data.Policy policy, int year)
         {
             this.policy = policy;
+            if (policy != null)
+                this.Text = "Rok polisy " + policy.PolicyNumber;
             nudYear.Value = year;
-            if (policy == null)
-                return;
-            this.Text = "Rok polisy " + policy.PolicyNumber;
-            policyYear = Data.PolicyYears.FindByPolicyNumber(policy.PolicyNumber, year);
-            if (policyYear != null)
+            nudYear_ValueChanged(nudYear, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// The row of the year in 'Rok' is shown: another year is added beside the one shown
+        /// and the amounts typed for it are its own.
+        /// </summary>
+        private void nudYear_ValueChanged(object sender, EventArgs e)
+        {
+            policyYear = policy == null ? null : Data.PolicyYears.FindByPolicyNumber(policy.PolicyNumber, (int)nudYear.Value);
+            if (policyYear == null)
             {
-                cbCollectionType.SelectedValue = policyYear.CollectionTypeId;
-                cbPayType.SelectedValue = policyYear.PayTypeId;
-                tbCollection.Text = policyYear.Collection.ToString("N2");
-                tbInsuranceHeight.Text = policyYear.InsuranceHeight.ToString("N2");
-                tbPolicyValue.Text = policyYear.PolicyValue.ToString("N2");
-                tbDrawingsValue.Text = policyYear.DrawingsValue.ToString("N2");
+                tbCollection.Text = tbInsuranceHeight.Text = tbPolicyValue.Text = tbDrawingsValue.Text = "";
+                return;
             }
+            cbCollectionType.SelectedValue = policyYear.CollectionTypeId;
+            cbPayType.SelectedValue = policyYear.PayTypeId;
+            tbCollection.Text = policyYear.Collection.ToString("N2");
+            tbInsuranceHeight.Text = policyYear.InsuranceHeight.ToString("N2");
+            tbPolicyValue.Text = policyYear.PolicyValue.ToString("N2");
+            tbDrawingsValue.Text = policyYear.DrawingsValue.ToString("N2");
         }
 
         private void btSave_Click(object sender, EventArgs e)
@@ -56,12 +66,6 @@ namespace WeldeLio
                 return;
             }
             int year = (int)nudYear.Value;
-            Data.PolicyYears same = Data.PolicyYears.FindByPolicyNumber(policy.PolicyNumber, year);
-            if (same != null && (policyYear == null || same.Id != policyYear.Id))
-            {
-                MessageBox.Show(String.Format("Rok {0} jest już zapisany na tej polisie.", year), "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
             if (policyYear == null)
             {
                 policyYear = new Data.PolicyYears();
