@@ -231,21 +231,32 @@ namespace WeldeLio.Tests
             Assert.Equal(1, Get<DataGridView>(card, "dgvRelationshipFirst").Rows.Count);
             card.Dispose();
 
-            // Confirm, read the refusal, then leave the closing card without saving.
+            // Confirm, then read the refusal.
             card = Open(b.Id);
             Answer(DialogResult.Yes);
             Answer(DialogResult.OK);
-            Answer(DialogResult.No);
             Press(card, "btTopDel");
             Assert.NotNull(Customer.Find(b.Id));
 
             card = Open(a.Id);
             Answer(DialogResult.Yes);
-            Answer(DialogResult.No);
             Press(card, "btTopDel");
             Assert.Null(Customer.Find(a.Id));
             Assert.Empty(Relationship.FindBySecondCustomer(b.Id));
             Assert.Empty(expected);
+        }
+
+        [Fact]
+        public void DeletedCustomerIsNotSavedAgainWhenTheCardCloses()
+        {
+            Customer c = Person("Zenon", "Usuwany", "57070712345");
+            CustomerData card = Open(c.Id);
+            // Yes to the deletion, and Yes to a save prompt should the closing card ask one.
+            Answer(DialogResult.Yes);
+            Answer(DialogResult.Yes);
+            Press(card, "btTopDel");
+            Assert.True(card.IsDisposed);
+            Assert.Empty(Customer.FindAllByNameSurname("Usuwany", "Zenon"));
         }
 
         [Fact]

@@ -756,7 +756,7 @@ namespace WeldeLio
         private void CustomerData_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Yes saves and then closes, No closes without saving, and Cancel keeps the form open.
-            if (this.cdp.CheckChanges(user))
+            if (!userDeleted && this.cdp.CheckChanges(user))
             {
                 DialogResult dr = MessageBox.Show(WeldeLio.Properties.Resources.CustomerDataSaveConfirmation, "", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 
