@@ -268,7 +268,7 @@ namespace Possible.Ixnezo.Engine
                     // previous month.
                     alfabet_q[index] = yearIndex == 0 ? alfabet_q[index] = (decimal)param.miesiecznyZysk
                                            : monthIndex == 0 ? param.wzrostCenyRoczny_AC[yearIndex] == 0 ? alfabet_q[index - 1] 
-                                            : alfabet_q[index] = (decimal)Math.Pow((double)(1.0m + param.wzrostCenyRoczny_AC[yearIndex]), 0) : alfabet_q[index - 1];
+                                            : alfabet_q[index] = (decimal)Math.Pow((double)(1.0m + param.wzrostCenyRoczny_AC[monthIndex]), 0) : alfabet_q[index - 1];
 
                     // alfabet_m is the opening balance (last month's closing alfabet_n). alfabet_o
                     // adds this month's indexed premium.
