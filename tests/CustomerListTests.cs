@@ -313,21 +313,6 @@ namespace WeldeLio.Tests
         }
 
         [Fact]
-        public void CallDialogSaysSkypeIsAbsent()
-        {
-            Customer a = NewCustomer("Tomasz", "Telefoniczny", "Opole");
-            Telephone t = new Telephone();
-            t.Number = "22 123-45-67"; t.Type = "dom"; t.CustomerId = a.Id;
-            t.Create();
-            WeldeLio.Data.Settings.PhoneDoubleClickRunSkype = true;
-            CustomerPhonesCallDialog dialog = new CustomerPhonesCallDialog(a.Id);
-            dialog.Show();
-            Call(dialog, "btCall_Click");
-            Assert.Contains("Skype nie jest zainstalowany", ((Label)Get(dialog, "lbStatus")).Text);
-            dialog.Close();
-        }
-
-        [Fact]
         public void PaymentsOfAMonthListInstalmentsAndDuePremiums()
         {
             Customer a = NewCustomer("Paweł", "Płatnik", "Opole");

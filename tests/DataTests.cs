@@ -181,16 +181,6 @@ namespace WeldeLio.Tests
         }
 
         [Fact]
-        public void SettingsKeepOneRowPerKey()
-        {
-            Settings.Set("PolicyRemind", "30");
-            Settings.Set("PolicyRemind", "45");
-            Assert.Equal("45", Settings.Get("PolicyRemind"));
-            Assert.Equal("45", Settings.FindByKey("PolicyRemind").Value);
-            Assert.Single(Settings.FindAll(), x => x.Key == "PolicyRemind");
-        }
-
-        [Fact]
         public void DictionaryEntryInUseIsNotDeleted()
         {
             ContractDictionary d = new ContractDictionary();

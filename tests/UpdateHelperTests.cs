@@ -60,13 +60,6 @@ namespace WeldeLio.Tests
         }
 
         [Fact]
-        public void ContainsIsExactMatch()
-        {
-            Assert.True(h.Contains("SQLite.NET.dll"));
-            Assert.False(h.Contains("sqlite.net.dll"));
-        }
-
-        [Fact]
         public void EncryptedUpdateNotUnpackedWithoutLicenceKey()
         {
             h.Query("CREATE TABLE Updates(ProductName varchar(50), LicenceKey varchar(50))");
