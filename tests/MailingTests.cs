@@ -110,6 +110,9 @@ namespace WeldeLio.Tests
                     foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired && f.Visible && seen.Add(f)).ToArray())
                     {
                         FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        // the licence check of a main window another test made may end here: its prompts are closed
+                        if (f is RegistrationForm || f is ActivationForm || f.Text == "Używasz niezarejestrowanej wersji programu!"
+                            || (text != null && ((string)text.GetValue(f)).StartsWith("Została przekroczona"))) { f.Close(); continue; }
                         if (text == null) { f.BeginInvoke(answer, f); continue; }
                         shown.Add((string)text.GetValue(f));
                         f.Controls.OfType<System.Windows.Forms.Button>().First().PerformClick();

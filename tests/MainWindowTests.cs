@@ -26,28 +26,28 @@ namespace WeldeLio.Tests
             DataTestDb.Open();
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             if (main != null) return;
-            // The reminder thread is the calendar's job (CalendarTests); the web service is pointed at a port
-            // where nothing answers, so the check falls back to the Updates table (no row: not registered).
+            // The reminder thread is the calendar's job (CalendarTests).
             WeldeLio.Data.Settings.ReminderRunOnStartup = false;
+            startWindows = Opened(() => main = Start());
+            startScreen = main.activeControl;
+        }
+
+        /// <summary>A main window as Program.Main makes it, once its licence check has ended. The web service is
+        /// pointed at a port where nothing answers, so the check falls back to the Updates table.</summary>
+        static WeldeLioMain Start()
+        {
             var settings = (ApplicationSettingsBase)typeof(WeldeLioMain).Assembly.GetType("WeldeLio.Properties.Settings").GetProperty("Default").GetValue(null, null);
             const string key = "WeldeLio_AgentUbezpieczeniowy_AgentUbezpieczeniowy";
             object url = settings[key];
             settings[key] = "http://127.0.0.1:8739/ws/AgentUbezpieczeniowy.asmx";
             try
             {
-                startWindows = Opened(() =>
-                {
-                    main = new WeldeLioMain();
-                    // the test host does not run from bin/: the plug-ins are loaded from bin/plugins as the
-                    // constructor loads plugins\ beside WeldeLio.exe
-                    var host = (PlugHost)typeof(WeldeLioMain).Assembly.GetType("WeldeLio.Program").GetField("PluginHost").GetValue(null);
-                    host.Initialize(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "plugins"), "aup");
-                    var worker = (BackgroundWorker)main.GetType().GetField("worker", All).GetValue(main);
-                    for (int i = 0; i < 400 && worker.IsBusy; i++) { Application.DoEvents(); Thread.Sleep(50); }
-                });
+                var w = new WeldeLioMain();
+                var worker = (BackgroundWorker)w.GetType().GetField("worker", All).GetValue(w);
+                for (int i = 0; i < 400 && worker.IsBusy; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                return w;
             }
             finally { settings[key] = url; }
-            startScreen = main.activeControl;
         }
 
         static T Field<T>(string name) { return (T)typeof(WeldeLioMain).GetField(name, All).GetValue(main); }
@@ -82,9 +82,47 @@ namespace WeldeLio.Tests
             Assert.Contains("MessageBoxForm", startWindows);               // "Zarejestruj program bezpłatnie już dziś!"
             Assert.False(Field<ToolBarButton>("tbbPlugins").Enabled);      // 'Kalkulatory' wait for the registration
             Assert.Contains("wersja darmowa", main.Text);
-            // the installed plug-in (bin/plugins/KalkulatorInwestycyjny.aup) put its menu under 'Kalkulatory'
-            MenuItem calc = Field<ToolBarButton>("tbbPlugins").DropDownMenu.MenuItems.Cast<MenuItem>().First(m => m.Text == "Kalkulator Inwestycyjny");
-            Assert.Contains("InvestmentCalc", Opened(calc.PerformClick));
+        }
+
+        // Registered as RegistrationForm stores it once the maker's service confirms: the product's row with no
+        // licence key. 'Kalkulatory' stays on; the plug-in installed in bin/plugins opens from it and counts.
+        [Fact]
+        public void ARegisteredCopyOpensTheCalculatorFromKalkulatory()
+        {
+            var row = new WeldeLio.Data.Updates { Name = "AgentUbezpieczeniowy", Version = "1.1.63", Key = "", InstallDate = DateTime.Now, ActivationDate = DateTime.Now };
+            row.Save();
+            bool[] flags = { WeldeLioMain.IsUpdateAvailable, WeldeLioMain.IsAgentRegistered, WeldeLioMain.IsAgentLicenceFilled, WeldeLioMain.IsAgentLicenceOk };
+            WeldeLioMain registered = null;
+            try
+            {
+                Opened(() => registered = Start());
+                Assert.Contains("wersja darmowa", registered.Text);     // the check has ended: registered, no licence
+                // the test host does not run from bin/: the plug-ins are loaded from bin/plugins as the
+                // constructor loads plugins\ beside WeldeLio.exe
+                var host = (PlugHost)typeof(WeldeLioMain).Assembly.GetType("WeldeLio.Program").GetField("PluginHost").GetValue(null);
+                host.Initialize(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "plugins"), "aup");
+                var plugins = (ToolBarButton)typeof(WeldeLioMain).GetField("tbbPlugins", All).GetValue(registered);
+                Assert.True(plugins.Enabled);
+                plugins.DropDownMenu.MenuItems.Cast<MenuItem>().First(m => m.Text == "Kalkulator Inwestycyjny").PerformClick();
+                Form calc = Application.OpenForms.Cast<Form>().Single(f => f.Name == "InvestmentCalc");
+                Func<string, Control> c = name => calc.Controls.Find(name, true)[0];
+                // 100 a year for 2 years at 10 %: (100*1.1+100)*1.1 = 231, and back
+                ((ComboBox)c("cbFrequency")).SelectedIndex = 3;
+                c("tbPeriodYears").Text = "2"; c("tbYearRefund").Text = "10"; c("mbStartMoney").Text = "0"; c("mbCollection").Text = "100";
+                ((Button)c("btCount")).PerformClick();
+                Assert.Equal(231m, decimal.Parse(c("mbStock").Text));
+                ((RadioButton)c("rbCollection")).Checked = true;
+                ((Button)c("btCount")).PerformClick();
+                Assert.Equal(100m, decimal.Parse(c("mbCollection").Text));
+                calc.Close();
+            }
+            finally
+            {
+                row.Delete();
+                registered?.Dispose();
+                WeldeLioMain.IsUpdateAvailable = flags[0]; WeldeLioMain.IsAgentRegistered = flags[1];
+                WeldeLioMain.IsAgentLicenceFilled = flags[2]; WeldeLioMain.IsAgentLicenceOk = flags[3];
+            }
         }
 
         [Fact]

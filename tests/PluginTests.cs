@@ -1,10 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Reflection;
 using System.Threading;
-using System.Windows.Forms;
-using WeldeLio.PossiblePlugin;
 using Xunit;
 
 namespace WeldeLio.Tests
@@ -13,49 +10,6 @@ namespace WeldeLio.Tests
     {
         static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory;
         static readonly string Aup = Path.Combine(Bin, "plugins", "KalkulatorInwestycyjny.aup");
-
-        // The calculator as WeldeLio opens it: the plug-in type found in the .aup, its menu item clicked.
-        static Form OpenCalculator()
-        {
-            Assembly library = Assembly.LoadFrom(Aup);
-            foreach (Type t in library.GetExportedTypes())
-                if (t.GetInterface("WeldeLio.PossiblePlugin.IPlugin", true) != null)
-                    ((IPlugin)Activator.CreateInstance(t)).RegisterMenu().PerformClick();
-            foreach (Form f in Application.OpenForms)
-                if (f.Name == "InvestmentCalc") return f;
-            throw new InvalidOperationException("InvestmentCalc not opened");
-        }
-
-        // Yearly payments, 2 years, 10 % a year: 100 paid at the start of each year grows to (100*1.1+100)*1.1 = 231.
-        static decimal Count(string mode, string collection, string stock)
-        {
-            Form f = OpenCalculator();
-            try
-            {
-                ((ComboBox)f.Controls.Find("cbFrequency", true)[0]).SelectedIndex = 3;
-                f.Controls.Find("tbPeriodYears", true)[0].Text = "2";
-                f.Controls.Find("tbYearRefund", true)[0].Text = "10";
-                f.Controls.Find("mbStartMoney", true)[0].Text = "0";
-                f.Controls.Find("mbCollection", true)[0].Text = collection;
-                f.Controls.Find("mbStock", true)[0].Text = stock;
-                ((RadioButton)f.Controls.Find(mode, true)[0]).Checked = true;
-                ((Button)f.Controls.Find("btCount", true)[0]).PerformClick();
-                return decimal.Parse(f.Controls.Find(mode == "rbStock" ? "mbStock" : "mbCollection", true)[0].Text);
-            }
-            finally { f.Close(); }
-        }
-
-        [Fact]
-        public void CalculatorGivesCapitalOfYearlyPayments()
-        {
-            Assert.Equal(231m, Count("rbStock", "100", "0"));
-        }
-
-        [Fact]
-        public void CalculatorGivesPremiumForTargetCapital()
-        {
-            Assert.Equal(100m, Count("rbCollection", "0", "231"));
-        }
 
         // Answers a message box of PluginInstaller.exe (a separate process on the same X display).
         static void Answer(string title, params string[] keys)
