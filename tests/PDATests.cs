@@ -40,8 +40,16 @@ namespace WeldeLio.Tests
             string data = Path.Combine(WeldeLioPDA.Utils.ApplicationPath(), "data");
             Directory.CreateDirectory(data);
             string tomorrow = DateTime.Today.AddDays(1).ToString("yyyy-MM-dd");
-            File.WriteAllText(Path.Combine(data, DateTime.Today.ToString("yyyy-MM-dd") + ".htm"), "dzisiaj");
-            File.WriteAllText(Path.Combine(data, tomorrow + ".htm"), "jutro");
+            // the day pages as the main program's phone sync makes them in pda\ under Application.StartupPath (in the
+            // test host, the host's folder, given the stylesheets), then copied to the phone's data\
+            DataTestDb.Open();
+            string pda = Path.Combine(Application.StartupPath, "pda");
+            Directory.CreateDirectory(pda);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "pda", "DayTasks.xsl"), Path.Combine(pda, "DayTasks.xsl"), true);
+            using (var sync = new WeldeLio.SynchronizationPocketPC())
+                typeof(WeldeLio.SynchronizationPocketPC).GetMethod("GenerateHtmlEvents", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(sync, null);
+            foreach (string day in new[] { DateTime.Today.ToString("yyyy-MM-dd"), tomorrow })
+                File.Copy(Path.Combine(pda, day + ".htm"), Path.Combine(data, day + ".htm"), true);
             File.WriteAllText(Path.Combine(data, "Jan_Kowalski_80010112345.htm"), "Jan");
             File.WriteAllText(Path.Combine(data, "Anna_Nowak_75020254321.htm"), "<style>style_data</style>Anna");
             File.WriteAllText(Path.Combine(data, "Report.css"), "h1 { color: navy; }");
@@ -56,7 +64,7 @@ namespace WeldeLio.Tests
             foreach (object o in cbClients.Items) items.Add(cbClients.GetItemText(o));
 
             cbClients.SelectedIndex = 1;
-            Assert.EndsWith("/Data/" + tomorrow + ".htm", calls.Find(c => c.StartsWith("Go ")));
+            Assert.EndsWith("/data/" + tomorrow + ".htm", calls.Find(c => c.StartsWith("Go ")));
             cbGoto.SelectedIndex = 1;
             foreach (object o in cbClients.Items) items.Add(cbClients.GetItemText(o));
             cbClients.SelectedIndex = 1;
