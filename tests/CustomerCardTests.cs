@@ -201,6 +201,28 @@ namespace WeldeLio.Tests
         }
 
         [Fact]
+        public void LifePolicySavedAndDeletedInItsDialogLeavesTheCardUsable()
+        {
+            Customer c = Person("Lucjan", "Polisowy", "66060612345");
+            InsuranceComp comp = new InsuranceComp(); comp.InsuranceCompName = "TU Kartowe"; comp.Create();
+            CustomerData card = Open(c.Id);
+            When("NewInsurancePolicy", f =>
+            {
+                ComboBox insurer = Get<ComboBox>(f, "cbInsuranceComp");
+                insurer.SelectedIndex = insurer.FindStringExact("TU Kartowe");
+                Fill("tbPolicyNumber", "L/KARTA", "btPolicySave")(f);
+            });
+            Press(card, "btPolicyNew");
+            Assert.True(card.Enabled);
+            Assert.Equal("L/KARTA", Get<ListView>(card, "lvPolices").Items[0].Text);
+
+            When("NewInsurancePolicy", f => { Answer(DialogResult.Yes); Press(f, "btPolicyDelete"); });
+            Call(card, "LoadCustomerPolices", 0);
+            Assert.True(card.Enabled);
+            Assert.Empty(Get<ListView>(card, "lvPolices").Items);
+        }
+
+        [Fact]
         public void CompanyIsSaved()
         {
             CustomerData card = Open(-1);

@@ -701,7 +701,7 @@ namespace WeldeLio
 				this.customerData.Message ("Zapisano poprawnie polisę");
 				if (saveClose)
 				{
-					this.Dispose ();
+					this.Close ();
 				}
 			}else
 			{
@@ -883,8 +883,8 @@ namespace WeldeLio
 					this.SelectedPolicy.Delete ();
 					ClearPolicy ();
 					customerData.Message ("Polisa została usunięta");
-					// Dispose closes the dialog once the policy is gone.
-					this.Dispose ();
+					// The dialog closes once the policy is gone.
+					this.Close ();
 				}
 
 			}
