@@ -84,6 +84,23 @@ namespace WeldeLio.Tests
         }
 
         [Fact]
+        public void MailSettingsTypedOnTheMailTabAreSaved()
+        {
+            var window = new WeldeLio.Settings();
+            window.Show();
+            window.ToTab("Mail");
+            Get<Control>(window, "tbEmail").Focus();
+            Get<Control>(window, "tbEmail").Text = "agent@localhost";
+            Get<Control>(window, "tbMailServer").Focus();
+            Get<Control>(window, "tbMailServer").Text = "127.0.0.1";
+            Get<Control>(window, "btMailSave").Focus();
+            Assert.Equal(1, Closing(() => Get<Button>(window, "btMailSave").PerformClick()));
+            window.Close();
+            Assert.Equal("127.0.0.1", Settings.Get("MailServer"));
+            Assert.Equal("agent@localhost", Settings.Get("MailEmail"));
+        }
+
+        [Fact]
         public void TheStandInRefusesActivationAndRegistrationSoTheCopyStaysUnregistered()
         {
             var activation = new ActivationForm();

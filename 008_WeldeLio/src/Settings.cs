@@ -19,6 +19,7 @@ namespace WeldeLio
 	public class Settings : Possible.UI.Forms.Form
 	{
 		private int _userid = -1;
+		private bool _mailLoaded;
 
 		public enum AuthType
 		{
@@ -733,6 +734,7 @@ namespace WeldeLio
 			this.tabPageMail.Text = "Poczta";
 			this.tabPageMail.UseVisualStyleBackColor = true;
 			this.tabPageMail.Enter += new System.EventHandler(this.tabPageMail_Enter);
+			this.tabPageMail.Leave += new System.EventHandler(this.tabPageMail_Leave);
 			// 
 			// groupFooter
 			// 
@@ -1244,11 +1246,19 @@ namespace WeldeLio
 
 		/// <summary>
 		/// Reloads from the store on every entry, so unsaved edits are lost when the user leaves
-		/// the tab and comes back.
+		/// the tab and comes back. Mono raises Enter again on focus moves inside the tab, so only
+		/// the first Enter after a Leave reloads.
 		/// </summary>
 		private void tabPageMail_Enter(object sender, EventArgs e)
 		{
-			LoadMail();
+			if (!_mailLoaded)
+				LoadMail();
+			_mailLoaded = true;
+		}
+
+		private void tabPageMail_Leave(object sender, EventArgs e)
+		{
+			_mailLoaded = false;
 		}
 
 		private void tabBakup_Enter(object sender, EventArgs e)
