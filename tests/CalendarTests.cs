@@ -311,6 +311,31 @@ namespace WeldeLio.Tests
         }
 
         [Fact]
+        public void EditedEventShowsItsCustomerAndDodajSelectsTheNewOne()
+        {
+            NewCustomer("Albin", "Abacki");
+            Customer c = NewCustomer("Wiktor", "Wierny");
+            DateTime day = new DateTime(2031, 3, 26);
+            DataCalendar cal = NewEvent(day.AddHours(9), Events.EventTypeMeetingId, "Wizyta", c.Id);
+            Events ev = NewEvents();
+            Get<DayView>(ev, "appDay").StartDate = day;
+            ev.ReloadData();
+            Get<DayView>(ev, "appDay").SelectedAppointment = Get<List<Appointment>>(ev, "m_Appointments").Single(a => a.CalendarId == cal.Id);
+            object shown = null, chosen = null;
+            OnDialog<CalendarEvent>(ce =>
+            {
+                ComboBox box = Get<ComboBox>(ce, "cbCustomer");
+                shown = box.SelectedValue;
+                OnDialog<NewCustomer>(nc => { Get<TextBox>(nc, "tbFirstName").Text = "Nina"; Get<TextBox>(nc, "tbLastName").Text = "Dodana"; Get<Button>(nc, "btSave").PerformClick(); },
+                    () => Get<Button>(ce, "btEventCustomerAdd").PerformClick());
+                chosen = box.Text;
+                ce.Close();
+            }, () => Call(ev, "appDay_DoubleClick"));
+            Assert.Equal(c.Id, shown);
+            Assert.Equal("Dodana Nina", chosen);
+        }
+
+        [Fact]
         public void CalendarShowsBirthdaysNameDaysAnniversariesInstalmentsAndDescribesThem()
         {
             Customer c = NewCustomer("Celina", "Jubilatka");

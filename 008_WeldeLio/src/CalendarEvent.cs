@@ -126,7 +126,7 @@ namespace WeldeLio
 				if (cal.CustomerId != -1) {
 					Customer cu = Data.Customer.Find(cal.CustomerId);
 					if (cu != null) {
-						cbCustomer.SelectedItem = cu; 
+						cbCustomer.SelectedValue = cu.Id;
 					}
 				}
 
@@ -401,9 +401,8 @@ namespace WeldeLio
 
 		private void btEventCustomerAdd_Click(object sender, EventArgs e)
 		{
-			NewCustomer nc = new NewCustomer();
+			NewCustomer nc = new NewCustomer(cbCustomer);
 			nc.ShowDialog();
-			cbCustomer.SelectedItem = nc.AddedCustomer;
 		}
 
 		private void btEventCustomerEdit_Click(object sender, EventArgs e)
