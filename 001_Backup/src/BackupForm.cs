@@ -135,8 +135,11 @@ namespace Backup
                     foreach (Process p in plist)
                     {
                         // Any process whose name starts with "remainder", in any case, is killed
-                        // and waited for, and ReminderOn makes closing restart it.
-                        if (p.ProcessName.ToLower().StartsWith("remainder"))
+                        // and waited for, and ReminderOn makes closing restart it. A process that
+                        // exits meanwhile throws on ProcessName under Mono and is skipped.
+                        string name;
+                        try { name = p.ProcessName; } catch { continue; }
+                        if (name.ToLower().StartsWith("remainder"))
                         {
                             this.ReminderOn = true;
                             p.Kill();
