@@ -162,9 +162,9 @@ namespace WeldeLio
 
         /// <summary>
         /// Launches Backup.exe from the program folder with the current version and closes the main
-        /// window so the backup can run.
+        /// window so the backup can run. Returns whether Backup.exe was started.
         /// </summary>
-        public static void BackupStart(bool runProgramAgainAfterBackup)
+        public static bool BackupStart(bool runProgramAgainAfterBackup)
         {
             string exeName = Path.Combine(Application.StartupPath, "Backup.exe");
             if (File.Exists(exeName))
@@ -181,10 +181,12 @@ namespace WeldeLio
                 Process.Start(psi);
 
                 Program.mainApp.Close();
+                return true;
             }
             else
             {
                 MessageBox.Show( "Nie znaleziono aplikacji zarządzającej kopiami bezpieczeństwa!", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
             }
         }
 

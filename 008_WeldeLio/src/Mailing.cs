@@ -743,7 +743,8 @@ namespace WeldeLio
                     MessageBoxButtons.OK, MessageBoxIcon.Information);
 				Settings s=new Settings ();
 				s.ToTab("Mail");
-				s.ShowDialog();
+				if (s.ShowDialog() == DialogResult.Abort)
+					Program.mainApp.Close();
 			}
 			else {
 				Logging.Debug("[mailing] Sending...");

@@ -1307,7 +1307,10 @@ namespace WeldeLio
 
 		private void btBackup_Click(object sender, EventArgs e)
 		{
-			AppUtils.BackupStart(true);
+			// Under Mono the main window does not close while this modal window is open over it:
+			// Abort tells the opener to close it once this window has closed.
+			if (AppUtils.BackupStart(true))
+				DialogResult = DialogResult.Abort;
 		}
 
 		private void btRestore_Click(object sender, EventArgs e)
@@ -1324,6 +1327,7 @@ namespace WeldeLio
 				Process.Start(p);
 
 				Program.mainApp.Close();
+				DialogResult = DialogResult.Abort;
 			}
 			else
 			{

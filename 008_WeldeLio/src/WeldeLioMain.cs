@@ -949,7 +949,11 @@ namespace WeldeLio
         {
             Settings settings = new Settings();
             settings.ApplicationForm = this;
-            settings.ShowDialog();
+            if (settings.ShowDialog() == DialogResult.Abort)
+            {
+                Close();
+                return;
+            }
 
             if ((activeControl != null) && (activeControl.Name == "Events"))
             {
@@ -1027,7 +1031,11 @@ namespace WeldeLio
         {
             Settings settings = new Settings();
             settings.ApplicationForm = this;
-            settings.ShowDialog();
+            if (settings.ShowDialog() == DialogResult.Abort)
+            {
+                Close();
+                return;
+            }
 
             if ((activeControl != null) && (activeControl.Name == "Events"))
             {
