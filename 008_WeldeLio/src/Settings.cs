@@ -19,6 +19,7 @@ namespace WeldeLio
 	public class Settings : Possible.UI.Forms.Form
 	{
 		private int _userid = -1;
+		private bool _mailLoaded;
 
 		public enum AuthType
 		{
@@ -733,6 +734,7 @@ namespace WeldeLio
 			this.tabPageMail.Text = "Poczta";
 			this.tabPageMail.UseVisualStyleBackColor = true;
 			this.tabPageMail.Enter += new System.EventHandler(this.tabPageMail_Enter);
+			this.tabPageMail.Leave += new System.EventHandler(this.tabPageMail_Leave);
 			// 
 			// groupFooter
 			// 
@@ -1244,11 +1246,19 @@ namespace WeldeLio
 
 		/// <summary>
 		/// Reloads from the store on every entry, so unsaved edits are lost when the user leaves
-		/// the tab and comes back.
+		/// the tab and comes back. Mono raises Enter again on focus moves inside the tab, so only
+		/// the first Enter after a Leave reloads.
 		/// </summary>
 		private void tabPageMail_Enter(object sender, EventArgs e)
 		{
-			LoadMail();
+			if (!_mailLoaded)
+				LoadMail();
+			_mailLoaded = true;
+		}
+
+		private void tabPageMail_Leave(object sender, EventArgs e)
+		{
+			_mailLoaded = false;
 		}
 
 		private void tabBakup_Enter(object sender, EventArgs e)
@@ -1297,7 +1307,10 @@ namespace WeldeLio
 
 		private void btBackup_Click(object sender, EventArgs e)
 		{
-			AppUtils.BackupStart(true);
+			// Under Mono the main window does not close while this modal window is open over it:
+			// Abort tells the opener to close it once this window has closed.
+			if (AppUtils.BackupStart(true))
+				DialogResult = DialogResult.Abort;
 		}
 
 		private void btRestore_Click(object sender, EventArgs e)
@@ -1314,6 +1327,7 @@ namespace WeldeLio
 				Process.Start(p);
 
 				Program.mainApp.Close();
+				DialogResult = DialogResult.Abort;
 			}
 			else
 			{
@@ -1443,8 +1457,8 @@ namespace WeldeLio
 					File.Copy(ofdPlugins.FileName, String.Format(@"{0}\plugins\{1}", Application.StartupPath, Path.GetFileName(ofdPlugins.FileName)), true);
 					if (MessageBox.Show("Wtyczka została przygotowana do instalacji - aby dokończyć instalację musisz uruchomić ponownie Agenta!\nCzy zrobić to teraz?", "Ponowne uruchomienie", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 					{
-						this.Close();
 						Program.mainApp.Restart();
+						DialogResult = DialogResult.Abort;
 					}
 				}
 			}

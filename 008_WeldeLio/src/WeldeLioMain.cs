@@ -39,7 +39,6 @@ namespace WeldeLio
 
         public CustomerList CList;
         public Control activeControl = null;
-        private bool restartAfterSettings = false;
         private List<WeldeLio.Data.Customer> customerList;
         private WeldeLio.Data.Calendar ComingFromCalnedar;
         
@@ -812,9 +811,7 @@ namespace WeldeLio
         public void Restart()
         {
             Process p = Process.Start(System.IO.Path.Combine(Application.StartupPath, "Restart.exe"), Process.GetCurrentProcess().Id.ToString());
-            // Asked from the Settings dialog, which closes first: under Mono a window under a modal
-            // dialog does not close, so the main window closes when the dialog has ended.
-            restartAfterSettings = true;
+            this.Close();
         }
 
         #endregion
@@ -952,8 +949,11 @@ namespace WeldeLio
         {
             Settings settings = new Settings();
             settings.ApplicationForm = this;
-            settings.ShowDialog();
-            if (restartAfterSettings) { Close(); return; }
+            if (settings.ShowDialog() == DialogResult.Abort)
+            {
+                Close();
+                return;
+            }
 
             if ((activeControl != null) && (activeControl.Name == "Events"))
             {
@@ -1031,8 +1031,11 @@ namespace WeldeLio
         {
             Settings settings = new Settings();
             settings.ApplicationForm = this;
-            settings.ShowDialog();
-            if (restartAfterSettings) { Close(); return; }
+            if (settings.ShowDialog() == DialogResult.Abort)
+            {
+                Close();
+                return;
+            }
 
             if ((activeControl != null) && (activeControl.Name == "Events"))
             {
