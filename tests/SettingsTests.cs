@@ -125,25 +125,31 @@ namespace WeldeLio.Tests
         [Fact]
         public void TheImportWizardImportsTheCustomersReadFromTheFile()
         {
+            // columns in CSVCustomer's property order: names, 4 phones, e-mail, PESEL, birth date, street, post code, city, policy (6)
+            string file = Path.Combine(Path.GetTempPath(), "weldelio-import-" + Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllLines(file, new[] { "Ewa,Importowa,,,,,,85020212345,,Długa 1,80-001,Gdańsk,,,,,,", "Piotr,Importowy,,,,,,86030312345,,Krótka 2,80-002,Gdańsk,,,,,," }, System.Text.Encoding.GetEncoding("windows-1250"));
             var wizard = new ImportWizard(ImportType.Customer);
             CsvImport import = Get<CsvImport>(wizard, "csvImport");
-            import.customersList = new ArrayList();
-            foreach (string[] c in new[] { new[] { "Ewa", "Importowa", "85020212345" }, new[] { "Piotr", "Importowy", "86030312345" } })
-                import.customersList.Add(new CSVCustomer { FirstName = c[0], LastName = c[1], Pesel = c[2], City = "Gdańsk" });
-            import.dgvCustomers.DataSource = import.customersList;
             wizard.Show();
             bool results = false;
             using (var t = new System.Windows.Forms.Timer { Interval = 100 })
             {
-                t.Tick += (s, e) => { foreach (CsvImportResults f in Application.OpenForms.OfType<CsvImportResults>().ToArray()) { results = true; f.Close(); } };
+                t.Tick += (s, e) =>
+                {
+                    // Mono's file dialog form: the file name box and the Open button
+                    var name = Get<ComboBox>(import.openFileDialog, "fileNameComboBox");
+                    if (name.Visible) { name.Text = file; Get<Button>(import.openFileDialog, "openSaveButton").PerformClick(); }
+                    foreach (CsvImportResults f in Application.OpenForms.OfType<CsvImportResults>().ToArray()) { results = true; f.Close(); }
+                };
                 t.Start();
+                Call(import, "button2_Click");
                 Call(import, "BImport_Click");
                 Until(() => results);
             }
             wizard.Close();
             Assert.True(results);
             Assert.Single(Customer.FindAllByNameSurnamePesel("Importowa", "Ewa", "85020212345"));
-            Assert.Single(Customer.FindAllByNameSurnamePesel("Importowy", "Piotr", "86030312345"));
+            Assert.Equal("Gdańsk", Address.FindByCustomer(Assert.Single(Customer.FindAllByNameSurnamePesel("Importowy", "Piotr", "86030312345")))[0].City);
         }
     }
 }
