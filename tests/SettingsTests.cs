@@ -1,7 +1,6 @@
 // Tests of the settings, licence, update check and CSV import windows of WeldeLio.exe, on the test database and
 // against the web-service stand-in (stubs/AgentUbezpieczeniowy.Server) started on 127.0.0.1:8732.
 using System;
-using System.Collections;
 using System.IO;
 using System.Linq;
 using System.Reflection;
