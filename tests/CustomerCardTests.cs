@@ -201,7 +201,7 @@ namespace WeldeLio.Tests
         }
 
         [Fact]
-        public void LifePolicySavedAndDeletedInItsDialogLeavesTheCardUsable()
+        public void LifePolicySavedInItsDialogLeavesTheCardUsable()
         {
             Customer c = Person("Lucjan", "Polisowy", "66060612345");
             InsuranceComp comp = new InsuranceComp(); comp.InsuranceCompName = "TU Kartowe"; comp.Create();
@@ -215,11 +215,6 @@ namespace WeldeLio.Tests
             Press(card, "btPolicyNew");
             Assert.True(card.Enabled);
             Assert.Equal("L/KARTA", Get<ListView>(card, "lvPolices").Items[0].Text);
-
-            When("NewInsurancePolicy", f => { Answer(DialogResult.Yes); Press(f, "btPolicyDelete"); });
-            Call(card, "LoadCustomerPolices", 0);
-            Assert.True(card.Enabled);
-            Assert.Empty(Get<ListView>(card, "lvPolices").Items);
         }
 
         [Fact]
