@@ -69,8 +69,12 @@ namespace WeldeLio
 
         private void ActivationForm_FormClosed(object sender, FormClosedEventArgs e)
         {
+            // Under Mono Application.Exit inside a dialog's own loop leaves the program running, so
+            // a modal window returns Abort and its opener closes the main window.
             if (exitIfNotActivated && !activated)
-                Application.Exit();
+            {
+                if (Modal) DialogResult = DialogResult.Abort; else Application.Exit();
+            }
         }
     }
 }

@@ -656,7 +656,11 @@ namespace WeldeLio
                     if (IsAgentRegistered == false)
                         new RegistrationForm(false).ShowDialog();
 
-                    new ActivationForm(true).ShowDialog();
+                    if (new ActivationForm(true).ShowDialog() == DialogResult.Abort)
+                    {
+                        Close();
+                        return;
+                    }
                 }
             }
 
