@@ -56,7 +56,7 @@ namespace WeldeLio.Tests
             foreach (object o in cbClients.Items) items.Add(cbClients.GetItemText(o));
 
             cbClients.SelectedIndex = 1;
-            Assert.EndsWith("/Data/" + tomorrow + ".htm", calls.Find(c => c.StartsWith("Go ")));
+            Assert.EndsWith("/data/" + tomorrow + ".htm", calls.Find(c => c.StartsWith("Go ")));
             cbGoto.SelectedIndex = 1;
             foreach (object o in cbClients.Items) items.Add(cbClients.GetItemText(o));
             cbClients.SelectedIndex = 1;
@@ -66,6 +66,22 @@ namespace WeldeLio.Tests
                                  "Kowalski Jan", "Nowak Anna" }, items);
             main.Dispose();
             Directory.Delete(data, true);
+        }
+
+        [Fact]
+        public void SynchronizationNamesTheDayPagesAsTheViewerListsThem()
+        {
+            DataTestDb.Open();
+            // the pages are made in pda\ under Application.StartupPath (in the test host, the host's folder)
+            string pda = Path.Combine(Application.StartupPath, "pda"), today = Path.Combine(pda, DateTime.Today.ToString("yyyy-MM-dd") + ".htm");
+            Directory.CreateDirectory(pda);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "pda", "DayTasks.xsl"), Path.Combine(pda, "DayTasks.xsl"), true);
+            File.Delete(today);
+            typeof(SynchronizationPocketPC).GetMethod("GenerateHtmlEvents", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(new SynchronizationPocketPC(), null);
+            bool named = File.Exists(today);
+            foreach (string f in Directory.GetFiles(pda))
+                if (f.EndsWith(".htm") || f.EndsWith(".xml")) File.Delete(f);
+            Assert.True(named);
         }
     }
 }

@@ -59,8 +59,8 @@ namespace WeldeLio
             // j runs from -7 to 7: 15 day pages with today in the middle.
             for (int j = -7; j < 8; j++)
             {
-                // The file name follows the current culture's short date format.
-                string s = Application.StartupPath + "\\pda\\" + someday.AddDays(j).ToShortDateString();
+                // The file name is yyyy-MM-dd, as WeldeLioPDA lists the day pages.
+                string s = Application.StartupPath + "\\pda\\" + someday.AddDays(j).ToString("yyyy-MM-dd");
 
                 writer = new StreamWriter(s + ".xml", false);
 

@@ -155,7 +155,7 @@ namespace WeldeLioPDA
             DateTime dateToday = DateTime.Today;
             // Today's file name is built as yyyy-MM-dd.htm, the same shape LoadData accepts as an
             // event.
-            webBrowser1.Navigate(new Uri(string.Format("{0}\\Data\\{1:D4}-{2:D2}-{3:D2}.htm", Utils.ApplicationPath(),
+            webBrowser1.Navigate(new Uri(string.Format("{0}\\data\\{1:D4}-{2:D2}-{3:D2}.htm", Utils.ApplicationPath(),
                 dateToday.Year,dateToday.Month,dateToday.Day)));
         }
         
@@ -164,8 +164,6 @@ namespace WeldeLioPDA
             customersList.Clear();
             eventsList.Clear();
             
-            // Directory lookup depends on the file system; names here differ in case from the
-            // "Data" used when navigating.
             string[] files = System.IO.Directory.GetFiles(Utils.ApplicationPath() + @"\data\", "*.htm");
             foreach (string file in files)
             {
@@ -248,7 +246,7 @@ namespace WeldeLioPDA
                 {
                     DateTime dateToday = DateTime.Today;
                     Event selECEvent = (Event)cbClients.SelectedItem;
-                    webBrowser1.Navigate(new Uri(string.Format("{0}\\Data\\{1:D4}-{2:D2}-{3:D2}.htm", Utils.ApplicationPath(),
+                    webBrowser1.Navigate(new Uri(string.Format("{0}\\data\\{1:D4}-{2:D2}-{3:D2}.htm", Utils.ApplicationPath(),
                         (selECEvent).date.Year, (selECEvent).date.Month, (selECEvent).date.Day)));
                 }
                 else
