@@ -115,7 +115,7 @@ namespace WeldeLio {
         }
 
         public void AddAttachment(string istr) {
-            string[] tmp = istr.Split('\\');
+            string[] tmp = istr.Split('\\', '/');
             string filename = tmp[tmp.Length - 1];
             Attachment at = new Attachment(filename, istr);
 
