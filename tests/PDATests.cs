@@ -40,16 +40,8 @@ namespace WeldeLio.Tests
             string data = Path.Combine(WeldeLioPDA.Utils.ApplicationPath(), "data");
             Directory.CreateDirectory(data);
             string tomorrow = DateTime.Today.AddDays(1).ToString("yyyy-MM-dd");
-            // the day pages as the main program's phone sync makes them in pda\ under Application.StartupPath (in the
-            // test host, the host's folder, given the stylesheets), then copied to the phone's data\
-            DataTestDb.Open();
-            string pda = Path.Combine(Application.StartupPath, "pda");
-            Directory.CreateDirectory(pda);
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "pda", "DayTasks.xsl"), Path.Combine(pda, "DayTasks.xsl"), true);
-            using (var sync = new WeldeLio.SynchronizationPocketPC())
-                typeof(WeldeLio.SynchronizationPocketPC).GetMethod("GenerateHtmlEvents", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(sync, null);
-            foreach (string day in new[] { DateTime.Today.ToString("yyyy-MM-dd"), tomorrow })
-                File.Copy(Path.Combine(pda, day + ".htm"), Path.Combine(data, day + ".htm"), true);
+            File.WriteAllText(Path.Combine(data, DateTime.Today.ToString("yyyy-MM-dd") + ".htm"), "dzisiaj");
+            File.WriteAllText(Path.Combine(data, tomorrow + ".htm"), "jutro");
             File.WriteAllText(Path.Combine(data, "Jan_Kowalski_80010112345.htm"), "Jan");
             File.WriteAllText(Path.Combine(data, "Anna_Nowak_75020254321.htm"), "<style>style_data</style>Anna");
             File.WriteAllText(Path.Combine(data, "Report.css"), "h1 { color: navy; }");
@@ -73,9 +65,37 @@ namespace WeldeLio.Tests
             Assert.Equal(new[] { DateTime.Today.ToString("dd-MM-yyyy"), DateTime.Today.AddDays(1).ToString("dd-MM-yyyy"),
                                  "Kowalski Jan", "Nowak Anna" }, items);
             main.Dispose();
-            // only the pages made here: data\ also holds the program's tips.tpl
-            foreach (string f in Directory.GetFiles(data, "*.htm")) File.Delete(f);
-            File.Delete(Path.Combine(data, "Report.css"));
+            Directory.Delete(data, true);
+        }
+
+        [Fact]
+        public void SynchronizationNamesTheDayPagesAsTheViewerListsThem()
+        {
+            // in its own AppDomain on a fresh copy of the built database: the days other tests fill hold rows the
+            // pages cannot show (events without an address, birthdays of customers without one)
+            AppDomain domain = AppDomain.CreateDomain("PDA", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
+            try { Assert.True(((DayPages)domain.CreateInstanceAndUnwrap(typeof(DayPages).Assembly.FullName, typeof(DayPages).FullName)).TodayNamed()); }
+            finally { AppDomain.Unload(domain); }
+        }
+
+        public class DayPages : MarshalByRefObject
+        {
+            public bool TodayNamed()
+            {
+                string db = Path.Combine(Path.GetTempPath(), "weldelio-pda-" + Guid.NewGuid().ToString("N") + ".db");
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "db", "weldelio.db"), db);
+                new WeldeLio.Data.Data(db);
+                // the pages are made in pda\ under Application.StartupPath (in the test host, the host's folder)
+                string pda = Path.Combine(Application.StartupPath, "pda"), today = Path.Combine(pda, DateTime.Today.ToString("yyyy-MM-dd") + ".htm");
+                Directory.CreateDirectory(pda);
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "pda", "DayTasks.xsl"), Path.Combine(pda, "DayTasks.xsl"), true);
+                File.Delete(today);
+                typeof(SynchronizationPocketPC).GetMethod("GenerateHtmlEvents", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(new SynchronizationPocketPC(), null);
+                bool named = File.Exists(today);
+                foreach (string f in Directory.GetFiles(pda))
+                    if (f.EndsWith(".htm") || f.EndsWith(".xml")) File.Delete(f);
+                return named;
+            }
         }
     }
 }

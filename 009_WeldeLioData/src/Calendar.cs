@@ -32,7 +32,10 @@ namespace WeldeLio.Data
 		private int _eventtypeid;
 		private int _reported;
 		private CalendarEventType _event;
-		private int _addressId;
+		/// <summary>
+		/// -1 marks an event with no address, as for the customer. The Address getter relies on this.
+		/// </summary>
+		private int _addressId = -1;
 		private Address _address;
 		private int _repeatType;
 		private DateTime _repeatDate;
@@ -209,8 +212,7 @@ namespace WeldeLio.Data
 		}
 
 		/// <summary>
-		/// Same placeholder rule as Customer. _addressId starts at 0, not -1, so an unset address
-		/// goes to Find(0) and may return null.
+		/// Same placeholder rule as Customer.
 		/// </summary>
 		public Address Address
 		{
