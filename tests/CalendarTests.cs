@@ -138,7 +138,7 @@ namespace WeldeLio.Tests
         [Fact]
         public void ReminderPopsUpForEventDueSoonAndDoneMarksIt()
         {
-            DataCalendar cal = NewEvent(DateTime.Now.AddMinutes(10), 2, "Zadzwonić do klienta");
+            DataCalendar cal = NewEvent(DateTime.Now.AddMinutes(1), 2, "Zadzwonić do klienta"); // the reminder compares only the times of day
             Thread reminder = new Thread(Reminder.rThread) { IsBackground = true };
             reminder.SetApartmentState(ApartmentState.STA);
             reminder.Start();
