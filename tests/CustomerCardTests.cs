@@ -35,6 +35,7 @@ namespace WeldeLio.Tests
         {
             DataTestDb.Open();
             Thread.CurrentThread.CurrentCulture = new CultureInfo("pl-PL");
+            WeldeLio.Data.Settings.ReminderRunOnStartup = false; // the reminder is tested in CalendarTests
             main = new WeldeLioMain();
             timer.Tick += (s, e) =>
             {
