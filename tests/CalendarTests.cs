@@ -405,6 +405,8 @@ namespace WeldeLio.Tests
             a.Create();
             DataCalendar cal = NewEvent(day.AddHours(8), Events.EventTypeRemindId, "Przegląd polis");
             cal.AddressId = a.Id; cal.Save();
+            Customer born = NewCustomer("Bożena", "Bezadresowa"); // a birthday of a customer without an address
+            born.BirthDate = new DateTime(1970, 5, 7); born.Save();
             // ReportView reads the stylesheets from Report\ under Application.StartupPath (in the test host, the host's folder)
             string from = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Report"), to = Path.Combine(Application.StartupPath, "Report");
             Directory.CreateDirectory(to);
@@ -424,6 +426,7 @@ namespace WeldeLio.Tests
             string html = File.ReadAllText(Path.Combine(Application.StartupPath, "Report", "DayTasks.htm"));
             Assert.Contains("Przegląd polis", html);
             Assert.Contains("Gdańsk", html);
+            Assert.Contains("Bożena Bezadresowa", html);
         }
 
         [Fact]

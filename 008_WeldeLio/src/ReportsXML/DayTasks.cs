@@ -139,7 +139,7 @@ namespace WeldeLio.ReportsXML
 					if (add != null) {
 						BirthEvents = BirthEvents + "<BirthEvent> <CustomerName>" + cust.FirstName + " " + cust.LastName + "  (" + add.ListValue + ")  " + phone + "</CustomerName> </BirthEvent>";
 					} else {
-						BirthEvents = BirthEvents + "<BirthEvent> ";
+						BirthEvents = BirthEvents + "<BirthEvent> </BirthEvent>";
 					}
 					phone = "";
 					if (cust.TelephoneId > 0) {
