@@ -79,12 +79,7 @@ namespace WeldeLio.Tests
             {
                 WeldeLio.Data.Settings.ReminderRunOnStartup = false;
                 main = new WeldeLioMain();
-                BackgroundWorker worker = Get<BackgroundWorker>(main, "worker");
-                Answer(f => f != main, DialogResult.No, () =>
-                {
-                    for (int i = 0; i < 200 && worker.IsBusy; i++) { Thread.Sleep(50); Application.DoEvents(); }
-                    for (int i = 0; i < 20; i++) { Thread.Sleep(50); Application.DoEvents(); }
-                });
+                Answer(f => f != main, DialogResult.No, () => AwaitLicenceCheck(main));
             }
             return main;
         }

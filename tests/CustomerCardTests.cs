@@ -61,11 +61,7 @@ namespace WeldeLio.Tests
                     }
             };
             timer.Start();
-            // The licence check's questions are answered now, not over a dialog of the test (a button of a
-            // window under a message box does not click).
-            System.ComponentModel.BackgroundWorker worker = Get<System.ComponentModel.BackgroundWorker>(main, "worker");
-            for (int i = 0; i < 400 && worker.IsBusy; i++) { Application.DoEvents(); Thread.Sleep(50); }
-            for (int i = 0; i < 10; i++) { Application.DoEvents(); Thread.Sleep(20); }
+            AwaitLicenceCheck(main);
         }
 
         bool Stuck(Form f)

@@ -71,31 +71,17 @@ namespace WeldeLio.Tests
         [Fact]
         public void SynchronizationNamesTheDayPagesAsTheViewerListsThem()
         {
-            // in its own AppDomain on a fresh copy of the built database: the days other tests fill hold rows the
-            // pages cannot show (events without an address, birthdays of customers without one)
-            AppDomain domain = AppDomain.CreateDomain("PDA", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
-            try { Assert.True(((DayPages)domain.CreateInstanceAndUnwrap(typeof(DayPages).Assembly.FullName, typeof(DayPages).FullName)).TodayNamed()); }
-            finally { AppDomain.Unload(domain); }
-        }
-
-        public class DayPages : MarshalByRefObject
-        {
-            public bool TodayNamed()
-            {
-                string db = Path.Combine(Path.GetTempPath(), "weldelio-pda-" + Guid.NewGuid().ToString("N") + ".db");
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "db", "weldelio.db"), db);
-                new WeldeLio.Data.Data(db);
-                // the pages are made in pda\ under Application.StartupPath (in the test host, the host's folder)
-                string pda = Path.Combine(Application.StartupPath, "pda"), today = Path.Combine(pda, DateTime.Today.ToString("yyyy-MM-dd") + ".htm");
-                Directory.CreateDirectory(pda);
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "pda", "DayTasks.xsl"), Path.Combine(pda, "DayTasks.xsl"), true);
-                File.Delete(today);
-                typeof(SynchronizationPocketPC).GetMethod("GenerateHtmlEvents", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(new SynchronizationPocketPC(), null);
-                bool named = File.Exists(today);
-                foreach (string f in Directory.GetFiles(pda))
-                    if (f.EndsWith(".htm") || f.EndsWith(".xml")) File.Delete(f);
-                return named;
-            }
+            DataTestDb.Open();
+            // the pages are made in pda\ under Application.StartupPath (in the test host, the host's folder)
+            string pda = Path.Combine(Application.StartupPath, "pda"), today = Path.Combine(pda, DateTime.Today.ToString("yyyy-MM-dd") + ".htm");
+            Directory.CreateDirectory(pda);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "pda", "DayTasks.xsl"), Path.Combine(pda, "DayTasks.xsl"), true);
+            File.Delete(today);
+            typeof(SynchronizationPocketPC).GetMethod("GenerateHtmlEvents", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(new SynchronizationPocketPC(), null);
+            bool named = File.Exists(today);
+            foreach (string f in Directory.GetFiles(pda))
+                if (f.EndsWith(".htm") || f.EndsWith(".xml")) File.Delete(f);
+            Assert.True(named);
         }
     }
 }
