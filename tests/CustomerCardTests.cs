@@ -203,6 +203,49 @@ namespace WeldeLio.Tests
         }
 
         [Fact]
+        public void PostCodeFillsTheCityOnlyWhenEveryDigitIsTypedAndKnown()
+        {
+            Customer c = Person("Paweł", "Pocztowy", "71040412345");
+            CustomerData card = Open(c.Id);
+            string afterUnknown = null;
+            When("NewAddress", f =>
+            {
+                MaskedTextBox code = Get<MaskedTextBox>(f, "tbPostalCode");
+                Get<Control>(f, "tbCity").Text = "Zakopane";
+                foreach (string typed in new[] { "9", "99", "99-9", "99-99", "99-999" })
+                    code.Text = typed;
+                afterUnknown = Get<Control>(f, "tbCity").Text;
+                code.Text = "00-950";
+                Fill("tbStreet", "Prosta 2", "btAddressSave")(f);
+            });
+            Press(card, "ADDv2");
+            Assert.Equal("Zakopane", afterUnknown);
+            Assert.Equal("Warszawa", Address.FindByCustomer(c.Id).Single().City);
+        }
+
+        [Fact]
+        public void CategoryRenamedToATakenNameKeepsItsStoredName()
+        {
+            Categories own = new Categories();
+            own.Name = "Przemianowana"; own.Visible = 1;
+            own.Create();
+            Customer c = Person("Roman", "Kategoryjny", "72050512345");
+            CustomerData card = Open(c.Id);
+            When("CategoryList", f =>
+            {
+                ListBox names = Get<ListBox>(f, "listCategories");
+                names.SelectedIndex = names.Items.Cast<Categories>().ToList().FindIndex(x => x.Id == own.Id);
+                Answer(DialogResult.OK);
+                Fill("tbCategory", "Klienci", "btSave")(f);
+                f.Close();
+            });
+            Press(Get<Control>(card, "cdp"), "btCategory");
+            Assert.Empty(expected);
+            Assert.Equal("Przemianowana", Categories.FindAll().Single(x => x.Id == own.Id).Name);
+            Assert.Single(Get<ComboBox>(Get<Control>(card, "cdp"), "cbCategory").Items.Cast<Categories>(), x => x.Name == "Klienci");
+        }
+
+        [Fact]
         public void LifePolicySavedInItsDialogLeavesTheCardUsable()
         {
             Customer c = Person("Lucjan", "Polisowy", "66060612345");

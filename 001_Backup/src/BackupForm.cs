@@ -164,12 +164,12 @@ namespace Backup
             // Restarts what CheckAndClose stopped, pausing 1.5 s as after the kill.
             if (this.ReminderOn)
             {
-                Process.Start(Application.StartupPath + "\\Remainder.exe");
+                Process.Start(System.IO.Path.Combine(Application.StartupPath, "Remainder.exe"));
                 Thread.Sleep(1500);
             }
             if (this.AgentOn)
             {
-                Process.Start(Application.StartupPath + "\\WeldeLio.exe");
+                Process.Start(System.IO.Path.Combine(Application.StartupPath, "WeldeLio.exe"));
             }
         }
     }

@@ -91,7 +91,8 @@ namespace WeldeLio
             }
             catch (Exception)
             {
-                // The name is unique in the table.
+                // The name is unique in the table; the refused name leaves the cached category.
+                Data.Categories.cache.Clear();
                 MessageBox.Show("Kategoria o tej nazwie już istnieje.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             LoadData();

@@ -155,9 +155,8 @@ namespace WeldeLio
 
         private void tbPostalCode_TextChanged(object sender, EventArgs e)
         {
-            // The mask 00-000 yields six characters only once every digit is entered, e.g.
-            // "12-345".
-            if (tbPostalCode.Text.Length == 6)
+            // Looked up only once every digit of the mask 00-000 is entered, e.g. "12-345".
+            if (tbPostalCode.MaskCompleted)
                 SetCityName(tbPostalCode.Text);
         }
 

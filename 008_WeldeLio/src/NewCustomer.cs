@@ -48,7 +48,8 @@ namespace WeldeLio
             customer.FirstName = firstName;
             customer.LastName = lastName;
             customer.Pesel = pesel;
-            customer.Occupation = "";
+            // The card stores its empty boxes as empty text, and counts a null against one as a change.
+            customer.Surname = customer.Description = customer.Email = customer.WWW = customer.Nip = customer.Passport = customer.Other = customer.Occupation = "";
             customer.Male = rbMale.Checked;
             // A new customer on the card starts in the first category of the list, as here.
             Data.Categories[] categories = Data.Categories.FindAll();
