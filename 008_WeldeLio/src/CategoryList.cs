@@ -91,8 +91,7 @@ namespace WeldeLio
             }
             catch (Exception)
             {
-                // The name is unique in the table; the refused name leaves the cached category.
-                Data.Categories.cache.Clear();
+                // The name is unique in the table.
                 MessageBox.Show("Kategoria o tej nazwie już istnieje.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             LoadData();

@@ -157,8 +157,15 @@ namespace WeldeLio.Data
         }
         public override void Save()
         {
-            base.Save();
-            ClearCache();
+            // Cleared even when the save fails, so a cached row does not keep a refused value.
+            try
+            {
+                base.Save();
+            }
+            finally
+            {
+                ClearCache();
+            }
         }
         public override void Update()
         {
