@@ -134,6 +134,8 @@ namespace Backup
                 {
                     foreach (Process p in plist)
                     {
+                        try
+                        {
                         // Any process whose name starts with "remainder", in any case, is killed
                         // and waited for, and ReminderOn makes closing restart it. A process that
                         // exits meanwhile throws on ProcessName under Mono and is skipped.
@@ -145,6 +147,10 @@ namespace Backup
                             p.Kill();
                             p.WaitForExit();
                             Thread.Sleep(1500);
+                        }
+                        }
+                        catch
+                        {
                         }
                     }
                 }
