@@ -33,7 +33,7 @@ namespace CSMTPMail
         /// <returns>1 on success, 0 on failure</returns>
         public int SendMail(string mailTo, string subject, string mailBody, List<string> attachments)
         {
-            MailMessage mailMessage;
+            MailMessage mailMessage = null;
             try
             {
                 // A new client is created on every call and kept in the field, replacing the one
@@ -62,6 +62,13 @@ namespace CSMTPMail
             }
             catch (System.Exception)
             {
+            }
+            finally
+            {
+                if (mailMessage != null)
+                {
+                    mailMessage.Dispose();
+                }
             }
             // Reached only when something in the try block threw, so any failure (bad address,
             // unreadable attachment, server error) becomes 0 with the exception discarded.
