@@ -45,5 +45,21 @@ namespace WeldeLio.Tests
             Assert.Equal(95998.80m * 0.96m, r.F[1]);
             Assert.Equal(100000m, r.I[1]);
         }
+
+        [Fact]
+        public void PremiumChangeInYearOneAndAdditionalAccountInstalments()
+        {
+            Params p = Policy(RodzajSkladki.Regularna, 500, 1);
+            p.zmianaSkladkiStawReg_J[0] = 7200m;
+            p.wysSkladkiRegularnej = 300; p.czestotliwoscKontoDod = 4;
+            RetunData r = new Core().Start(p);
+            Assert.Equal(7200m, r.G[0]);
+            // four quarterly instalments of 300 into the additional account
+            Assert.Equal(1200m, r.H[0]);
+            p = Policy(RodzajSkladki.Jednorazowa, 100000, 1);
+            p.wysSkladkiRegularnej = 100; p.czestotliwoscKontoDod = 12;
+            // twelve monthly instalments of 100
+            Assert.Equal(101200m, new Core().Start(p).I[0]);
+        }
     }
 }

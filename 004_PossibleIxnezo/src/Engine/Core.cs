@@ -268,7 +268,7 @@ namespace Possible.Ixnezo.Engine
                     // previous month.
                     alfabet_q[index] = yearIndex == 0 ? alfabet_q[index] = (decimal)param.miesiecznyZysk
                                            : monthIndex == 0 ? param.wzrostCenyRoczny_AC[yearIndex] == 0 ? alfabet_q[index - 1] 
-                                            : alfabet_q[index] = (decimal)Math.Pow((double)(1.0m + param.wzrostCenyRoczny_AC[monthIndex]), 0) : alfabet_q[index - 1];
+                                            : alfabet_q[index] = (decimal)Math.Pow((double)(1.0m + param.wzrostCenyRoczny_AC[yearIndex]), 1.0 / 12) : alfabet_q[index - 1];
 
                     // alfabet_m is the opening balance (last month's closing alfabet_n). alfabet_o
                     // adds this month's indexed premium.
@@ -277,7 +277,7 @@ namespace Possible.Ixnezo.Engine
                     // alfabet_w counts the years that start with no monthly premium (d == 0).
                     // Subtracting it from the policy year gives the paid-year count alfabet_y that
                     // drives the surrender charge.
-                    alfabet_w[index] = yearIndex == 0 && monthIndex == 0 ? param.zmianaSkladkiStawReg_J[yearIndex] != 0 ? 1 : 0 
+                    alfabet_w[index] = yearIndex == 0 && monthIndex == 0 ? 0
                                             : monthIndex==0 ? d[index] == 0 ? alfabet_w[index - 1] + 1 : alfabet_w[index - 1] : alfabet_w[index - 1];
                     alfabet_y = q[index] - (int)alfabet_w[index];
                     alfabet_aa = 0m;
@@ -349,7 +349,7 @@ namespace Possible.Ixnezo.Engine
                 {
                     var index = yearIndex*12 + monthIndex;
                     // alfabet_bf is the annual additional-account premium. It is set in year 1,
-                    // replaced in a later year's first month by dodatkoweSkladki_AV / 12 when that
+                    // replaced in a later year's first month by dodatkoweSkladki_AV when that
                     // entry is non-zero, and otherwise carried over.
                     if (monthIndex == 0)
                     {
@@ -363,7 +363,7 @@ namespace Possible.Ixnezo.Engine
                         }
                         else
                         {
-                            alfabet_bf[index] = param.dodatkoweSkladki_AV[yearIndex]/12;
+                            alfabet_bf[index] = param.dodatkoweSkladki_AV[yearIndex];
                         }
                     }
                     else
@@ -387,7 +387,9 @@ namespace Possible.Ixnezo.Engine
                     // Instalment per period = annual amount / frequency * index.
                     // czestotliwoscKontoDod must be non-zero or this division throws. Example:
                     // 1200 at frequency 12 with factor 1 gives 100.
-                    alfabet_bh[index] = alfabet_bf[index]/param.czestotliwoscKontoDod*alfabet_bg[index];
+                    alfabet_bh[index] = monthIndex % (12m / param.czestotliwoscKontoDod) == 0
+                        ? alfabet_bf[index]/param.czestotliwoscKontoDod*alfabet_bg[index]
+                        : 0;
                 }
             }
 
@@ -457,7 +459,7 @@ namespace Possible.Ixnezo.Engine
                     }
                     else
                     {
-                        alfabet_bs[index] = -alfabet_bm[index] + alfabet_bq[index - 1] + (alfabet_bh[index] + param.wplataDorazna_BH[index]);
+                        alfabet_bs[index] = -alfabet_bm[index] + alfabet_bq[index - 1] - param.czesciowaWpl_BO[index] + (alfabet_bh[index] + param.wplataDorazna_BH[index]);
                     }
                     alfabet_br[index] = 0;
                     // alfabet_br is always zero, so alfabet_bq is simply the balance times this
@@ -530,12 +532,12 @@ namespace Possible.Ixnezo.Engine
                         }
                     }
                     alfabet_da = 0;
-                    // The instalment divides the monthly amount again by the frequency. Any
-                    // frequency other than 12, 4, 2 or 1 gives zero.
+                    // A monthly instalment is the monthly amount; the other frequencies divide
+                    // it again by the frequency. Any frequency other than 12, 4, 2 or 1 gives zero.
                     switch ((int)param.czestotliwoscKontoDod)
                     {
                         case 12:
-                            alfabet_da = alfabet_cy[index] / 12;
+                            alfabet_da = alfabet_cy[index];
                             break;
                         case 4:
                             alfabet_da = alfabet_cy[index] / 4;
@@ -637,7 +639,7 @@ namespace Possible.Ixnezo.Engine
                         if (param.wzrostCenyRoczny_BX[yearIndex] != 0)
                         {
                             alfabet_ck[index] =
-                                (decimal) Math.Pow(1 + (double) param.wzrostCenyRoczny_BX[yearIndex], 0);
+                                (decimal) Math.Pow(1 + (double) param.wzrostCenyRoczny_BX[yearIndex], 1.0 / 12);
                         }
                         else
                         {
