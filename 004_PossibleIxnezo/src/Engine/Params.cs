@@ -115,7 +115,7 @@ namespace Possible.Ixnezo.Engine
         }
         internal decimal miesZyskKontoDod
         {
-            get { return (decimal)Math.Pow(1 + zyskRocznyKontDod, (0)); }
+            get { return (decimal)Math.Pow(1 + zyskRocznyKontDod, (1.0/12)); }
         }
         /// <summary>
         /// Age after the policy years so far, e.g. 15 + 3 = 18.
