@@ -337,7 +337,7 @@ namespace Possible
             }
             // The second box counts whole periods of the chosen frequency, as its label shows,
             // e.g. 2 years quarterly plus 3 gives 4*2 + 3 = 11 periods.
-            int nper = (periodsPerYear * years) + months;
+            int nper = (periodsPerYear * years) + ((periodsPerYear == 1) ? 0 : months);
             // Converts the yearly percentage into the equivalent compound rate per period, e.g. 4
             // with monthly payments gives 1.04^(1/12) - 1 ≈ 0.003274 per month.
             yearRefund = ((decimal) Math.Pow(1.0 + (((double) yearRefund) / 100.0), 1.0 / ((double) periodsPerYear))) - 1M;
