@@ -60,6 +60,8 @@ namespace WeldeLio
             }
             catch (System.Exception ex)
             {
+                System.Windows.Forms.MessageBox.Show("Nie udało się zainstalować wtyczki!\n" + ex.Message, "Instalacja", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this.Close();
             }
         }
 
