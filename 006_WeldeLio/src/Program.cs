@@ -24,6 +24,8 @@ namespace WeldeLio
             {
                 Arguments = args;
 
+                try
+                {
                 RegistryKey hklm = Registry.ClassesRoot;
                 // Rejestracja rozszerzenia
                 RegistryKey key = hklm.OpenSubKey(".aup");
@@ -41,6 +43,11 @@ namespace WeldeLio
 
                     key = rk.CreateSubKey("DefaultIcon");
                     key.SetValue("", string.Format("\"{0}\\PluginInstaller.exe,0\"", Application.StartupPath));
+                }
+                }
+                catch (System.Exception)
+                {
+                    // Brak uprawnień do rejestracji rozszerzenia - instalacja wtyczki jest kontynuowana
                 }
 
                 if (args != null && args.Length > 0)
