@@ -152,6 +152,7 @@ namespace Possible.UI.Forms {
             if (this.skinner != null) { 
                 this.skinner.Dispose();
                 this.skinner = null;
+                if (this.BackgroundImage == this._clickState || this.BackgroundImage == this._defaultState || this.BackgroundImage == this._hoverState) this.BackgroundImage = null;
                 if (this._clickState != null) this._clickState.Dispose();
                 this._clickState=null;
                 if (this._defaultState != null) this._defaultState.Dispose();
