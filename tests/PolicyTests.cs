@@ -207,6 +207,18 @@ namespace WeldeLio.Tests
         }
 
         [Fact]
+        public void CancelledInstalmentCountChangeKeepsTheStoredInstalments()
+        {
+            Customer c = SavedCustomer("Ratalny");
+            ChecksForm k = Shown(new ChecksForm(c, "K/RATY", 10, -1, WeldeLio.Data.Checks.CheckInsuranceTypeNames.DrivingInsurance, 1000m, DateTime.Today));
+            Pick(k, "cbCount", "Kwartalna");
+            Press(k, "btSave");
+            k = Shown(new ChecksForm(c, "K/RATY", 10, k.checkId, WeldeLio.Data.Checks.CheckInsuranceTypeNames.DrivingInsurance, 1000m, DateTime.Today));
+            new Dialogs().Answer(DialogResult.Cancel).Run(() => { Pick(k, "cbCount", "Roczna"); Press(k, "btSave"); });
+            Assert.Equal(new[] { 250.0, 250.0, 250.0, 250.0 }, CheckInstallments.FindByCheck(k.checkId).Select(i => i.Height));
+        }
+
+        [Fact]
         public void PropertyPolicyIsSavedWithCurrencyAndInsurerAndDeleted()
         {
             Customer c = SavedCustomer("Majątkowy");

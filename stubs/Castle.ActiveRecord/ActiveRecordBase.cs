@@ -1,5 +1,6 @@
 // A small replacement for Castle ActiveRecord 1.0's ActiveRecordBase: the static finders and the instance
-// Save/Create/Update/Delete the product calls, each run in one short NHibernate 5 session of its own.
+// Save/Create/Update/Delete the product calls, each run in one short NHibernate 5 session of its own (or in the
+// open TransactionScope's).
 using System;
 using System.Collections;
 using NHibernate;
@@ -23,6 +24,12 @@ namespace Castle.ActiveRecord
 
         internal static T Run<T>(Func<ISession, T> work)
         {
+            if (TransactionScope.Current != null)
+            {
+                T scoped = work(TransactionScope.Current);
+                TransactionScope.Current.Flush();
+                return scoped;
+            }
             using (ISession session = ActiveRecordStarter.OpenSession())
             {
                 T result = work(session);

@@ -352,6 +352,8 @@ namespace WeldeLio.AppModules
         {           
             try
             {
+                using (TransactionScope tx = new TransactionScope(OnDispose.Rollback))
+                {
                 // A checkId of -1 marks a schedule not yet stored.
                 if (check != null && checkId != -1)
                 {
@@ -376,6 +378,8 @@ namespace WeldeLio.AppModules
                 {
                     i.CheckId = check.Id;
                     i.Create();
+                }
+                tx.VoteCommit();
                 }
 
                 // Because checkId is public, the caller can read the stored id after the dialog
@@ -409,7 +413,12 @@ namespace WeldeLio.AppModules
                 if (checkId != -1 && firstLoad == false)
                 {
                     if (lastCount != (int)Enum.Parse(typeof(Type), cbCount.Text) && MessageBox.Show("Zmieniono ilość rat, wpisane dotychczas wartości zostaną utracone, kontynuować?", "Uwaga", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.Cancel)
+                    {
+                        cbCount.SelectedIndexChanged -= cbCount_SelectedIndexChanged;
+                        cbCount.Text = Enum.GetName(typeof(Type), lastCount);
+                        cbCount.SelectedIndexChanged += cbCount_SelectedIndexChanged;
                         return;
+                    }
                 }
 
                 firstLoad = false;
