@@ -158,6 +158,28 @@ namespace WeldeLio.Tests
         }
 
         [Fact]
+        public void CardOfACustomerWithoutCategoryCloses()
+        {
+            CustomerData card = Open(-1);
+            Control person = Get<Control>(card, "cdp");
+            Get<Control>(person, "tbForename").Text = "Bez";
+            Get<Control>(person, "tbLastname").Text = "Kategorii";
+            Get<Control>(person, "tbPesel").Text = "81111112345";
+            Press(card, "btTopSave");
+            card.Dispose();
+            Customer c = Customer.FindByPesel("81111112345");
+            c.CategoryId = -1;   // as Import stores the customers it reads
+            c.Update();
+
+            card = Open(c.Id);
+            Answer(DialogResult.No);
+            card.Close();
+            Assert.True(card.IsDisposed);
+            Assert.Empty(expected);
+            c.Delete();
+        }
+
+        [Fact]
         public void SameNameOrPeselIsWarnedAndCanBeCancelled()
         {
             Person("Ewa", "Podwojna", "60010154321");

@@ -988,7 +988,7 @@ namespace WeldeLio.AppModules.Customer
                  cs.Male != rbSexMale.Checked ||
                  cs.Passport != tbPassport.Text ||
                  cs.Other != tbOther.Text ||
-                 Categories.Find(this.user.CategoryId).Name != this.cbCategory.Text
+                 CategoryName(cs.CategoryId) != this.cbCategory.Text
                  || (dtBirthDate.Visible && cs.BirthDate != dtBirthDate.Value) || (dtNamesday.Visible && cs.NamesDay != dtNamesday.Value)
                 )
             {
@@ -996,6 +996,14 @@ namespace WeldeLio.AppModules.Customer
             }
 
             return false;
+        }
+
+        private static string CategoryName(int categoryId)
+        {
+            if (categoryId == -1)
+                return null;
+            Categories category = Categories.Find(categoryId);
+            return category != null ? category.Name : null;
         }
 
         private void LoadOccupations()
