@@ -23,6 +23,8 @@ namespace WeldeLio.AppModules.Customer.Mails
             // The lookup is keyed by the e-mail address string, not by a customer id.
             Data.MailRecipient[] mr = Data.MailRecipient.FindByCustomer(mailAdd);
             // Clearing first keeps repeated calls from stacking items.
+            for (int c = mailPanel.Controls.Count - 1; c >= 0; c--)
+                mailPanel.Controls[c].Dispose();
             mailPanel.Controls.Clear();
 
             // Walking backwards puts the last recipient record at the top of the panel.
