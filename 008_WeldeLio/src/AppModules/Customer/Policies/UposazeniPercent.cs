@@ -49,9 +49,14 @@ namespace WeldeLio.AppModules.Customer.Policies
             upo.PolicyNumber = policyNumber;
             upo.CustomerId = customerId;
             float val = 0;
-            // Text that fails to parse leaves val at 0, so 0% is saved. Parsing uses the current
+            // Text that fails to parse is rejected and nothing is saved. Parsing uses the current
             // culture, e.g. "12,5" reads as 12.5 under Polish settings.
-            float.TryParse(tbPercent.Text, out val);
+            if (!float.TryParse(tbPercent.Text, out val))
+            {
+                MessageBox.Show("Zły format procentu uposażenia");
+                tbPercent.Focus();
+                return;
+            }
                     
             upo.Percent = val;
             // Negative values are clamped to 0. No upper limit is applied here, so 150 is saved as
