@@ -60,7 +60,7 @@ namespace WeldeLio.AppModules.CustomerList
             int x_position = 15;
             int y_position = 0;
 
-            for (int i = 0; i < inputFilters.Length - 1; i++)
+            for (int i = 0; i < inputFilters.Length; i++)
             {
                 Possible.UI.Forms.CheckBox cb = new Possible.UI.Forms.CheckBox();
                 cb.Width = 100;
