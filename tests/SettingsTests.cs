@@ -59,6 +59,14 @@ namespace WeldeLio.Tests
         }
 
         [Fact]
+        public void OutlookImportWithoutOutlookImportsNothing()
+        {
+            var import = new WeldeLio.AppModules.Settings.OutlookImport.OutlookImport();
+            Closing(() => import.Show());   // Outlook is not installed: the connection error is shown, the window closed
+            Assert.Equal(0, Closing(() => Call(import, "bImport_Click")));
+        }
+
+        [Fact]
         public void OwnerDataAndPasswordAreStoredAndTheLoginAsksForThePassword()
         {
             var owner = new OwnerSettings();

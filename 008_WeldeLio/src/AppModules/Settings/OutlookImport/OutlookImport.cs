@@ -73,6 +73,8 @@ namespace WeldeLio.AppModules.Settings.OutlookImport
         private void bImport_Click(object sender, EventArgs e)
         {
             int nrImportedCustomers = 0;
+            if (oContactItems == null)
+                return;
             foreach (Outlook.ContactItem oContactItem in oContactItems)
             {
                 if(CustomerSelected(oContactItem.EntryID))
