@@ -76,9 +76,15 @@ namespace WeldeLio
 					if(path != string.Empty)
 					{
 					
+						CreateCheckExistTable();
 						foreach (string value in AutoCompleteCustomSource)
 						{
-							AddAutoCompletePosition(value);
+							if(!TableContainsValue(value))
+							{
+								DataRow row = table.NewRow();
+								row["value"] = value;
+								table.Rows.Add(row);
+							}
 						}
 					
 						// Rows for every custom-source entry were ensured just above, so the
@@ -193,6 +199,16 @@ namespace WeldeLio
 		{
 			if(table == null)
 				table = GetEmptyDataTable();
+		}
+
+		private bool TableContainsValue(string value)
+		{
+			foreach (DataRow row in table.Rows)
+			{
+				if(row["value"].ToString() == value)
+					return(true);
+			}
+			return(false);
 		}
 
 		#endregion
