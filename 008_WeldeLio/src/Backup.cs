@@ -101,6 +101,7 @@ namespace WeldeLio {
                 }
             } catch(Exception) {
                 MessageBox.Show("Wystąpił błąd podczas importowania pliku.\r\n");
+                return false;
             }
             return true;
         }
