@@ -63,8 +63,8 @@ namespace WeldeLio.ChangesMonitor
                 if (currentValue != null)
                 {
                     // Values are compared by their ToString text, so 5 and "5" count as equal. A
-                    // null baseline with a non-null current value throws here.
-                    if (_initialValue.ToString() != currentValue.ToString())
+                    // null baseline with a non-null current value counts as changed.
+                    if (_initialValue == null || _initialValue.ToString() != currentValue.ToString())
                     {
                         return true;
                     }
