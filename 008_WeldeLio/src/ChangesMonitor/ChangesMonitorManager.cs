@@ -59,9 +59,9 @@ namespace WeldeLio.ChangesMonitor
 
             if (t.Count > 0)
             {
-                // Throws if nobody has subscribed, because the delegate is invoked without a null
-                // check.
-                StatusChanged(this, t);
+                // Raised only when at least one handler has subscribed.
+                OnStatusChangedHandler handler = StatusChanged;
+                if (handler != null) handler(this, t);
                 return true;
             }
             return false;
