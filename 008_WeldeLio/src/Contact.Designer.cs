@@ -50,7 +50,7 @@ namespace WeldeLio {
                     "Adres kontaktowy:  {3} " +
                     "Wersja: {4}, " +
                     "Zarejestrowany: {5} "
-                    , Data.Settings.Get("ForeName"), Data.Settings.Get("LastName"), topicsList.Items[topicsList.SelectedIndex].ToString(),
+                    , Data.Settings.Get("ForeName"), Data.Settings.Get("LastName"), topicsList.Text,
                     Data.Settings.Get("Email"), Program.VERSION, WeldeLioMain.IsAgentRegistered);
                 emailMessage.Subject = subject;
 
