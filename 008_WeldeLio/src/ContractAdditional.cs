@@ -504,7 +504,19 @@ namespace WeldeLio
 			// 
 			this.ClientSize = new System.Drawing.Size(328, 260);
 			this.Icon = (System.Drawing.Icon) resources.GetObject("$this.Icon");
+			this.Controls.Add(this.button1);
+			this.Controls.Add(this.groupBox4);
+			this.Controls.Add(this.btClose);
+			this.Controls.Add(this.groupBox3);
+			this.Controls.Add(this.groupBox1);
 			this.Name = "ContractAdditional";
+			this.btClose.Click += new System.EventHandler(this.btClose_Click);
+			this.btAddContract.Click += new System.EventHandler(this.btAddContract_Click);
+			this.btSaveContract.Click += new System.EventHandler(this.btSaveContract_Click);
+			this.btDeleteContract.Click += new System.EventHandler(this.btDeleteContract_Click);
+			this.button1.Click += new System.EventHandler(this.button1_Click);
+			this.listContracts.SelectedIndexChanged += new System.EventHandler(this.listContracts_SelectedIndexChanged);
+			this.listChoosedContracts.SelectedIndexChanged += new System.EventHandler(this.listChoosedContracts_SelectedIndexChanged);
 			this.groupBox4.ResumeLayout(false);
 			this.groupBox4.PerformLayout();
 			this.groupBox3.ResumeLayout(false);
