@@ -151,7 +151,7 @@ namespace WeldeLio.Tests
         {
             // columns in CSVCustomer's property order: names, 4 phones, e-mail, PESEL, birth date, street, post code, city, policy (6)
             string file = Path.Combine(Path.GetTempPath(), "weldelio-import-" + Guid.NewGuid().ToString("N") + ".csv");
-            File.WriteAllLines(file, new[] { "Ewa,Importowa,,,,,,85020212345,,Długa 1,80-001,Gdańsk,,,,,,", "Piotr,Importowy,,,,,,86030312345,,Krótka 2,80-002,Gdańsk,,,,,," }, System.Text.Encoding.GetEncoding("windows-1250"));
+            File.WriteAllLines(file, new[] { "Ewa;Importowa;;;;;;85020212345;;Długa 1;80-001;Gdańsk;;;;;;", "Piotr;Importowy;;;;;;86030312345;;Krótka 2;80-002;Gdańsk;;;;;;" }, System.Text.Encoding.GetEncoding("windows-1250"));
             var wizard = new ImportWizard(ImportType.Customer);
             CsvImport import = Get<CsvImport>(wizard, "csvImport");
             wizard.Show();

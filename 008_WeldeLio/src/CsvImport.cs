@@ -388,7 +388,7 @@ namespace WeldeLio
                     // The reader is created without headers, so the first line of the file is
                     // imported as a customer like any other.
                     using (CsvReader csv =
-                        new CsvReader(reader, false))
+                        new CsvReader(reader, false, GetSeparator()))
                     {
                         // A record with fewer fields than the first one yields null for the
                         // missing ones instead of throwing; the loop below stores those as "", so
@@ -434,6 +434,15 @@ namespace WeldeLio
                 }
             }
         }
+        private char GetSeparator()
+        {
+            switch (cbSeparator.Text)
+            {
+                case "tabulator": return '\t';
+                case "spacja": return ' ';
+            }
+            return cbSeparator.Text.Length > 0 ? cbSeparator.Text[0] : ',';
+        }
         #endregion Wczytywanie pliku
 
         #region Import
@@ -477,7 +486,10 @@ namespace WeldeLio
                         // A customer counts as existing when last name, first name and PESEL all
                         // match, and then no customer, address or phones are created. The policy
                         // below is still added to the matched customer.
-                        if (Customer.FindAllByNameSurnamePesel(customer.LastName, customer.FirstName, customer.Pesel).Length == 0)
+                        Customer[] found = Customer.FindAllByNameSurnamePesel(customer.LastName, customer.FirstName, customer.Pesel);
+                        if (found.Length == 0)
+                            found = Customer.FindAllByNameSurnamePesel(CheckNull(customer.LastName), CheckNull(customer.FirstName), CheckNull(customer.Pesel));
+                        if (found.Length == 0)
                         {
 
                             cust.Id = -1;
@@ -592,7 +604,7 @@ namespace WeldeLio
                         }
                         else
                         {
-                            cust = Customer.FindAllByNameSurnamePesel(customer.LastName, customer.FirstName, customer.Pesel)[0];
+                            cust = found[0];
                         }
 
                         // A policy is created only when the row has a policy number.
@@ -758,6 +770,7 @@ namespace WeldeLio
 
         private void BImport_Click(object sender, EventArgs e)
         {
+            if (bw.IsBusy) return;
             dgCustomers = dgvCustomers;
             errorList.Clear();
             // The import only starts when the grid holds more than one row.

@@ -1,7 +1,7 @@
 // A small replacement for LumenWorks.Framework.IO.Csv (Fast CSV Reader), which can't be had: only the
-// members the customer import calls (008 CsvImport.cs). Comma-separated fields, double quotes around
-// a field (a doubled quote inside stands for one; a quoted field may span lines), spaces around an
-// unquoted field trimmed, empty lines skipped. The first record fixes the field count.
+// members the customer import calls (008 CsvImport.cs). Fields split on the given delimiter, double
+// quotes around a field (a doubled quote inside stands for one; a quoted field may span lines),
+// spaces around an unquoted field trimmed, empty lines skipped. The first record fixes the field count.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -17,19 +17,21 @@ namespace LumenWorks.Framework.IO.Csv
 
     public class CsvReader : IDisposable
     {
-        private const char Delimiter = ',', Quote = '"';
+        private const char Quote = '"';
+        private readonly char Delimiter;
         private TextReader reader;
         private readonly bool hasHeaders;
         private string[] headers = new string[0];
         private List<string> first, current;
         private int fieldCount = -1;
 
-        public CsvReader(TextReader reader, bool hasHeaders)
+        public CsvReader(TextReader reader, bool hasHeaders, char delimiter)
         {
             if (reader == null)
                 throw new ArgumentNullException("reader");
             this.reader = reader;
             this.hasHeaders = hasHeaders;
+            Delimiter = delimiter;
         }
 
         public MissingFieldAction MissingFieldAction { get; set; }
@@ -111,7 +113,7 @@ namespace LumenWorks.Framework.IO.Csv
             int i = 0;
             while (true)
             {
-                while (i < line.Length && line[i] == ' ') i++;
+                while (i < line.Length && line[i] == ' ' && Delimiter != ' ') i++;
                 if (i < line.Length && line[i] == Quote)
                 {
                     i++;
