@@ -49,15 +49,16 @@ namespace WeldeLio
 
         private void btDelete_Click(object sender, EventArgs e)
         {
-            // Index -2 (new entry) and -1 (no selection) do not index the array, so the in-use
-            // check runs only for a real row.
-            if (Index > -1 && Data.PolicyYears.IsCollectionUsed(type[Index].Id))
+            // The in-use check and the deletion apply to the row highlighted in the list; -1 (no
+            // selection) does not index the array, so both run only for a real row.
+            int selected = listCollection.SelectedIndex;
+            if (selected > -1 && Data.PolicyYears.IsCollectionUsed(type[selected].Id))
             {
                 MessageBox.Show(Properties.Resources.DictionaryCanNotBeDeleted, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
 
-            if (Index != -1)
+            if (selected > -1)
             {
                 string question = String.Format("Wybrano '{0}'\n{1}", listCollection.Text, Properties.Resources.CustomerCollectionTypeListDeleteConfirmation);
                 if (MessageBox.Show(question, "", MessageBoxButtons.YesNo,
@@ -94,11 +95,13 @@ namespace WeldeLio
             {
                 try
                 {
-                    // A failed save is ignored and the list still reloads.
+                    // A failed save is reported and the list is not reloaded.
                     collectiontype.Save();
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show("Nie udało się zapisać pozycji: " + ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
                 }
                 
                 // Odświeżenie danych                
