@@ -637,8 +637,9 @@ namespace WeldeLio
                     credits[creditIndex].Delete();
                     Message("Usunięto kredyt");
                     BindLvKredyty();
+                    creditIndex = credits.Length - 1;
                     if (creditIndex > -1)
-                    LoadCustomerInvestmentFund(creditIndex);
+                    LoadCustomerCredit(creditIndex);
                 }
         }
 
