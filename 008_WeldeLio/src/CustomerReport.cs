@@ -2,6 +2,7 @@ namespace WeldeLio
 {
     using System;
     using System.Reflection;
+    using System.Security;
     using System.Text;
     using WeldeLio.Data;
     
@@ -404,16 +405,27 @@ namespace WeldeLio
                     
                 string xml = string.Empty;
                 
-                // The fund's Name holds a numeric id of the fund name record. Int32.Parse throws
-                // FormatException when Name is not numeric, and that ends the whole report.
-                var ofeName = OfeCompanyName.Find(Int32.Parse(ofe.Name));
+                // The fund's Name holds a numeric id of the fund name record. A Name that is not
+                // numeric or names no record is logged, and the name row is left out.
+                OfeCompanyName ofeName = null;
+                try
+                {
+                    ofeName = OfeCompanyName.Find(Int32.Parse(ofe.Name));
+                }
+                catch (Exception ex)
+                {
+                    Logging.Error("Can't find OFE name", ex);
+                }
 
               
                 propertyName = "ofe";
                 oneLine = false;
                 xml += "\n";
                 xml += GetTabs(1) + GetXmlRow("id", ofe.Id, tabs, true);
-                xml += GetTabs(1) + GetXmlRow("name", ofeName.OfeName, tabs, true);             
+                if (ofeName != null)
+                {
+                    xml += GetTabs(1) + GetXmlRow("name", ofeName.OfeName, tabs, true);
+                }
                 xml += GetTabs(1) + GetXmlRow("startdate", ofe.StartDate.ToShortDateString(), tabs, true);
                 // Removes the last two characters, which are the "\r\n" ending the startdate row.
                 // The closing tag's own "\n" plus tabs then follows directly. For example
@@ -654,15 +666,22 @@ namespace WeldeLio
         /// <returns>A row</returns>
         private string GetXmlRow(string PropertyName, object PropertyValue, string tabs, bool oneLine)
         {
-            // Builds "tabs<name>value</name>\r\n". The value is appended through its ToString text
-            // without escaping, so any markup characters in a value are written as they are. For
+            // Builds "tabs<name>value</name>\r\n". A one-line value is appended through its ToString
+            // text with markup characters escaped, while a block value is written as it is. For
             // example, ("id", 5, "\t\t", true) gives "\t\t<id>5</id>\r\n".
             StringBuilder rowXmlBuilder = new StringBuilder();
             rowXmlBuilder.Append(tabs);
             rowXmlBuilder.Append("<");
             rowXmlBuilder.Append(PropertyName);
             rowXmlBuilder.Append(">");
-            rowXmlBuilder.Append(PropertyValue);
+            if (oneLine)
+            {
+                rowXmlBuilder.Append(SecurityElement.Escape(Convert.ToString(PropertyValue)));
+            }
+            else
+            {
+                rowXmlBuilder.Append(PropertyValue);
+            }
             // For block values the closing tag is moved to a new line at the same indent. For
             // example, ("x", "\n...", "\t", false) gives "\t<x>\n...\n\t</x>\r\n".
             if (!oneLine)
