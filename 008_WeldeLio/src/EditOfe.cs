@@ -66,7 +66,7 @@ namespace WeldeLio
 
         private void btPolicyDelete_Click(object sender, EventArgs e)
         {
-            if (tbOfeName.Text != string.Empty)
+            if (tbOfeName.Text != string.Empty && ofeNumber != -1)
             {
                 OfeCompany[] ofes = null;
                 // Deletion is allowed only when no OfeCompany refers to this name id. The id is
