@@ -435,9 +435,10 @@ namespace WeldeLio.Tests
             Func<RadioButton, EventListItem> load = rb =>
             {
                 rb.Checked = true;
-                Call(er, "GetEventsWorker_DoWork", new DoWorkEventArgs(null));
+                var work = new DoWorkEventArgs(null);
+                Call(er, "GetEventsWorker_DoWork", work);
                 list.Controls.Clear();
-                Call(er, "GetEventsWorker_RunWorkerCompleted", new RunWorkerCompletedEventArgs(null, null, false));
+                Call(er, "GetEventsWorker_RunWorkerCompleted", Get<BackgroundWorker>(er, "currentWorker"), new RunWorkerCompletedEventArgs(work.Result, null, false));
                 return list.Controls.OfType<EventListItem>().FirstOrDefault(i => Get<DataCalendar>(i, "cal").Id == late.Id);
             };
 

@@ -24,6 +24,7 @@ namespace WeldeLio
         private System.Windows.Forms.RadioButton rbEventTypeNotDone;
         public WeldeLioMain MainParent;
         private WeldeLio.Data.Calendar[] clist;
+        private System.ComponentModel.BackgroundWorker currentWorker;
         private System.Windows.Forms.FlowLayoutPanel pMain;
         private Possible.UI.Forms.Button bSave;
         private System.Windows.Forms.ProgressBar pbar;
@@ -57,6 +58,7 @@ namespace WeldeLio
             System.ComponentModel.BackgroundWorker worker = new System.ComponentModel.BackgroundWorker();
             worker.DoWork += new DoWorkEventHandler(GetEventsWorker_DoWork);
             worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(GetEventsWorker_RunWorkerCompleted);
+            this.currentWorker = worker;
             worker.RunWorkerAsync();
         }
         /// <summary>
@@ -65,6 +67,20 @@ namespace WeldeLio
         private void GetEventsWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             EventListItem cp;
+            if (sender != this.currentWorker)
+            {
+                pMain.ResumeLayout();
+                return;
+            }
+            if (e.Error != null)
+            {
+                this.clist = null;
+                MessageBox.Show("Nie udało się wczytać zdarzeń: " + e.Error.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            else
+            {
+                this.clist = (WeldeLio.Data.Calendar[])e.Result;
+            }
             if (this.clist != null)
             {
                 this.pbar.Maximum = this.clist.Length;
@@ -92,18 +108,18 @@ namespace WeldeLio
             if (rbEventTypeNotDone.Checked == true)
             {
                 // Uses Now rather than Today, so events due earlier today already count.
-                this.clist = WeldeLio.Data.Calendar.FindNotDone(System.DateTime.Now);
+                e.Result = WeldeLio.Data.Calendar.FindNotDone(System.DateTime.Now);
             }
             else if (rbEventTypeDone.Checked == true)
             {
                 // Same window as the All branch, from a fixed start date to today plus 35 days,
                 // restricted to rows with Reported equal to 1.
-                this.clist = WeldeLio.Data.Calendar.FindBetween(new System.DateTime(2005, 1, 1), System.DateTime.Today.AddDays(35),
+                e.Result = WeldeLio.Data.Calendar.FindBetween(new System.DateTime(2005, 1, 1), System.DateTime.Today.AddDays(35),
                     Expression.Eq("Reported", 1));
             }
             else if (rbEventTypeAll.Checked == true)
             {
-                this.clist = WeldeLio.Data.Calendar.FindBetween(new System.DateTime(2005, 1, 1), System.DateTime.Today.AddDays(35));
+                e.Result = WeldeLio.Data.Calendar.FindBetween(new System.DateTime(2005, 1, 1), System.DateTime.Today.AddDays(35));
             }
         }
 
