@@ -372,6 +372,21 @@ namespace WeldeLio.Tests
         }
 
         [Fact]
+        public void TwentyNinthOfFebruaryIsShownOnTheLastDayOfFebruaryInOtherYears()
+        {
+            Customer c = NewCustomer("Luty", "Przestepny");
+            c.BirthDate = new DateTime(2000, 2, 29); c.Save();
+            Policy p = new Policy();
+            p.PolicyNumber = "LUTY/" + c.Id; p.CustomerId = c.Id; p.Description = "";
+            p.StartDate = new DateTime(2024, 2, 29); p.RemindEnd = new DateTime(2031, 1, 1); p.EndDate = Nullables.NullableDateTime.Default;
+            p.Create();
+            Events ev = NewEvents();
+            DateTime from = new DateTime(2027, 2, 22), to = new DateTime(2027, 3, 1);
+            Assert.Equal(new DateTime(2027, 2, 28, 4, 0, 0), ev.LoadBirthAndNamesAppointments(from, to).Single(a => a.CustomerId == c.Id).StartDate);
+            Assert.Equal(new DateTime(2027, 2, 28, 4, 0, 0), ev.LoadPolicyAnniversaryAppointments(from, to).Single(a => a.PolicyNumber == p.PolicyNumber).StartDate);
+        }
+
+        [Fact]
         public void CalendarSwitchesDayWeekAndMonthViews()
         {
             Events ev = NewEvents();

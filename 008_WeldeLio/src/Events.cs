@@ -414,7 +414,7 @@ namespace WeldeLio
                         flag = true;
                         nextDayAppointment.CalendarId = calendar.Id;
                         nextDayAppointment.CustomerId = calendar.CustomerId;
-                        nextDayAppointment.CustomerName = calendar.Customer.ListValue;
+                        nextDayAppointment.CustomerName = calendar.CustListValue;
                         nextDayAppointment.Location = appointment.Location;
                         nextDayAppointment.EndDate = calendar.End.AddDays(1.0);
                         // Second piece of an entry that crosses midnight. It runs from 00:00 to
@@ -512,7 +512,7 @@ namespace WeldeLio
                     namesDay = customer.NamesDay;
                     // Generated entries sit at 04:00–05:00, the first hour the day view shows
                     // (StartWithHour is FourAM). That places them at the top of each day.
-                    appointment3.StartDate = new DateTime(num2, num3, namesDay.Value.Day, 4, 0, 0);
+                    appointment3.StartDate = new DateTime(num2, num3, Math.Min(namesDay.Value.Day, DateTime.DaysInMonth(num2, num3)), 4, 0, 0);
                     Appointment appointment4 = appointment2;
                     int num4 = dateFrom.Month;
                     namesDay = customer.NamesDay;
@@ -520,7 +520,7 @@ namespace WeldeLio
                     namesDay = customer.NamesDay;
                     int num6 = namesDay.Value.Month;
                     namesDay = customer.NamesDay;
-                    appointment4.EndDate = new DateTime(num5, num6, namesDay.Value.Day, 5, 0, 0);
+                    appointment4.EndDate = new DateTime(num5, num6, Math.Min(namesDay.Value.Day, DateTime.DaysInMonth(num5, num6)), 5, 0, 0);
                     appointment2.CalendarEventTypeId = 5;
                     appointment2.Title = string.Empty;
                     appointment2.Locked = true;
@@ -546,7 +546,7 @@ namespace WeldeLio
                 namesDay = customer.BirthDate;
                 int num9 = namesDay.Value.Month;
                 namesDay = customer.BirthDate;
-                appointment5.StartDate = new DateTime(num8, num9, namesDay.Value.Day, 4, 0, 0);
+                appointment5.StartDate = new DateTime(num8, num9, Math.Min(namesDay.Value.Day, DateTime.DaysInMonth(num8, num9)), 4, 0, 0);
                 Appointment appointment6 = item;
                 int num10 = dateFrom.Month;
                 namesDay = customer.BirthDate;
@@ -554,7 +554,7 @@ namespace WeldeLio
                 namesDay = customer.BirthDate;
                 int num12 = namesDay.Value.Month;
                 namesDay = customer.BirthDate;
-                appointment6.EndDate = new DateTime(num11, num12, namesDay.Value.Day, 5, 0, 0);
+                appointment6.EndDate = new DateTime(num11, num12, Math.Min(namesDay.Value.Day, DateTime.DaysInMonth(num11, num12)), 5, 0, 0);
                 item.CalendarEventTypeId = 4;
                 item.Title = string.Empty;
                 item.Location = string.Empty;
@@ -644,8 +644,8 @@ namespace WeldeLio
                 // The anniversary is placed in the shown range's year, using the same year-wrap
                 // rule as birthdays.
                 int year = (dateFrom.Month > policy.StartDate.Month) ? dateTo.Year : dateFrom.Year;
-                item.StartDate = new DateTime(year, policy.StartDate.Month, policy.StartDate.Day, 4, 0, 0);
-                item.EndDate = new DateTime(year, policy.StartDate.Month, policy.StartDate.Day, 5, 0, 0);
+                item.StartDate = new DateTime(year, policy.StartDate.Month, Math.Min(policy.StartDate.Day, DateTime.DaysInMonth(year, policy.StartDate.Month)), 4, 0, 0);
+                item.EndDate = new DateTime(year, policy.StartDate.Month, Math.Min(policy.StartDate.Day, DateTime.DaysInMonth(year, policy.StartDate.Month)), 5, 0, 0);
                 item.CalendarEventTypeId = 6;
                 item.PolicyNumber = policy.PolicyNumber;
                 item.Location = string.Empty;
