@@ -20,7 +20,7 @@ namespace WeldeLio
                 Directory.CreateDirectory(appDirectory);
 
             Logging.Debug(string.Format("Writing XML file: {0}\\{1}",
-                Application.StartupPath, "export\\users.xml"));
+                Application.StartupPath, "users.xml"));
             StreamWriter writer = new StreamWriter(Application.StartupPath +
                 "\\users.xml");
 
