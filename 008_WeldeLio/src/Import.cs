@@ -183,6 +183,7 @@ namespace WeldeLio
                                     Customer[] custs = Customer.FindAllByNameSurnamePesel(user.lastname, user.firstname, user.pesel);
                                     if (custs != null && custs.Length > 0)
                                     {
+                                        user.newId = custs[0].Id;
                                         usersFounded.Add(user);
                                         archived.AddRange(custs);
                                     }
@@ -343,12 +344,14 @@ namespace WeldeLio
                                         // pointed at the new row.
                                         if (c.MainAddressId == addr.Id)
                                         {
+                                            addr.Id = -1;
                                             addr.Create();
                                             c.MainAddressId = addr.Id;
                                             c.AddressId = addr.Id;
                                         }
                                         else
                                         {
+                                            addr.Id = -1;
                                             addr.Create();
                                         }
                                     }
