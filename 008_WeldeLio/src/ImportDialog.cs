@@ -225,7 +225,12 @@ namespace WeldeLio {
         private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
             CustomerList.wtDialog.FormCloseT();
 
-            MessageBox.Show("Import danych zakończony pomyślnie");
+            if(e.Error != null) {
+                MessageBox.Show("Wystąpił błąd podczas importu danych, import zostaje przerwany");
+            }
+            else {
+                MessageBox.Show("Import danych zakończony pomyślnie");
+            }
             MainParent.LoadControl("CustomerList");
         }
 
