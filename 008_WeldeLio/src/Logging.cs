@@ -22,8 +22,7 @@ namespace WeldeLio
         public static void StartLog( string filename )
         {
             FileName = filename;
-            // At the Fatal threshold, Error and Fatal calls are both written as Error and so never
-            // reach the file.
+            // At the Fatal threshold, only Fatal calls reach the file.
             StartLog(filename, LogType.Fatal);
 
         }
@@ -58,7 +57,15 @@ namespace WeldeLio
 		}
       public static void Fatal( string comment, Exception ex )
       {
-         Error(comment, ex);
+         string logstring = "ERROR  - Comment: " + comment + ", Exception: "+AppUtils.GetExceptionString( ex );
+         if (LogType.Fatal >= WhatToLog && _sw != null)
+            try
+            {
+               _sw.WriteLine(Prefix[(int)LogType.Fatal] + logstring);
+               _sw.Flush();
+            }
+            catch { }
+         AppUtils.LogErrorToWebservice(logstring);
       }
       public static void Fatal(string line)
       {
