@@ -276,6 +276,20 @@ namespace WeldeLio.Tests
         }
 
         [Fact]
+        public void MotorPolicyShowsItsStoredPolicyType()
+        {
+            Customer c = SavedCustomer("Typowy");
+            DrivingPolicyType oc = new DrivingPolicyType(); oc.Type = "OC"; oc.Create();
+            DrivingPolicyType ac = new DrivingPolicyType(); ac.Type = "AC"; ac.Create();
+            DrivingInsurance d = new DrivingInsurance();
+            d.CustomerId = c.Id; d.PolicyNumber = "K/TYP"; d.PolicyType = ac.Id;
+            d.CarType = d.CarName = d.CarModelId = d.InsuranceType = d.Payment = -1;
+            d.Create();
+            NewDrivingPolicy f = Shown(new NewDrivingPolicy(DrivingInsurance.FindByPolicyNumber("K/TYP"), Card(c), c));
+            Assert.Equal("AC", Get<ComboBox>(f, "cbPolicyType").Text);
+        }
+
+        [Fact]
         public void PolicyNumberMustBeUnique()
         {
             Customer c = SavedCustomer("Podwójny");

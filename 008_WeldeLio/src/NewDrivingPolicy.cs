@@ -199,7 +199,7 @@ namespace WeldeLio
                     cbPolicyType.SelectedValue = -1;
 
                 if (driv.PolicyType != -1)
-                    cbPolicyType.SelectedIndex = driv.PolicyType;
+                    cbPolicyType.SelectedValue = driv.PolicyType;
                 else
                     cbPolicyType.SelectedValue = -1;    
                 
@@ -593,10 +593,9 @@ namespace WeldeLio
                                     "",
                                     MessageBoxButtons.YesNo, MessageBoxIcon.Hand)== DialogResult.Yes)
                 {
-                    // The record is looked up again by the number in the text box, not taken from
-                    // SelectedPolicy. This relies on policy numbers being unique, which saving
-                    // enforces through PolicyExists.
-                    DrivingInsurance drivInsurance = DrivingInsurance.FindByPolicyNumber(tbPolicyNumber.Text);
+                    // The record is taken from SelectedPolicy, not looked up by the number in the
+                    // text box, which the user may have edited.
+                    DrivingInsurance drivInsurance = SelectedPolicy;
                     drivInsurance.Delete();
                     customerData.Message("Polisa została usunięta");
                     Close();
@@ -620,7 +619,7 @@ namespace WeldeLio
 
 
         /// <summary>
-        /// Edits the models of the selected brand, then rebinds the brand list.
+        /// Edits the models of the selected brand, then reloads that brand's model list.
         /// </summary>
         private void btCarModel_Click(object sender, EventArgs e)
         {
@@ -628,7 +627,7 @@ namespace WeldeLio
             {
                 DrivingDictionary dictionary = new DrivingDictionary(DrivingDictionary.DicType.CarModel, ((CarName)cbCarName.SelectedItem).Id);
                 dictionary.ShowDialog();
-                LoadCarName();
+                LoadCarModels(((CarName)cbCarName.SelectedItem).Id);
             }
         }
 
