@@ -290,6 +290,19 @@ namespace WeldeLio.Tests
         }
 
         [Fact]
+        public void PropertyPolicyIsDeletedAfterItsNumberWasRetyped()
+        {
+            Customer c = SavedCustomer("Przepisany");
+            NewFortune f = Shown(new NewFortune(Card(c), c));
+            Set(f, "tbPolicyNumber", "M/2024/9");
+            Click(f, "btPolicySave_Click");
+            f = Shown(new NewFortune(FortuneInsurance.FindByNumber("M/2024/9"), Card(c), c));
+            Set(f, "tbPolicyNumber", "M/2024/10");
+            new Dialogs().Answer(DialogResult.Yes).Run(() => Click(f, "btPolicyDelete_Click"));
+            Assert.Null(FortuneInsurance.FindByNumber("M/2024/9"));
+        }
+
+        [Fact]
         public void PolicyNumberMustBeUnique()
         {
             Customer c = SavedCustomer("Podwójny");

@@ -266,8 +266,8 @@ namespace WeldeLio
             if ((SelectedPolicy != null) && (MessageBox.Show(Properties.Resources.PolicyDeleteConfirmation,
                 "", MessageBoxButtons.YesNo, MessageBoxIcon.Stop) == DialogResult.Yes))
             {
-                // The lookup uses the number currently in the text box, not SelectedPolicy itself.
-                FortuneInsurance policy = FortuneInsurance.FindByNumber(tbPolicyNumber.Text);
+                // The policy loaded into this form is deleted, whatever the text box now holds.
+                FortuneInsurance policy = SelectedPolicy;
                 policy.Delete();
                 customerData.Message("Polisa została usunięta");
                 Close();
