@@ -113,9 +113,10 @@ namespace WeldeLio {
 				Save();
 			} else {
 				MessageBox.Show("Nie zostala podana nazwa funduszu!");
+				return;
 			}
-			// Reached on both branches, so the form also closes after the missing-name message;
-			// only the missing-customer case keeps it open.
+			// Reached only after a save; the missing-name and missing-customer cases
+			// keep the form open.
 			base.Close();
 
 		}
