@@ -290,6 +290,18 @@ namespace WeldeLio.Tests
         }
 
         [Fact]
+        public void ChosenInsurerStaysChosenAfterTheInsurerListIsEdited()
+        {
+            Customer c = SavedCustomer("Wybrany");
+            InsuranceComp first = new InsuranceComp(); first.InsuranceCompName = "Pierwsze TU"; first.Create();
+            InsuranceComp chosen = new InsuranceComp(); chosen.InsuranceCompName = "Wybrane TU"; chosen.Create();
+            NewInsurancePolicy f = Shown(new NewInsurancePolicy(Card(c), c));
+            Pick(f, "cbInsuranceComp", "Wybrane TU");
+            new Dialogs().On<CustomerPolicyInsuranceCompList>(d => d.Close()).Run(() => Click(f, "btInsuranceComp_Click"));
+            Assert.Equal("Wybrane TU", Get<ComboBox>(f, "cbInsuranceComp").Text);
+        }
+
+        [Fact]
         public void PropertyPolicyIsDeletedAfterItsNumberWasRetyped()
         {
             Customer c = SavedCustomer("Przepisany");

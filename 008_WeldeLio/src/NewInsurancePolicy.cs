@@ -533,11 +533,17 @@ namespace WeldeLio
 			{
 				if (MessageBox.Show (Resources.CustomerDataSaveFirstConfirmation, "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
 				{
-					// Declining still saves the policy but keeps the dialog open.
+					// Declining stops the save, and the dialog stays open.
 					saveClose = false;
+					return;
 				} else
 				{
 					customerData.SaveCustomerData ();
+					customer = Customer.Find (customerData.UserId);
+					if (customer == null || customer.Id == -1)
+					{
+						return;
+					}
 				}
 			}
 			Policy policyToSave = new Policy();
@@ -736,9 +742,11 @@ namespace WeldeLio
 		/// </summary>
 		private void btInsuranceComp_Click(object sender, EventArgs e)
 		{
+			object chosen = cbInsuranceComp.SelectedValue;
 			new CustomerPolicyInsuranceCompList ().ShowDialog ();
-			LoadInsurance ();
 			LoadPolicyInsuranceComp ();
+			if (chosen != null)
+				cbInsuranceComp.SelectedValue = chosen;
 		}
 
 		/// <summary>
