@@ -128,7 +128,7 @@ namespace WeldeLio
                 {
                     File.Delete(Application.StartupPath + "\\news.xml");
                     File.Move(Application.StartupPath + "\\news.new.xml", Application.StartupPath + "\\news.xml");
-                    ShowRss();
+                    this.BeginInvoke(new MethodInvoker(ShowRss));
                 }
                 else
                 {
