@@ -113,11 +113,17 @@ namespace WeldeLio
 	        if (returnAssembly == null)
 	        {
                 // The handler is detached while loading by short name so that a failed load does
-                // not re-enter this resolver and recurse; it is reattached afterwards even though
-                // the Load call may throw, in which case it stays detached.
+                // not re-enter this resolver and recurse; it is reattached afterwards even when
+                // the Load call throws.
                 AppDomain.CurrentDomain.AssemblyResolve -= this.assemblyResolver;
-                returnAssembly = AppDomain.CurrentDomain.Load(__name[0]);
-                AppDomain.CurrentDomain.AssemblyResolve += this.assemblyResolver;
+                try
+                {
+                    returnAssembly = AppDomain.CurrentDomain.Load(__name[0]);
+                }
+                finally
+                {
+                    AppDomain.CurrentDomain.AssemblyResolve += this.assemblyResolver;
+                }
 	        }
 	        return returnAssembly;
 	    }
