@@ -21,6 +21,7 @@ namespace WeldeLio
 		public static WeldeLioMain mainApp;
 		public static Thread tReminder;
 		private static SplashScreen screen = null;
+		public static bool splashStarted = false;
 		public static bool splashFinished = false;
 
 		public static bool CheckIfExpired()
@@ -159,6 +160,7 @@ namespace WeldeLio
 					// The splash dialog runs its own modal loop on the worker thread while the
 					// database opens on this one.
 					bw.RunWorkerAsync();
+					Program.splashStarted = true;
 				} else {
 					Program.splash = false;
 				}
@@ -210,7 +212,7 @@ namespace WeldeLio
 				Program.splash = false;
 				// The splash must be gone before the message box, otherwise the box can sit behind
 				// it.
-				while (Program.splashFinished == false) {
+				while (Program.splashStarted && Program.splashFinished == false) {
 					Logging.Debug("[program] Waiting...");
 					Thread.Sleep(100);
 				}
