@@ -48,7 +48,7 @@ namespace WeldeLio {
             // A name that already exists keeps the dialog open, so no file is overwritten.
             // FileName still holds the rejected name.
             if(!File.Exists(FilePath)) {
-                Close();
+                DialogResult = DialogResult.OK;
             }
             else {
                 MessageBox.Show("Jest już plik o takiej nazwie. Wprowadź inną nazwę dla pliku!");

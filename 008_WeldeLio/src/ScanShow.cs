@@ -280,11 +280,20 @@ namespace WeldeLio
 		private void button1_Click(object sender, System.EventArgs e)
 		{
 			AttachmentFileName afn = new AttachmentFileName(customerId);
-			afn.ShowDialog();
+			if (afn.ShowDialog() == DialogResult.Cancel)
+				return;
 			string path = afn.FilePath;
 			string filename = afn.FileName;
 			// File.Copy without the overwrite flag throws if path already exists.
-			System.IO.File.Copy(fileName, path);
+			try
+			{
+				System.IO.File.Copy(fileName, path);
+			}
+			catch (Exception ex)
+			{
+				System.Windows.Forms.MessageBox.Show("Nie udało się zapisać pliku: " + ex.Message);
+				return;
+			}
 
 			try{
 				// A failed delete is ignored and the attachment is still recorded.
