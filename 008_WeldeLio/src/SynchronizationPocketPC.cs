@@ -357,6 +357,11 @@ namespace WeldeLio
             {
                 CustomerList.wtDialog.FormCloseT();
             }
+            if (e.Error != null)
+            {
+                Logging.Error("Błąd podczas synchronizacji z urządzeniem PDA", e.Error);
+                MessageBox.Show("Błąd podczas synchronizacji z urządzeniem PDA: " + e.Error.Message);
+            }
         }
 
         private void btInstall_Click(object sender, EventArgs e)
