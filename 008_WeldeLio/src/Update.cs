@@ -51,7 +51,7 @@ namespace WeldeLio
             {
                 Message("Sprawdzam, czy dostępna jest nowsza wersja programu...");
                 CanClose = false;
-                btUpdate.Visible = false;
+                OnUi(delegate() { btUpdate.Visible = false; });
                 string newerVersion = ws.Version(Program.ProductName);
                 if (IsNewer(newerVersion, prod.Version))
                 {
@@ -83,7 +83,7 @@ namespace WeldeLio
                         Message("Wystąpił błąd podczas pobierania aplikacji: " + response.ToString(), 1);
                         Logging.Debug("Błąd pozyskania aktualizacji: " + response.ToString());
                         CanClose = true;
-                        progressStatus.Value = 0;
+                        OnUi(delegate() { progressStatus.Value = 0; });
                     }
                 }
                 else
@@ -97,19 +97,24 @@ namespace WeldeLio
                 Message("Nie można połączyć się z centrum aktualizacji.", 1);
                 Logging.Error("Błąd pozyskania aktualizacji: (nie mozna polaczyc sie z webserwisem) ", s);
                 CanClose = true;
-                progressStatus.Value = 0;
+                OnUi(delegate() { progressStatus.Value = 0; });
             }
         }
 
         //ZAKONCZONO POBIERANIE
         private void client_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
-            if (e.Cancelled || e.Error != null)
+            if (e.Cancelled)
+            {
+                CanClose = true;
+                return;
+            }
+            if (e.Error != null)
             {
                 dowLicznik++;
                 if (dowLicznik < 5)
                 {
-                    progressStatus.Value = 0;
+                    OnUi(delegate() { progressStatus.Value = 0; });
                     client.DownloadFileAsync(uri, userHomePathUpdates + @"\update.zip");
                 }
                 else
@@ -131,7 +136,7 @@ namespace WeldeLio
                     return;
                 }
                 Process[] pr = Process.GetProcessesByName("Remainder");
-                if (pr != null && pr.Length > 0) pr[0].Kill();
+                if (pr != null && pr.Length > 0) try { pr[0].Kill(); } catch { }
                 Process.Start(new ProcessStartInfo()
                 {
                     FileName = System.Windows.Forms.Application.StartupPath + @"\PossibleUpdate.exe",
@@ -157,6 +162,14 @@ namespace WeldeLio
         private void Message(string mess)
         {
             Message(mess, 0);
+        }
+
+        private void OnUi(EmptyDelegate action)
+        {
+            if (InvokeRequired)
+                Invoke(action);
+            else
+                action();
         }
 
         private void Message(string mess, int type)
