@@ -73,7 +73,7 @@ namespace WeldeLio
             {
                 Program.splash = false;
 
-                while (Program.splashFinished == false) 
+                while (Program.splashStarted && Program.splashFinished == false) 
                 { 
                     Logging.Debug("[program] Waiting...");
                     System.Threading.Thread.Sleep(100); 
@@ -86,7 +86,7 @@ namespace WeldeLio
                 {
             
                     // Exit from application 
-                    this.Close();                   
+                    Environment.Exit(0);
                 }
             }
             
@@ -797,12 +797,18 @@ namespace WeldeLio
                 String procName;
                 foreach (Process tProcess in prs)
                 {
+                    try
+                    {
                     procName = tProcess.ProcessName;
                     procName = procName.ToLower();
 
                     if (procName.CompareTo("remainder") == 0)
                     {
                         tProcess.Kill();
+                    }
+                    }
+                    catch
+                    {
                     }
                 }
             }
