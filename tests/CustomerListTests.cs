@@ -221,7 +221,8 @@ namespace WeldeLio.Tests
         [Fact]
         public void TickedCustomersAreExportedAndImportDialogReadsThemBack()
         {
-            Customer a = NewCustomer("Edward", "Eksportowy", "Opole"), b = NewCustomer("Ewa", "Eksportowa", "Opole");
+            // markup characters in an address are carried through the export file
+            Customer a = NewCustomer("Edward", "Eksportowy", "Opole & <Brzeg>"), b = NewCustomer("Ewa", "Eksportowa", "Opole");
             NewCustomer("Emil", "Pozostaly", "Opole");
             string file = Path.Combine(Path.GetTempPath(), "eksport-" + Guid.NewGuid().ToString("N") + ".aue");
             CustomerList list = OpenList();

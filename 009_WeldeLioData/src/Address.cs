@@ -121,7 +121,7 @@ namespace WeldeLio.Data
 		public AddressType AddressType
 		{
 			get { return AddressType.Find(_addresstypeId); }
-			set { _addr = value; }
+			set { _addr = value; if (value != null) _addresstypeId = value.Id; }
 		}
 
 		 /// <summary>
@@ -256,7 +256,7 @@ namespace WeldeLio.Data
 				// prefix check, but their getters still query the database.
 				object val = pi.GetValue(this, null);
 				if (val != null && !val.ToString().StartsWith("WeldeLio.Data."))
-					xml += tabs + "<" + pi.Name.ToLower() + ">" + val + "</" + pi.Name.ToLower() + ">\r\n";
+					xml += tabs + "<" + pi.Name.ToLower() + ">" + System.Security.SecurityElement.Escape(val.ToString()) + "</" + pi.Name.ToLower() + ">\r\n";
 			}
 			return xml;
 		}
