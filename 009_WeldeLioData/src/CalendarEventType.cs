@@ -135,9 +135,8 @@ namespace WeldeLio.Data
 		{
 			int id = int.Parse(adapter["Id"].ToString());
 			Calendar[] cc = Calendar.FindByEventType(id);
-			// Returning early only skips the base hook; it does not throw, so it may not stop the
-			// delete of a type that calendar entries still use.
-			if (cc != null && cc.Length > 0) return;
+			// Throwing here stops the delete of a type that calendar entries still use.
+			if (cc != null && cc.Length > 0) throw new System.InvalidOperationException("Event type is still used by calendar entries.");
 			
 			base.BeforeDelete (adapter);
 
