@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Castle.ActiveRecord;
 using System.Reflection;
+using System.Security;
 
 namespace WeldeLio.Data
 {
@@ -202,13 +203,13 @@ namespace WeldeLio.Data
             }
 
             // Reflection picks up every public property, including Customer and ListValue, so each
-            // call also queries for the customer. Values are not escaped, and the order of
+            // call also queries for the customer. Values are escaped, and the order of
             // properties is not guaranteed.
             foreach (PropertyInfo propertyInformation in this.GetType().GetProperties())
             {
                 // Tag names are property names in lower case, for example <creditvalue>; a null
                 // value gives an empty element.
-                xml += tabs + "<" + propertyInformation.Name.ToLower() + ">" + propertyInformation.GetValue(this, null) + "</" + propertyInformation.Name.ToLower() + ">\r\n";
+                xml += tabs + "<" + propertyInformation.Name.ToLower() + ">" + SecurityElement.Escape(Convert.ToString(propertyInformation.GetValue(this, null))) + "</" + propertyInformation.Name.ToLower() + ">\r\n";
             }
 
             return xml;
