@@ -9,7 +9,7 @@ namespace WeldeLio.Data
 
 		private int _create;
 
-		[PrimaryKey(PrimaryKeyType.Assigned, "CREATE")] 
+		[PrimaryKey(PrimaryKeyType.Assigned, "`CREATE`")] 
 		public int CREATE
 		{
 			get { return _create;}
