@@ -514,7 +514,7 @@ namespace WeldeLio.Data
 
         /// <summary>
         /// Writes one element per public property, element name lowercased, indented by tabsNumber
-        /// tabs. Values are not XML escaped.
+        /// tabs. Values are XML escaped.
         /// </summary>
         public string GetXml(int tabsNumber)
         {
@@ -553,7 +553,7 @@ namespace WeldeLio.Data
             sb.Append("<");
             sb.Append(PropertyName);
             sb.Append(">");
-            sb.Append(PropertyValue);
+            sb.Append(System.Security.SecurityElement.Escape(PropertyValue == null ? null : PropertyValue.ToString()));
             sb.Append("</");
             sb.Append(PropertyName);
             sb.Append(">\r\n");
