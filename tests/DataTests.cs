@@ -98,6 +98,23 @@ namespace WeldeLio.Tests
         }
 
         [Fact]
+        public void BeneficiariesAreDeletedOnlyFromTheirOwnPolicyNumber()
+        {
+            Customer c = NewCustomer("Beata", "Uposazona", "86030354321");
+            foreach (string number in new[] { "W_1", "WX1", "w_1" })
+            {
+                Uposazeni u = new Uposazeni();
+                u.CustomerId = c.Id; u.PolicyNumber = number; u.Percent = 100;
+                u.Create();
+            }
+            Uposazeni.DeleteByPolicyAndCustomer("w_1", c.Id);
+            Uposazeni.DeleteByPolicy("W_1");
+            Assert.Null(Uposazeni.FindByCustomerAndPolicyNumber(c.Id, "W_1"));
+            Assert.Null(Uposazeni.FindByCustomerAndPolicyNumber(c.Id, "w_1"));
+            Assert.NotNull(Uposazeni.FindByCustomerAndPolicyNumber(c.Id, "WX1"));
+        }
+
+        [Fact]
         public void TodayListsBirthdaysNameDaysAndComingPolicyAnniversaries()
         {
             DateTime today = DateTime.Today;

@@ -61,7 +61,7 @@ namespace WeldeLio.Data
             {
                 // The id arrives as a string, but the key is an int. Any failure in the lookup
                 // returns null.
-                return (Uposazeni)ActiveRecordBase.FindByPrimaryKey(typeof(Uposazeni), id);
+                return (Uposazeni)ActiveRecordBase.FindByPrimaryKey(typeof(Uposazeni), int.Parse(id));
             }
             catch (Exception)
             {
@@ -121,9 +121,9 @@ namespace WeldeLio.Data
 
         public static void DeleteByPolicy(string policynumber)
         {
-            // Each row is deleted separately, so Delete runs once per row. Matching ignores case,
-            // as in FindByPolicyNumber.
-            foreach (Uposazeni uposazeni in FindByPolicyNumber(policynumber))
+            // Each row is deleted separately, so Delete runs once per row. Matching is exact,
+            // unlike FindByPolicyNumber.
+            foreach (Uposazeni uposazeni in (Uposazeni[])ActiveRecordBase.FindAllByProperty(typeof(Uposazeni), "PolicyNumber", policynumber))
             {
                 uposazeni.Delete();
             }
@@ -137,7 +137,7 @@ namespace WeldeLio.Data
         }
         public static void DeleteByPolicyAndCustomer(string policynumber, int customerid)
         {
-            foreach (Uposazeni uposazeni in FindByPolicyNumber(policynumber))
+            foreach (Uposazeni uposazeni in (Uposazeni[])ActiveRecordBase.FindAllByProperty(typeof(Uposazeni), "PolicyNumber", policynumber))
             {
                  // The lookup is by policy number alone, so rows are narrowed to one customer in
                  // memory.
