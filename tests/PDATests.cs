@@ -46,6 +46,8 @@ namespace WeldeLio.Tests
             File.WriteAllText(Path.Combine(data, "Anna_Nowak_75020254321.htm"), "<style>style_data</style>Anna");
             File.WriteAllText(Path.Combine(data, "Report.css"), "h1 { color: navy; }");
             File.WriteAllText(Path.Combine(data, "notatka.htm"), "");
+            // a day page with no such month is left out, not a failed start
+            File.WriteAllText(Path.Combine(data, DateTime.Today.Year + "-13-01.htm"), "");
 
             var main = new WeldeLioPDA.Main();
             ComboBox cbGoto = Get<ComboBox>(main, "cbGoto"), cbClients = Get<ComboBox>(main, "cbClients");

@@ -182,14 +182,20 @@ namespace WeldeLioPDA
                         Event singleEvent = new Event();
 
                         // int.Parse and the DateTime constructor throw on a malformed name such as
-                        // 2024-13-01.htm, stopping the whole load.
-                        int year = int.Parse(date[0]);
-                        int month = int.Parse(date[1]);
-                        int day = int.Parse(date[2]);
+                        // 2024-13-01.htm; such a file is skipped.
+                        try
+                        {
+                            int year = int.Parse(date[0]);
+                            int month = int.Parse(date[1]);
+                            int day = int.Parse(date[2]);
 
-                        singleEvent.date = new DateTime(year, month, day);
-                        singleEvent.filename = fileName.ToString();
-                        eventsList.Add(singleEvent);
+                            singleEvent.date = new DateTime(year, month, day);
+                            singleEvent.filename = fileName.ToString();
+                            eventsList.Add(singleEvent);
+                        }
+                        catch (FormatException) { }
+                        catch (OverflowException) { }
+                        catch (ArgumentOutOfRangeException) { }
                     }
                 }
                 else
