@@ -52,6 +52,14 @@ namespace WeldeLio.Tests
         }
 
         [Fact]
+        public void UnpacksIntoSubfolder()
+        {
+            h.NoPassword = true;
+            h.ExtractZip(Zip("pda/DayTasks.xsl", null), Path.Combine(dir, "out"));
+            Assert.True(File.Exists(Path.Combine(dir, "out", "pda", "DayTasks.xsl")));
+        }
+
+        [Fact]
         public void RefusesEntryOutsideOutputFolder()
         {
             h.NoPassword = true;

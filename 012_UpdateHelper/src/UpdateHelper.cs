@@ -74,6 +74,8 @@ public string[] Protected
 				string targetPath = Path.GetFullPath(outputDir + theEntry.Name);
 				if(!targetPath.StartsWith(baseDir, StringComparison.OrdinalIgnoreCase))
 					throw new IOException("Archive entry is outside the output directory: " + theEntry.Name);
+				if(theEntry.IsDirectory) { Directory.CreateDirectory(targetPath); continue; }
+				Directory.CreateDirectory(Path.GetDirectoryName(targetPath));
 				FileStream streamWriter = File.Create(targetPath)
 				;
                 int size = 2048;
