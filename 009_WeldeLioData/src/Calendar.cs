@@ -446,7 +446,7 @@ namespace WeldeLio.Data
 					try
 					{
 						if (!val.ToString().StartsWith("WeldeLio.Data."))
-							xml += tabs + "<" + pi.Name.ToLower() + ">" + val + "</" + pi.Name.ToLower() + ">\r\n";
+							xml += tabs + "<" + pi.Name.ToLower() + ">" + (val is CalendarEventType ? val : System.Security.SecurityElement.Escape(val.ToString())) + "</" + pi.Name.ToLower() + ">\r\n";
 					}
 					catch (Exception)
 					{ }

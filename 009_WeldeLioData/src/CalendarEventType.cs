@@ -119,7 +119,7 @@ namespace WeldeLio.Data
 		public override string ToString()
 		{
 			return "\r\n\t\t\t"+
-				"<typename>"+_typename+"</typename>\r\n\t\t\t"+
+				"<typename>"+System.Security.SecurityElement.Escape(_typename)+"</typename>\r\n\t\t\t"+
 				"<typebackcolorr>"+_typebackcolorr.ToString()+"</typebackcolorr>\r\n\t\t\t"+
 				"<typebackcolorb>"+_typebackcolorb.ToString()+"</typebackcolorb>\r\n\t\t\t"+
 				"<typebackcolorg>"+_typebackcolorg.ToString()+"</typebackcolorg>\r\n\t\t\t"+

@@ -84,7 +84,7 @@ namespace WeldeLio.Data
             PropertyInfo[] fields = this.GetType().GetProperties();
             foreach (PropertyInfo f in fields)
                 xml += ts + "<" + f.Name.ToLower() + ">" +
-                       f.GetValue(this, null) + "</" +
+                       System.Security.SecurityElement.Escape(Convert.ToString(f.GetValue(this, null))) + "</" +
                        f.Name.ToLower() + ">" + "\r\n";
 
             return xml;

@@ -172,7 +172,7 @@ namespace WeldeLio.Data
 				if(prop.Name.Equals("ContractDictionary")) continue;
 				object val = prop.GetValue(this, null);
 				if(prop!=null ) 
-                    xml = xml + tabs + "<" + prop.Name.ToLower() + ">" + val + "</" + prop.Name.ToLower() + ">\r\n";
+                    xml = xml + tabs + "<" + prop.Name.ToLower() + ">" + System.Security.SecurityElement.Escape(Convert.ToString(val)) + "</" + prop.Name.ToLower() + ">\r\n";
 			}
 
 			return xml;

@@ -881,7 +881,7 @@ namespace WeldeLio.Data
         {
             Object value = pi.GetValue(this, null);
             if (value != null && !pi.Name.Equals("ListValueWithEmail") && !value.ToString().StartsWith("WeldeLio.Data."))
-                xml = xml + tabs+"<" + pi.Name.ToLower() + ">" + value + "</" +
+                xml = xml + tabs+"<" + pi.Name.ToLower() + ">" + System.Security.SecurityElement.Escape(value.ToString()) + "</" +
                                   pi.Name.ToLower() + ">\r\n";
         }
                return xml;
@@ -1039,7 +1039,7 @@ namespace WeldeLio.Data
                 PolicyFunds[] funds = PolicyFunds.FindByPolicyNumber(pol.PolicyNumber);
                 foreach (PolicyFunds fund in funds)
                 {
-                    xml.Append(string.Format("\t\t<fund><fundName>{0}</fundName><fundPercent>{1}</fundPercent>\t\t</fund>\r\n",fund.Fund.Name,fund.Percent));
+                    xml.Append(string.Format("\t\t<fund><fundName>{0}</fundName><fundPercent>{1}</fundPercent>\t\t</fund>\r\n",System.Security.SecurityElement.Escape(fund.Fund.Name),fund.Percent));
                 }
                 xml.Append("\t\t</funds>\r\n");
 
@@ -1130,7 +1130,7 @@ namespace WeldeLio.Data
                     {
                         usersXml.Append(
                             string.Format("\t<user>\r\n\t<id>{0:D}</id>\r\n\t<firstname>{1}</firstname>\r\n\t<lastname>{2}</lastname>\r\n\t<pesel>{3}</pesel>\r\n\t</user>\r\n",
-                                          user.Id, user.FirstName, user.LastName, user.Pesel));
+                                          user.Id, System.Security.SecurityElement.Escape(user.FirstName), System.Security.SecurityElement.Escape(user.LastName), System.Security.SecurityElement.Escape(user.Pesel)));
             }
                 }
                 usersXml.Append("\t</users>\r\n");

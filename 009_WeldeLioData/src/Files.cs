@@ -248,7 +248,7 @@ namespace WeldeLio.Data
 				tabs += "\t";
 			foreach (PropertyInfo property in GetType().GetProperties())
 			{
-				result += tabs+"<" + property.Name.ToLower() + ">" + property.GetValue(this, null) + "</" + property.Name.ToLower() + ">\r\n";
+				result += tabs+"<" + property.Name.ToLower() + ">" + System.Security.SecurityElement.Escape(Convert.ToString(property.GetValue(this, null))) + "</" + property.Name.ToLower() + ">\r\n";
 			}
 
 			return result;

@@ -132,7 +132,7 @@ namespace WeldeLio.Data
 				// entity-typed ones such as Customer that print their type name. The getter still
 				// runs, so Customer costs a lookup on every export.
 				if (val != null && !val.ToString().StartsWith("WeldeLio.Data."))
-					xml += tabs + "<" + pi.Name.ToLower() + ">" + val + "</" + pi.Name.ToLower() + ">\r\n";
+					xml += tabs + "<" + pi.Name.ToLower() + ">" + System.Security.SecurityElement.Escape(val.ToString()) + "</" + pi.Name.ToLower() + ">\r\n";
 			}
 			return xml;
 		}

@@ -130,10 +130,10 @@ namespace WeldeLio.Data
 			foreach(PropertyInfo prop in props)
 			{
 				// Unlike Policy.GetXml, a property that throws here is not caught and aborts the
-				// export. Values are not XML-escaped.
+				// export. Values are XML-escaped.
 				object val = prop.GetValue(this, null);
 				if(val!=null && !(val.ToString().StartsWith("WeldeLio.Data.")) ) 
-					xml = xml + tabs + "<" + prop.Name.ToLower() + ">" + val + "</" + prop.Name.ToLower() + ">\r\n";
+					xml = xml + tabs + "<" + prop.Name.ToLower() + ">" + System.Security.SecurityElement.Escape(val.ToString()) + "</" + prop.Name.ToLower() + ">\r\n";
 			}
 
 			return xml;

@@ -534,7 +534,7 @@ namespace WeldeLio.Data
 			
 			// Public properties are written in reflection order; those whose value's text starts
 			// with the namespace name (related records) are skipped, and a property that throws,
-			// such as a failing lookup, is left out silently. Values are not XML-escaped.
+			// such as a failing lookup, is left out silently. Values are XML-escaped; Company writes its own elements.
 			PropertyInfo[] props = this.GetType().GetProperties();
 			
 			foreach(PropertyInfo prop in props)
@@ -545,7 +545,7 @@ namespace WeldeLio.Data
 					if(val!=null)
 					{
 						if(!(val.ToString().StartsWith("WeldeLio.Data.")) && val!=null ) 
-						xml = xml + tabs + "<" + prop.Name.ToLower() + ">" + val + "</" + prop.Name.ToLower() + ">\r\n";
+						xml = xml + tabs + "<" + prop.Name.ToLower() + ">" + (val is Company ? val : System.Security.SecurityElement.Escape(val.ToString())) + "</" + prop.Name.ToLower() + ">\r\n";
 					}
 				}
 				catch(Exception) {}

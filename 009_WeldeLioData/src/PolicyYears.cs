@@ -281,7 +281,7 @@ namespace WeldeLio.Data
 			PropertyInfo[] pinfo = this.GetType().GetProperties();	// pobranie wszystkich propercji obiektu
 
 			foreach (PropertyInfo p in pinfo)
-				result += tabs + "<" + p.Name.ToLower() + ">" + p.GetValue(this, null) + "</" + p.Name.ToLower() + ">\r\n";
+				result += tabs + "<" + p.Name.ToLower() + ">" + System.Security.SecurityElement.Escape(Convert.ToString(p.GetValue(this, null))) + "</" + p.Name.ToLower() + ">\r\n";
 
 			return result;
 		}

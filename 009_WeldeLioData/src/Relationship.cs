@@ -157,7 +157,7 @@ namespace WeldeLio.Data
 				object tmp = property.GetValue(this, null);
 				if (tmp != null && !tmp.ToString().StartsWith("WeldeLio.Data."))
 				{
-					try{result += tabs+"<" + property.Name.ToLower() + ">" + tmp + "</" + property.Name.ToLower() + ">\r\n";}
+					try{result += tabs+"<" + property.Name.ToLower() + ">" + System.Security.SecurityElement.Escape(tmp.ToString()) + "</" + property.Name.ToLower() + ">\r\n";}
 					catch (Exception){}
 				}
 			}

@@ -119,7 +119,7 @@ namespace WeldeLio.Data
                 // left out so the XML stays flat; this also loads the Customer on every call.
                 if (o != null && !o.ToString().StartsWith("WeldeLio.Data."))
                     value += tabs + "<" + property.Name.ToLower() + ">" + 
-                        o + "</" + property.Name.ToLower() + ">" + Environment.NewLine;
+                        System.Security.SecurityElement.Escape(o.ToString()) + "</" + property.Name.ToLower() + ">" + Environment.NewLine;
             }
             return value;
         }

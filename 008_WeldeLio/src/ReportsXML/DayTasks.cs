@@ -56,17 +56,17 @@ namespace WeldeLio.ReportsXML
 				// Type 3 marks all-day entries; types 1 and 2 are handled as timed entries further
 				// down, and other types appear in neither list.
 				if (cal.EventTypeId == 3) {
-					AllDayEvents = AllDayEvents + "<AllDayEvent> <Title>" + cal.Title + "</Title> ";
+					AllDayEvents = AllDayEvents + "<AllDayEvent> <Title>" + HttpUtility.HtmlEncode(cal.Title) + "</Title> ";
 					// Customer is dereferenced here before CustomerId is checked, so an all-day
 					// entry is expected to carry a customer.
 					add = Address.Find(cal.Customer.MainAddressId);
 					if (add != null) {
 						if (cal.CustomerId > 0) {
-							AllDayEvents = AllDayEvents + "<CustomerName>" + cal.Customer.FirstName + " " + cal.Customer.LastName + " (" + add.ListValue + ") </CustomerName> ";
+							AllDayEvents = AllDayEvents + "<CustomerName>" + HttpUtility.HtmlEncode(cal.Customer.FirstName + " " + cal.Customer.LastName + " (" + add.ListValue + ")") + " </CustomerName> ";
 						}
 					} else {
 						if (cal.CustomerId > 0) {
-							AllDayEvents = AllDayEvents + "<CustomerName>" + cal.Customer.FirstName + " " + cal.Customer.LastName + "</CustomerName> ";
+							AllDayEvents = AllDayEvents + "<CustomerName>" + HttpUtility.HtmlEncode(cal.Customer.FirstName + " " + cal.Customer.LastName) + "</CustomerName> ";
 						}
 					}
 
@@ -77,9 +77,9 @@ namespace WeldeLio.ReportsXML
 						foreach (Telephone tel in tels) {
 							phone = phone + tel.ListValue + ", ";
 						}
-						AllDayEvents = AllDayEvents + "<CustomerPhone>" + phone + "</CustomerPhone> ";
+						AllDayEvents = AllDayEvents + "<CustomerPhone>" + HttpUtility.HtmlEncode(phone) + "</CustomerPhone> ";
 					}
-					AllDayEvents = AllDayEvents + "<Description>" + cal.Description + "</Description> </AllDayEvent>";
+					AllDayEvents = AllDayEvents + "<Description>" + HttpUtility.HtmlEncode(cal.Description) + "</Description> </AllDayEvent>";
 				    
 				}
 
@@ -94,13 +94,13 @@ namespace WeldeLio.ReportsXML
 				if (cal.EventTypeId == 1 || cal.EventTypeId == 2) {
 					// Start and End are cut to hours and minutes, so an entry from 09:00:30 to
 					// 10:15:59 shows as 09:00 to 10:15.
-					CalendarEvents = CalendarEvents + "<EventCalendar> <TimeStart>" + cal.Start.ToString("HH:mm") + "</TimeStart> <TimeEnd>" + cal.End.ToString("HH:mm") + "</TimeEnd> <Title>" + cal.Title + "</Title> ";
+					CalendarEvents = CalendarEvents + "<EventCalendar> <TimeStart>" + cal.Start.ToString("HH:mm") + "</TimeStart> <TimeEnd>" + cal.End.ToString("HH:mm") + "</TimeEnd> <Title>" + HttpUtility.HtmlEncode(cal.Title) + "</Title> ";
 					if (cal.CustomerId > 0) {
 						add = Address.Find(cal.Customer.MainAddressId);
 						if (add != null) {
-							CalendarEvents = CalendarEvents + "<CustomerName>" + cal.Customer.FirstName + " " + cal.Customer.LastName + "  (" + add.ListValue + ")  </CustomerName> ";
+							CalendarEvents = CalendarEvents + "<CustomerName>" + HttpUtility.HtmlEncode(cal.Customer.FirstName + " " + cal.Customer.LastName + "  (" + add.ListValue + ")") + "  </CustomerName> ";
 						} else {
-							CalendarEvents = CalendarEvents + "<CustomerName>" + cal.Customer.FirstName + " " + cal.Customer.LastName + "</CustomerName> ";
+							CalendarEvents = CalendarEvents + "<CustomerName>" + HttpUtility.HtmlEncode(cal.Customer.FirstName + " " + cal.Customer.LastName) + "</CustomerName> ";
 						}
 						if (cal.Customer.TelephoneId > 0) {
 							tels = Telephone.FindByCustomer(cal.Customer.Id);
@@ -108,13 +108,13 @@ namespace WeldeLio.ReportsXML
 							foreach (Telephone tel in tels) {
 								phone = phone + tel.ListValue + ", ";
 							}
-							CalendarEvents = CalendarEvents + "<CustomerPhone>" + phone + "</CustomerPhone> ";
+							CalendarEvents = CalendarEvents + "<CustomerPhone>" + HttpUtility.HtmlEncode(phone) + "</CustomerPhone> ";
 						}
 					}
 
-					// Only the description is HTML-encoded here; the other values are inserted as
-					// they are.
-					CalendarEvents = CalendarEvents + "<Description>" + System.Web.HttpUtility.HtmlEncode(cal.Description) + "</Description> <EventAddress>" + cal.Address.ListValue.ToString() + "</EventAddress><EventType>" + cal.EventTypeId.ToString() + "</EventType><EventTypeName>" + CalendarEventType.Find(cal.EventTypeId).TypeName + "</EventTypeName></EventCalendar>";
+					// Every value is HTML-encoded, so markup characters in names, addresses and
+					// texts stay text.
+					CalendarEvents = CalendarEvents + "<Description>" + System.Web.HttpUtility.HtmlEncode(cal.Description) + "</Description> <EventAddress>" + HttpUtility.HtmlEncode(cal.Address.ListValue.ToString()) + "</EventAddress><EventType>" + cal.EventTypeId.ToString() + "</EventType><EventTypeName>" + HttpUtility.HtmlEncode(CalendarEventType.Find(cal.EventTypeId).TypeName) + "</EventTypeName></EventCalendar>";
 				}
 			}
 			CalendarEvents = "<CalendarEvents>" + CalendarEvents + "</CalendarEvents>";
@@ -137,7 +137,7 @@ namespace WeldeLio.ReportsXML
 						}
 					}
 					if (add != null) {
-						BirthEvents = BirthEvents + "<BirthEvent> <CustomerName>" + cust.FirstName + " " + cust.LastName + "  (" + add.ListValue + ")  " + phone + "</CustomerName> </BirthEvent>";
+						BirthEvents = BirthEvents + "<BirthEvent> <CustomerName>" + HttpUtility.HtmlEncode(cust.FirstName + " " + cust.LastName + "  (" + add.ListValue + ")  " + phone) + "</CustomerName> </BirthEvent>";
 					} else {
 						BirthEvents = BirthEvents + "<BirthEvent> </BirthEvent>";
 					}
@@ -149,9 +149,9 @@ namespace WeldeLio.ReportsXML
 						}
 					}
 					if (add != null) {
-						BirthEvents = BirthEvents + "<BirthEvent> <CustomerName>" + cust.FirstName + " " + cust.LastName + "  (" + add.ListValue + ") ;" + phone + "</CustomerName> </BirthEvent>";
+						BirthEvents = BirthEvents + "<BirthEvent> <CustomerName>" + HttpUtility.HtmlEncode(cust.FirstName + " " + cust.LastName + "  (" + add.ListValue + ") ;" + phone) + "</CustomerName> </BirthEvent>";
 					} else {
-						BirthEvents = BirthEvents + "<BirthEvent> <CustomerName>" + cust.FirstName + " " + cust.LastName + "</CustomerName> </BirthEvent>";
+						BirthEvents = BirthEvents + "<BirthEvent> <CustomerName>" + HttpUtility.HtmlEncode(cust.FirstName + " " + cust.LastName) + "</CustomerName> </BirthEvent>";
 					}
 				}
 			}
@@ -168,9 +168,9 @@ namespace WeldeLio.ReportsXML
 				Address add2 = Address.Find(Cust.MainAddressId);
 				if (Cust.NamesDay.HasValue && Cust.NamesDay.Value.ToString("MM-dd") == day.ToString("MM-dd")) {
 					if (add2 != null) {
-						NamesEvents = NamesEvents + "<NamesEvent> <CustomerName>" + Cust.FirstName + " " + Cust.LastName + "(" + add2.ListValue + ")</CustomerName> </NamesEvent>";
+						NamesEvents = NamesEvents + "<NamesEvent> <CustomerName>" + HttpUtility.HtmlEncode(Cust.FirstName + " " + Cust.LastName + "(" + add2.ListValue + ")") + "</CustomerName> </NamesEvent>";
 					} else {
-						NamesEvents = NamesEvents + "<NamesEvent> <CustomerName>" + Cust.FirstName + " " + Cust.LastName + "</CustomerName> </NamesEvent>";
+						NamesEvents = NamesEvents + "<NamesEvent> <CustomerName>" + HttpUtility.HtmlEncode(Cust.FirstName + " " + Cust.LastName) + "</CustomerName> </NamesEvent>";
 					}
 					if (Cust.TelephoneId > 0) {
 						tels = Telephone.FindByCustomer(Cust.Id);
@@ -178,7 +178,7 @@ namespace WeldeLio.ReportsXML
 						foreach (Telephone tel in tels) {
 							phone = phone + tel.ListValue + ", ";
 						}
-						NamesEvents = NamesEvents + "<CustomerPhone>" + phone + "</CustomerPhone> ";
+						NamesEvents = NamesEvents + "<CustomerPhone>" + HttpUtility.HtmlEncode(phone) + "</CustomerPhone> ";
 					}
 
 
@@ -197,9 +197,9 @@ namespace WeldeLio.ReportsXML
 				// end date.
 				if (pol.StartDate.ToString("MM-dd") == day.ToString("MM-dd")) {
 					PolicyRemindEvents = PolicyRemindEvents + "<PolicyRemindEvent> ";
-					PolicyRemindEvents = PolicyRemindEvents + "<CustomerName>" + pol.Customer.FirstName + " " + pol.Customer.LastName + "</CustomerName> ";
-					PolicyRemindEvents = PolicyRemindEvents + "<PolicyNumber>" + pol.PolicyNumber + "</PolicyNumber> ";
-					PolicyRemindEvents = PolicyRemindEvents + "<Description>" + pol.Description + "</Description> ";
+					PolicyRemindEvents = PolicyRemindEvents + "<CustomerName>" + HttpUtility.HtmlEncode(pol.Customer.FirstName + " " + pol.Customer.LastName) + "</CustomerName> ";
+					PolicyRemindEvents = PolicyRemindEvents + "<PolicyNumber>" + HttpUtility.HtmlEncode(pol.PolicyNumber) + "</PolicyNumber> ";
+					PolicyRemindEvents = PolicyRemindEvents + "<Description>" + HttpUtility.HtmlEncode(pol.Description) + "</Description> ";
 					PolicyRemindEvents = PolicyRemindEvents + " </PolicyRemindEvent>";
 				}
 

@@ -276,9 +276,9 @@ namespace WeldeLio
             public override string ToString()
             {
                 return "\n\t\t\t<companyid>" + _companyid + "</companyid>\r\n" +
-                    "\t\t\t<companyname>" + _companyname + "</companyname>\r\n" +
-                    "\t\t\t<nip>" + _nip + "</nip>\r\n" +
-                    "\t\t\t<regon>" + _regon + "</regon>\r\n";
+                    "\t\t\t<companyname>" + System.Security.SecurityElement.Escape(_companyname) + "</companyname>\r\n" +
+                    "\t\t\t<nip>" + System.Security.SecurityElement.Escape(_nip) + "</nip>\r\n" +
+                    "\t\t\t<regon>" + System.Security.SecurityElement.Escape(_regon) + "</regon>\r\n";
             }
         }
         [ActiveRecord("OfeCompany")]
@@ -486,7 +486,7 @@ namespace WeldeLio
                     {
                         try
                         {
-                            str += tabs + "<" + prop.Name.ToLower() + ">" + po_value.ToString() + "</" + prop.Name.ToLower() + ">\r\n";
+                            str += tabs + "<" + prop.Name.ToLower() + ">" + System.Security.SecurityElement.Escape(po_value.ToString()) + "</" + prop.Name.ToLower() + ">\r\n";
                         }
                         catch (Exception)
                         {
@@ -863,7 +863,7 @@ namespace WeldeLio
                 }
                 foreach (System.Reflection.PropertyInfo prop in GetType().GetProperties())
                 {
-                    str += tab + "<" + prop.Name.ToLower() + ">" + prop.GetValue(this, null) + "</" + prop.Name.ToLower() + ">\r\n";
+                    str += tab + "<" + prop.Name.ToLower() + ">" + System.Security.SecurityElement.Escape(Convert.ToString(prop.GetValue(this, null))) + "</" + prop.Name.ToLower() + ">\r\n";
                 }
 
                 return str;
