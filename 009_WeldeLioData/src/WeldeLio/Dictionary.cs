@@ -631,13 +631,13 @@ namespace WeldeLio
             }
             #region Static Methods
             /// <summary>
-            /// The key is passed as a string while Id is an int. Any failure gives null.
+            /// The string key is parsed to the int Id. Any failure gives null.
             /// </summary>
             public static PolicyFunds Find(string id)
             {
                 try
                 {
-                    return (PolicyFunds)ActiveRecordBase.FindByPrimaryKey(typeof(PolicyFunds), id);
+                    return (PolicyFunds)ActiveRecordBase.FindByPrimaryKey(typeof(PolicyFunds), int.Parse(id));
                 }
                 catch (Exception)
                 {
@@ -662,7 +662,7 @@ namespace WeldeLio
             /// </summary>
             public static void DeleteByPolicy(string policynumber)
             {
-                PolicyFunds[] pfs = FindByPolicyNumber(policynumber);
+                PolicyFunds[] pfs = (PolicyFunds[])ActiveRecordBase.FindAllByProperty(typeof(PolicyFunds), "PolicyNumber", policynumber);
                 foreach (PolicyFunds pf in pfs) pf.Delete();
             }
             #endregion
