@@ -610,10 +610,13 @@ namespace WeldeLio
 
         private void btCompany_Click(object sender, EventArgs e)
         {
+            object chosen = cbCompany.SelectedValue;
             InsuranceCompanyForm f = new InsuranceCompanyForm();
             f.ShowDialog();
 
             LoadInsuranceCompanies();
+            if (chosen != null)
+                cbCompany.SelectedValue = chosen;
         }
 
 

@@ -285,10 +285,13 @@ namespace WeldeLio
 
         private void btInsuranceCompanies_Click(object sender, EventArgs e)
         {
+            object chosen = cbInsuranceCompany.SelectedValue;
             InsuranceCompanyForm form = new InsuranceCompanyForm();
             form.ShowDialog();
-            // Reloaded after the dialog for the same reason, with insurers.
+            // Reloaded after the dialog for the same reason, with insurers; the chosen one stays chosen.
             LoadInsuranceCompanies();
+            if (chosen != null)
+                cbInsuranceCompany.SelectedValue = chosen;
         }
 
         private void tbProvision_TextChanged(object sender, EventArgs e)
