@@ -155,8 +155,14 @@ namespace WeldeLio
             if (library == null)
             {
                 AppDomain.CurrentDomain.AssemblyResolve -= assemblyResolver;
-                library = AppDomain.CurrentDomain.Load(libInfo[0].Replace(",", ""));
-                AppDomain.CurrentDomain.AssemblyResolve += assemblyResolver;
+                try
+                {
+                    library = AppDomain.CurrentDomain.Load(libInfo[0].Replace(",", ""));
+                }
+                finally
+                {
+                    AppDomain.CurrentDomain.AssemblyResolve += assemblyResolver;
+                }
             }
             return library;
         }
