@@ -53,6 +53,8 @@ namespace WeldeLio
             this.pbar.Value = 1;
             pMain.Visible = false;
             // Without clearing, switching filters would append the new items to the old ones.
+            for (int c = pMain.Controls.Count - 1; c >= 0; c--)
+                pMain.Controls[c].Dispose();
             pMain.Controls.Clear();
             //Create worker thread
             System.ComponentModel.BackgroundWorker worker = new System.ComponentModel.BackgroundWorker();

@@ -264,6 +264,8 @@ namespace WeldeLio.AppModules
         {
             DateTime date = StartDate;
             panelInstal.SuspendLayout();
+            for (int c = panelInstal.Controls.Count - 1; c >= 0; c--)
+                panelInstal.Controls[c].Dispose();
             panelInstal.Controls.Clear();
             decimal value = 0;
             // Months between due dates. Counts are 1, 2, 3, 4 or 12, so 12 divides evenly: for
