@@ -133,7 +133,7 @@ namespace WeldeLio
                     offset = -6;
                     break;
             }
-            return date.AddDays((double) offset);
+            return date.AddDays(offset);
         }
 
         public void RestoreAppointments()
@@ -142,7 +142,7 @@ namespace WeldeLio
             // it loads from the Sunday before up to the Tuesday after. The loaders must stay in
             // this order; see LoadAppointments.
             DateTime dateFrom = this.appDay.StartDate.AddDays(-1.0);
-            DateTime dateTo = this.appDay.StartDate.AddDays((double) (this.appDay.DaysToShow + 1));
+            DateTime dateTo = this.appDay.StartDate.AddDays(this.appDay.DaysToShow + 1);
             this.LoadChecks(dateFrom, dateTo);
             this.LoadBirthAndNamesAppointments(dateFrom, dateTo);
             this.LoadPolicyAnniversaryAppointments(dateFrom, dateTo);
@@ -295,9 +295,9 @@ namespace WeldeLio
                     }
                     this.appDay.Invalidate();
                 }
-                catch (Exception exception1)
+                catch (Exception exception)
                 {
-                    Logging.Error("Error showing calendar info : ", exception1);
+                    Logging.Error("Error showing calendar info : ", exception);
                 }
             }
             else
@@ -307,9 +307,9 @@ namespace WeldeLio
                     this.eventAppointmentStatus.Visible = false;
                     this.appDay.Invalidate();
                 }
-                catch (Exception exception2)
+                catch (Exception exception)
                 {
-                    Logging.Error("Error showing calendar info", exception2);
+                    Logging.Error("Error showing calendar info", exception);
                 }
             }
         }
@@ -405,13 +405,13 @@ namespace WeldeLio
                             appointment.Location = string.Format("{0} ({1})", address.City, address.Street);
                         }
                     }
-                    bool flag = false;
+                    bool crossesMidnight = false;
                     // Only the time of day is compared, not the date. An end time earlier in the
                     // day than the start time marks the entry as crossing midnight. Equal hour and
                     // minute, or a later end time, is never split, whatever the dates are.
                     if ((calendar.End.Hour - calendar.Start.Hour < 0) || ((calendar.End.Hour - calendar.Start.Hour == 0) && (calendar.End.Minute - calendar.Start.Minute < 0)))
                     {
-                        flag = true;
+                        crossesMidnight = true;
                         nextDayAppointment.CalendarId = calendar.Id;
                         nextDayAppointment.CustomerId = calendar.CustomerId;
                         nextDayAppointment.CustomerName = calendar.CustListValue;
@@ -420,13 +420,13 @@ namespace WeldeLio
                         // Second piece of an entry that crosses midnight. It runs from 00:00 to
                         // the end time on the day after calendar.End's date. With End at 01:30 on
                         // day E, this piece runs from E+1 00:00 to E+1 01:30.
-                        nextDayAppointment.StartDate = calendar.End.AddDays(1.0).AddHours((double)-calendar.End.AddDays((double) 1).Hour).AddMinutes((double)-calendar.End.AddDays((double) 1).Minute).AddSeconds((double)-calendar.End.AddDays((double) 1).Second);
+                        nextDayAppointment.StartDate = calendar.End.AddDays(1.0).AddHours(-calendar.End.AddDays(1).Hour).AddMinutes(-calendar.End.AddDays(1).Minute).AddSeconds(-calendar.End.AddDays(1).Second);
                         // The first piece is then cut back to one minute before the start of End's
                         // own date, leaving any seconds as they are. With the next line, End 01:30
                         // on day E becomes 23:59 on day E-1. This changes the loaded Calendar
                         // object itself, and this method never calls Save on it.
-                        calendar.End = calendar.End.AddHours((double) -calendar.End.Hour);
-                        calendar.End = calendar.End.AddMinutes((double) ((-calendar.End.Minute - 1)));
+                        calendar.End = calendar.End.AddHours(-calendar.End.Hour);
+                        calendar.End = calendar.End.AddMinutes(-calendar.End.Minute - 1);
                     }
                     appointment.StartDate = calendar.Start;
                     appointment.EndDate = calendar.End;
@@ -450,9 +450,9 @@ namespace WeldeLio
                     // whatever times were stored.
                     if (eventType.Id == EventTypeAllDayId)
                     {
-                        appointment.StartDate = appointment.StartDate.AddHours((double) -appointment.StartDate.Hour);
-                        appointment.StartDate = appointment.StartDate.AddMinutes((double) -appointment.StartDate.Minute);
-                        appointment.StartDate = appointment.StartDate.AddSeconds((double) -appointment.StartDate.Second);
+                        appointment.StartDate = appointment.StartDate.AddHours(-appointment.StartDate.Hour);
+                        appointment.StartDate = appointment.StartDate.AddMinutes(-appointment.StartDate.Minute);
+                        appointment.StartDate = appointment.StartDate.AddSeconds(-appointment.StartDate.Second);
                         appointment.EndDate = appointment.StartDate;
                         appointment.EndDate = appointment.EndDate.AddHours(23.0);
                         appointment.EndDate = appointment.EndDate.AddMinutes(59.0);
@@ -461,14 +461,14 @@ namespace WeldeLio
                     // own type colour. This applies to both pieces of a split entry.
                     if (calendar.Reported > 0)
                     {
-                        appointment.Color = this.eventsColors[7];
-                        if (flag)
+                        appointment.Color = this.eventsColors[EventTypeDone];
+                        if (crossesMidnight)
                         {
-                            nextDayAppointment.Color = this.eventsColors[7];
+                            nextDayAppointment.Color = this.eventsColors[EventTypeDone];
                         }
                     }
                     this.m_Appointments.Add(appointment);
-                    if (flag)
+                    if (crossesMidnight)
                     {
                         this.m_Appointments.Add(nextDayAppointment);
                     }
@@ -495,11 +495,10 @@ namespace WeldeLio
                 NullableDateTime namesDay = customer.NamesDay;
                 if (namesDay.HasValue)
                 {
-                    Appointment appointment2 = new Appointment {
+                    Appointment namesDayAppointment = new Appointment {
                         CustomerName = customer.FirstName + " " + customer.LastName,
                         CustomerId = customer.Id
                     };
-                    Appointment appointment3 = appointment2;
                     int month = dateFrom.Month;
                     // If the range starts in a later month than the name day, the range has
                     // wrapped into the next year, so dateTo's year is used. For a range from 28
@@ -512,25 +511,24 @@ namespace WeldeLio
                     namesDay = customer.NamesDay;
                     // Generated entries sit at 04:00–05:00, the first hour the day view shows
                     // (StartWithHour is FourAM). That places them at the top of each day.
-                    appointment3.StartDate = new DateTime(num2, num3, Math.Min(namesDay.Value.Day, DateTime.DaysInMonth(num2, num3)), 4, 0, 0);
-                    Appointment appointment4 = appointment2;
+                    namesDayAppointment.StartDate = new DateTime(num2, num3, Math.Min(namesDay.Value.Day, DateTime.DaysInMonth(num2, num3)), 4, 0, 0);
                     int num4 = dateFrom.Month;
                     namesDay = customer.NamesDay;
                     int num5 = (num4 > namesDay.Value.Month) ? dateTo.Year : dateFrom.Year;
                     namesDay = customer.NamesDay;
                     int num6 = namesDay.Value.Month;
                     namesDay = customer.NamesDay;
-                    appointment4.EndDate = new DateTime(num5, num6, Math.Min(namesDay.Value.Day, DateTime.DaysInMonth(num5, num6)), 5, 0, 0);
-                    appointment2.CalendarEventTypeId = 5;
-                    appointment2.Title = string.Empty;
-                    appointment2.Locked = true;
-                    if (appointment2.CalendarEventTypeId < 10)
+                    namesDayAppointment.EndDate = new DateTime(num5, num6, Math.Min(namesDay.Value.Day, DateTime.DaysInMonth(num5, num6)), 5, 0, 0);
+                    namesDayAppointment.CalendarEventTypeId = EventTypeNamesDayId;
+                    namesDayAppointment.Title = string.Empty;
+                    namesDayAppointment.Locked = true;
+                    if (namesDayAppointment.CalendarEventTypeId < 10)
                     {
-                        CalendarEventType type = this.calendarEventTypes[appointment2.CalendarEventTypeId];
-                        appointment2.TypeName = type.TypeName;
-                        appointment2.Color = Color.FromArgb(type.TypeBackColorR, type.TypeBackColorG, type.TypeBackColorB);
+                        CalendarEventType type = this.calendarEventTypes[namesDayAppointment.CalendarEventTypeId];
+                        namesDayAppointment.TypeName = type.TypeName;
+                        namesDayAppointment.Color = Color.FromArgb(type.TypeBackColorR, type.TypeBackColorG, type.TypeBackColorB);
                     }
-                    this.Appointments.Add(appointment2);
+                    this.Appointments.Add(namesDayAppointment);
                 }
                 namesDay = customer.BirthDate;
                 if (!namesDay.HasValue)
@@ -539,30 +537,28 @@ namespace WeldeLio
                 }
                 item.CustomerName = customer.ListValue;
                 item.CustomerId = customer.Id;
-                Appointment appointment5 = item;
                 int num7 = dateFrom.Month;
                 namesDay = customer.BirthDate;
                 int num8 = (num7 > namesDay.Value.Month) ? dateTo.Year : dateFrom.Year;
                 namesDay = customer.BirthDate;
                 int num9 = namesDay.Value.Month;
                 namesDay = customer.BirthDate;
-                appointment5.StartDate = new DateTime(num8, num9, Math.Min(namesDay.Value.Day, DateTime.DaysInMonth(num8, num9)), 4, 0, 0);
-                Appointment appointment6 = item;
+                item.StartDate = new DateTime(num8, num9, Math.Min(namesDay.Value.Day, DateTime.DaysInMonth(num8, num9)), 4, 0, 0);
                 int num10 = dateFrom.Month;
                 namesDay = customer.BirthDate;
                 int num11 = (num10 > namesDay.Value.Month) ? dateTo.Year : dateFrom.Year;
                 namesDay = customer.BirthDate;
                 int num12 = namesDay.Value.Month;
                 namesDay = customer.BirthDate;
-                appointment6.EndDate = new DateTime(num11, num12, Math.Min(namesDay.Value.Day, DateTime.DaysInMonth(num11, num12)), 5, 0, 0);
-                item.CalendarEventTypeId = 4;
+                item.EndDate = new DateTime(num11, num12, Math.Min(namesDay.Value.Day, DateTime.DaysInMonth(num11, num12)), 5, 0, 0);
+                item.CalendarEventTypeId = EventTypeBirthDayId;
                 item.Title = string.Empty;
                 item.Location = string.Empty;
                 item.Locked = true;
                 if (item.CalendarEventTypeId < 10)
                 {
-                    CalendarEventType type2 = this.calendarEventTypes[item.CalendarEventTypeId];
-                    item.TypeName = type2.TypeName;
+                    CalendarEventType type = this.calendarEventTypes[item.CalendarEventTypeId];
+                    item.TypeName = type.TypeName;
                     item.Color = this.eventsColors[item.CalendarEventTypeId];
                 }
                 this.Appointments.Add(item);
@@ -646,7 +642,7 @@ namespace WeldeLio
                 int year = (dateFrom.Month > policy.StartDate.Month) ? dateTo.Year : dateFrom.Year;
                 item.StartDate = new DateTime(year, policy.StartDate.Month, Math.Min(policy.StartDate.Day, DateTime.DaysInMonth(year, policy.StartDate.Month)), 4, 0, 0);
                 item.EndDate = new DateTime(year, policy.StartDate.Month, Math.Min(policy.StartDate.Day, DateTime.DaysInMonth(year, policy.StartDate.Month)), 5, 0, 0);
-                item.CalendarEventTypeId = 6;
+                item.CalendarEventTypeId = EventTypePolicyAnniversaryId;
                 item.PolicyNumber = policy.PolicyNumber;
                 item.Location = string.Empty;
                 item.Title = string.Empty;
