@@ -190,19 +190,18 @@ namespace WeldeLio
 			CalendarEventType type = null;
 			type = (CalendarEventType)cbType.SelectedItem;
 			if (type != null) {
-				// Type ids 1, 2 and 3 are meeting, phone call and to-do. Any other id leaves
-				// visibility unchanged.
-				if (type.Id == 1) { // InMeeting
+				// Any other type leaves visibility unchanged.
+				if (type.Id == WeldeLio.Events.EventTypeMeetingId) {
 					lStart.Visible = true;
 					lEnd.Visible = true;
 					dtTimeStart.Visible = true;
 					dtTimeEnd.Visible = true;
-				} else if (type.Id == 2) { // InPhone
+				} else if (type.Id == WeldeLio.Events.EventTypeRemindId) {
 					lStart.Visible = true;
 					lEnd.Visible = false;
 					dtTimeStart.Visible = true;
 					dtTimeEnd.Visible = false;
-				} else if (type.Id == 3) { // EventTodo
+				} else if (type.Id == WeldeLio.Events.EventTypeAllDayId) {
 					lStart.Visible = true;
 					lEnd.Visible = false;
 					dtTimeStart.Visible = false;
@@ -216,10 +215,10 @@ namespace WeldeLio
 			CalendarEventType type = null;
 			type = (CalendarEventType)cbType.SelectedItem;
 			if (type != null) {
-				if (type.Id == 1) { // InMeeting
-				} else if (type.Id == 2) { // InPhone
+				if (type.Id == WeldeLio.Events.EventTypeMeetingId) {
+				} else if (type.Id == WeldeLio.Events.EventTypeRemindId) {
 					dtTimeEnd.Value = dtTimeStart.Value.AddHours(1);
-				} else if (type.Id == 3) { // EventTodo
+				} else if (type.Id == WeldeLio.Events.EventTypeAllDayId) {
 					dtTimeEnd.Value = dtTimeStart.Value.AddHours(1);
 				}
 			}
@@ -305,7 +304,7 @@ namespace WeldeLio
 				}
 			}
 
-			if (ev.EventTypeId == 1) { // InMeeting
+			if (ev.EventTypeId == WeldeLio.Events.EventTypeMeetingId) {
 				Calendar[] c = Calendar.FindExistingMeetings(ev.Start, ev.End);
 				if (c.Length > 0) {
 					string customers = "";

@@ -53,9 +53,9 @@ namespace WeldeLio.ReportsXML
              */
 			foreach (Calendar cal in days) {
 
-				// Type 3 marks all-day entries; types 1 and 2 are handled as timed entries further
+				// All-day entries; meetings and reminders are handled as timed entries further
 				// down, and other types appear in neither list.
-				if (cal.EventTypeId == 3) {
+				if (cal.EventTypeId == WeldeLio.Events.EventTypeAllDayId) {
 					AllDayEvents = AllDayEvents + "<AllDayEvent> <Title>" + HttpUtility.HtmlEncode(cal.Title) + "</Title> ";
 					// Customer is dereferenced here before CustomerId is checked, so an all-day
 					// entry is expected to carry a customer.
@@ -91,7 +91,7 @@ namespace WeldeLio.ReportsXML
              * Alive events
              */
 			foreach (Calendar cal in days) {
-				if (cal.EventTypeId == 1 || cal.EventTypeId == 2) {
+				if (cal.EventTypeId == WeldeLio.Events.EventTypeMeetingId || cal.EventTypeId == WeldeLio.Events.EventTypeRemindId) {
 					// Start and End are cut to hours and minutes, so an entry from 09:00:30 to
 					// 10:15:59 shows as 09:00 to 10:15.
 					CalendarEvents = CalendarEvents + "<EventCalendar> <TimeStart>" + cal.Start.ToString("HH:mm") + "</TimeStart> <TimeEnd>" + cal.End.ToString("HH:mm") + "</TimeEnd> <Title>" + HttpUtility.HtmlEncode(cal.Title) + "</Title> ";
