@@ -128,16 +128,16 @@ namespace WeldeLio {
         }
 
         private void DeleteAttachment(System.Windows.Forms.ListViewItem lv) {
-            int spliter = Int32.Parse(lv.Name);
-            Attachment lvi = null;
+            int id = Int32.Parse(lv.Name);
+            Attachment attachment = null;
             foreach (Attachment x in lista.ToArray()) {
-                if (x.Id == spliter) {
-                    lvi = x;
+                if (x.Id == id) {
+                    attachment = x;
                     break;
                 }
             }
             lvAttachments.Items.Remove(lv);
-            lista.Remove(lvi);
+            lista.Remove(attachment);
         }
 
         private void tsmiAdd_Click(object sender, EventArgs e) {

@@ -1120,8 +1120,8 @@ namespace WeldeLio
 		}
 		private void DeleteAttachment(ListViewItem lv)
 		{
-			int namee = int.Parse(lv.Name);
-			MailAttachment ma = MailAttachment.Find(namee);
+			int id = int.Parse(lv.Name);
+			MailAttachment ma = MailAttachment.Find(id);
 			lvAttachments.Items.Remove(lv);
 			// The attachment's whole folder is removed recursively, before the database row is
 			// deleted.

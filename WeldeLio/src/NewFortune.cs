@@ -311,7 +311,7 @@ namespace WeldeLio
 
         private void btRaport_Click(object sender, EventArgs e)
         {
-            ReportGenerator newFortune = new ReportGenerator();
+            ReportGenerator report = new ReportGenerator();
             if (customer != null)
             {
                 
@@ -326,18 +326,17 @@ namespace WeldeLio
                 // gets 100.4 while the box shows 100.
                 double provisionHeight = (provision / 100) * collection;
 
-                newFortune.ParseCustomer(customer);
+                report.ParseCustomer(customer);
                 // Payment is due one week from today.
-                newFortune.PayDate = DateTime.Today.AddDays(7);
-                newFortune.PayTotal = (decimal)provisionHeight;
-                newFortune.ToPay = (decimal)provisionHeight;
-                newFortune.CheckNumber = tbPolicyNumber.Text;
-                newFortune.CreateDate = DateTime.Today;
-                newFortune.SellDate = DateTime.Today;
-                newFortune.PayType = "przelew";
+                report.PayDate = DateTime.Today.AddDays(7);
+                report.PayTotal = (decimal)provisionHeight;
+                report.ToPay = (decimal)provisionHeight;
+                report.CheckNumber = tbPolicyNumber.Text;
+                report.CreateDate = DateTime.Today;
+                report.SellDate = DateTime.Today;
+                report.PayType = "przelew";
 
-                string cov = String.Format("Ubezpieczenie finansowe");
-                newFortune.Policies.Add(new ReportPolicy(cov, tbPolicyNumber.Text, collection, provision,
+                report.Policies.Add(new ReportPolicy("Ubezpieczenie finansowe", tbPolicyNumber.Text, collection, provision,
                                         (decimal)provisionHeight));
 
                 Random rnd = new Random();
@@ -350,7 +349,7 @@ namespace WeldeLio
                     string xmlFileName = Application.StartupPath + "\\Report\\" + rnd.Next(99999) + ".xml";
                     if (File.Exists(xmlFileName))
                         File.Delete(xmlFileName);
-                    newFortune.GenerateXML(xmlFileName);
+                    report.GenerateXML(xmlFileName);
                     PrintForm print = new PrintForm(xmlFileName);
                     print.ShowDialog();
                 }

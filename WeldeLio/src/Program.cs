@@ -216,9 +216,9 @@ namespace WeldeLio
 					Logging.Debug("[program] Waiting...");
 					Thread.Sleep(100);
 				}
-				DialogResult frtres = MessageBox.Show("Wystąpił błąd w programie. Prawdopodobnie jest on poprawiony w nowszej wersji programu.\r\n"
+				DialogResult result = MessageBox.Show("Wystąpił błąd w programie. Prawdopodobnie jest on poprawiony w nowszej wersji programu.\r\n"
 						+ "  Czy chcesz spróbować zaktualizawać program do nowszej wersji?", "Czy aktualizować?", MessageBoxButtons.YesNo);
-				if (frtres == DialogResult.Yes) {
+				if (result == DialogResult.Yes) {
 					CheckForUpdates();
 				}
 				Logging.Fatal("[crash!] ", e);

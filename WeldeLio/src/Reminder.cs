@@ -31,22 +31,22 @@ namespace WeldeLio
            REvent ev;
            // Events are read once before the loop, so appointments added later today are not
            // picked up.
-           foreach (WeldeLio.Data.Calendar danaszamlap in WeldeLio.Data.Calendar.FindRemainingEvents(DateTime.Today))
+           foreach (WeldeLio.Data.Calendar calendar in WeldeLio.Data.Calendar.FindRemainingEvents(DateTime.Today))
            {
                ev = new REvent();
-               ev.Id = danaszamlap.Id;
-               ev.Title = danaszamlap.Title;
-               ev.Description = danaszamlap.Description;
-               ev.StartDate = danaszamlap.Start;
-               ev.EndDate = danaszamlap.End;
-               ev.EventTypeRemindHours = CalendarEventType.Find(danaszamlap.EventTypeId).EventTypeRemindHours;
-               ev.Reported = danaszamlap.Reported;
-               ev.EventType = CalendarEventType.Find(danaszamlap.EventTypeId).TypeName;
-               ev.FirstName = danaszamlap.Customer.FirstName;
-               ev.LastName = danaszamlap.Customer.LastName;
-               ev.colR = CalendarEventType.Find(danaszamlap.EventTypeId).TypeBackColorR;
-               ev.colB = CalendarEventType.Find(danaszamlap.EventTypeId).TypeBackColorB;
-               ev.colG = CalendarEventType.Find(danaszamlap.EventTypeId).TypeBackColorG;
+               ev.Id = calendar.Id;
+               ev.Title = calendar.Title;
+               ev.Description = calendar.Description;
+               ev.StartDate = calendar.Start;
+               ev.EndDate = calendar.End;
+               ev.EventTypeRemindHours = CalendarEventType.Find(calendar.EventTypeId).EventTypeRemindHours;
+               ev.Reported = calendar.Reported;
+               ev.EventType = CalendarEventType.Find(calendar.EventTypeId).TypeName;
+               ev.FirstName = calendar.Customer.FirstName;
+               ev.LastName = calendar.Customer.LastName;
+               ev.colR = CalendarEventType.Find(calendar.EventTypeId).TypeBackColorR;
+               ev.colB = CalendarEventType.Find(calendar.EventTypeId).TypeBackColorB;
+               ev.colG = CalendarEventType.Find(calendar.EventTypeId).TypeBackColorG;
 
                ltEvents.Add(ev);
            }
@@ -62,7 +62,7 @@ namespace WeldeLio
                    DateTime dateTime = DateTime.Now;
                    // Only the time of day is kept, so start times are compared without their
                    // dates.
-                   TimeSpan ora = new TimeSpan(dateTime.Hour, dateTime.Minute, dateTime.Second);
+                   TimeSpan timeOfDay = new TimeSpan(dateTime.Hour, dateTime.Minute, dateTime.Second);
                    
                    foreach (REvent revent in ltEvents)
                    {
@@ -81,16 +81,16 @@ namespace WeldeLio
                            {
                                TimeSpan rEventDate = new TimeSpan(revent.StartDate.Hour, revent.StartDate.Minute, revent.StartDate.Second);
 
-                               TimeSpan diff = rEventDate.Subtract(ora);
+                               TimeSpan diff = rEventDate.Subtract(timeOfDay);
                                // Both parts are non-negative only while the start time is still
                                // ahead of now. Start 14:30 and now 13:50 gives 0h40m, so 40
                                // minutes.
                                if (diff.Hours >= 0 && diff.Minutes >= 0)
                                {
-                                   int eltelt = diff.Hours * 60 + diff.Minutes;
+                                   int minutesToStart = diff.Hours * 60 + diff.Minutes;
                                    // With EventTypeRemindHours of 1, the limit is 60 minutes, so
                                    // the 40-minute example shows the popup.
-                                   if (revent.EventTypeRemindHours * 60 >= eltelt)
+                                   if (revent.EventTypeRemindHours * 60 >= minutesToStart)
                                    {
 
                                        popup pop = new popup(revent);
@@ -114,7 +114,7 @@ namespace WeldeLio
                                        TimeSpan togoTime = new TimeSpan(delayList[i].startDate.Hour, delayList[i].startDate.Minute, delayList[i].startDate.Second);
                                        // Minutes elapsed since the postponement started, compared
                                        // against its delay below.
-                                       TimeSpan figureOut = ora.Subtract(togoTime);
+                                       TimeSpan figureOut = timeOfDay.Subtract(togoTime);
                                        int figureOutMinutes = 0;
                                        // Values of 15 or more are taken as minutes, smaller ones
                                        // as hours: a delay of 30 waits 30 minutes, a delay of 2

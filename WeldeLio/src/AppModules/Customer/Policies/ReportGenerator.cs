@@ -165,9 +165,9 @@ namespace WeldeLio.AppModules.Customer.Policies
         /// </summary>
         private XmlNode AppendNode(string name, string value, XmlDocument main)
         {
-            XmlNode asd = main.CreateElement(name);
-            asd.AppendChild(main.CreateTextNode(value));
-            return asd;
+            XmlNode element = main.CreateElement(name);
+            element.AppendChild(main.CreateTextNode(value));
+            return element;
         }
         /// <summary>
         /// Builds the whole report file in one pass from the current property values. The printed
@@ -180,35 +180,35 @@ namespace WeldeLio.AppModules.Customer.Policies
             XmlNode node = xml.CreateXmlDeclaration("1.0", null, null);
             xml.AppendChild(node);
 
-            XmlNode xmlNode = xml.CreateElement("Agent");
+            XmlNode agentNode = xml.CreateElement("Agent");
 
-            XmlElement agentNode = xml.CreateElement("Data");
-            agentNode.AppendChild(AppendNode("SellerFullName",SellerFullName,xml));
+            XmlElement dataNode = xml.CreateElement("Data");
+            dataNode.AppendChild(AppendNode("SellerFullName",SellerFullName,xml));
             // "c" uses the current thread culture's currency symbol and separators, while the
             // dates below use a fixed dd-MM-yyyy pattern.
-            agentNode.AppendChild(AppendNode("ToPay", "Do zapłacenia: " + ToPay.ToString("c"), xml));
-            agentNode.AppendChild(AppendNode("PayTotal", PayTotal.ToString("c"), xml));
-            agentNode.AppendChild(AppendNode("PayByWord", "Słownie: " + PayByWord, xml));
-            agentNode.AppendChild(AppendNode("PayType", "Forma płatności: " + PayType, xml));
-            agentNode.AppendChild(AppendNode("PayDate", "Termin płatności: " + PayDate.ToString("dd-MM-yyyy"), xml));
-            agentNode.AppendChild(AppendNode("SellDate", SellDate.ToString("dd-MM-yyyy"), xml));
-            agentNode.AppendChild(AppendNode("CreateDate", CreateDate.ToString("dd-MM-yyyy"), xml));
-            agentNode.AppendChild(AppendNode("CheckNumber", "RACHUNEK NR " + CheckNumber, xml));
-            agentNode.AppendChild(AppendNode("BuyerAddress2", BuyerAddress2, xml));
-            agentNode.AppendChild(AppendNode("BuyerAddress", BuyerAddress, xml));
-            agentNode.AppendChild(AppendNode("BuyerCompany", BuyerCompany, xml));
-            agentNode.AppendChild(AppendNode("BuyerFullName", BuyerFullName, xml));
-            agentNode.AppendChild(AppendNode("SellerAccountNumber", SellerAccountNumber, xml));
-            agentNode.AppendChild(AppendNode("SellerBankName2", SellerBankName2, xml));
-            agentNode.AppendChild(AppendNode("SellerBankName", SellerBankName, xml));
-            agentNode.AppendChild(AppendNode("SellerNIP", SellerNIP, xml));
-            agentNode.AppendChild(AppendNode("SellerAddress", SellerAddress, xml));
+            dataNode.AppendChild(AppendNode("ToPay", "Do zapłacenia: " + ToPay.ToString("c"), xml));
+            dataNode.AppendChild(AppendNode("PayTotal", PayTotal.ToString("c"), xml));
+            dataNode.AppendChild(AppendNode("PayByWord", "Słownie: " + PayByWord, xml));
+            dataNode.AppendChild(AppendNode("PayType", "Forma płatności: " + PayType, xml));
+            dataNode.AppendChild(AppendNode("PayDate", "Termin płatności: " + PayDate.ToString("dd-MM-yyyy"), xml));
+            dataNode.AppendChild(AppendNode("SellDate", SellDate.ToString("dd-MM-yyyy"), xml));
+            dataNode.AppendChild(AppendNode("CreateDate", CreateDate.ToString("dd-MM-yyyy"), xml));
+            dataNode.AppendChild(AppendNode("CheckNumber", "RACHUNEK NR " + CheckNumber, xml));
+            dataNode.AppendChild(AppendNode("BuyerAddress2", BuyerAddress2, xml));
+            dataNode.AppendChild(AppendNode("BuyerAddress", BuyerAddress, xml));
+            dataNode.AppendChild(AppendNode("BuyerCompany", BuyerCompany, xml));
+            dataNode.AppendChild(AppendNode("BuyerFullName", BuyerFullName, xml));
+            dataNode.AppendChild(AppendNode("SellerAccountNumber", SellerAccountNumber, xml));
+            dataNode.AppendChild(AppendNode("SellerBankName2", SellerBankName2, xml));
+            dataNode.AppendChild(AppendNode("SellerBankName", SellerBankName, xml));
+            dataNode.AppendChild(AppendNode("SellerNIP", SellerNIP, xml));
+            dataNode.AppendChild(AppendNode("SellerAddress", SellerAddress, xml));
 
 
             // Data is appended first, so it always comes before the Policy elements that follow it
             // as siblings under Agent.
-            xmlNode.AppendChild(agentNode);
-            xml.AppendChild(xmlNode);
+            agentNode.AppendChild(dataNode);
+            xml.AppendChild(agentNode);
 
             if (this.Policies != null)
             {
@@ -223,7 +223,7 @@ namespace WeldeLio.AppModules.Customer.Policies
                     policyNode.AppendChild(AppendNode("Number", item.Number, xml));
                     policyNode.AppendChild(AppendNode("Name", item.Name, xml));
 
-                    xmlNode.AppendChild(policyNode);
+                    agentNode.AppendChild(policyNode);
                 }
             }
 
