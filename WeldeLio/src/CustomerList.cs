@@ -900,7 +900,7 @@ namespace WeldeLio
 
               newReportDialog.Close();
               WeldeLio.TelerikReports.BusinessCards2Columns businessCardReport =
-                new WeldeLio.TelerikReports.BusinessCards2Columns(selectedCustomers, (bool)mainAddress, newReportDialog.AddressType);
+                new WeldeLio.TelerikReports.BusinessCards2Columns(selectedCustomers, mainAddress, newReportDialog.AddressType);
               WeldeLio.TelerikReports.TelerikReportShow viewDialog = new WeldeLio.TelerikReports.TelerikReportShow();
 
               viewDialog.Viever.Report = businessCardReport;
@@ -1483,7 +1483,7 @@ namespace WeldeLio
       // after the user has touched the headers, not while ColumnsSet restores them.
       if (e.ToString().EndsWith("MouseEventArgs"))
       {
-        MouseEventArgs me = (MouseEventArgs)(object)e;
+        MouseEventArgs me = (MouseEventArgs)e;
         if (me.Y <= dgvClients.ColumnHeadersHeight)
           if (!ColumnDisplayIndexChangedAssigned)
           {

@@ -201,7 +201,7 @@ namespace WeldeLio
                     smtpServer.SmtpAuthToken = new SmtpAuthToken(Data.Settings.Get("MailLogin"), Data.Settings.Get("MailPassword"));
                     mailMessage.ContentType = "utf-8";
                     mailMessage.HeaderCharSet = Encoding.UTF8;
-                    ((AbstractEmailAttachment)mailMessage.TextPart).CharSet = Encoding.UTF8;
+                    mailMessage.TextPart.CharSet = Encoding.UTF8;
                     if (mailMessage.Send(smtpServer))
                     {
                         MessageBox.Show("Hasło zostało wysłane prawidłowo");

@@ -271,7 +271,7 @@ namespace WeldeLio
                     lvOwnAddress.Items.Add(new ListViewItem(driv.VehOwnerAddress.Split(';')));
 
                 // A Payment of -1 means none was chosen, and the combo keeps its default item.
-                if ((int)driv.Payment != -1)
+                if (driv.Payment != -1)
                     cbPayType.SelectedValue = driv.Payment;
 
                 if (driv.PolicyStartDate != null)

@@ -1196,7 +1196,7 @@ namespace WeldeLio
 
 			// The port shown comes from MailUtil.GetPortNumber, not from the stored MailPort
 			// value. NumericUpDown throws if the value is outside 0..65000.
-			numMailPort.Value = decimal.Parse(MailUtil.GetPortNumber().ToString());
+			numMailPort.Value = MailUtil.GetPortNumber();
 
 		}
 

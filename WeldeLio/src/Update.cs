@@ -80,8 +80,8 @@ namespace WeldeLio
                     }
                     else
                     {
-                        Message("Wystąpił błąd podczas pobierania aplikacji: " + response.ToString(), 1);
-                        Logging.Debug("Błąd pozyskania aktualizacji: " + response.ToString());
+                        Message("Wystąpił błąd podczas pobierania aplikacji: " + response, 1);
+                        Logging.Debug("Błąd pozyskania aktualizacji: " + response);
                         CanClose = true;
                         OnUi(delegate() { progressStatus.Value = 0; });
                     }

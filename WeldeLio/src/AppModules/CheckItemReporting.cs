@@ -53,7 +53,7 @@ namespace WeldeLio.AppModules
             {
                 // Commission is a percentage added on top of the premium, e.g. provi 10 and
                 // paymentHeight 200 gives 20 + 200 = 220.
-                double paypayment = (double)((provi / 100d) * paymentHeight) + paymentHeight;
+                double paypayment = (provi / 100d) * paymentHeight + paymentHeight;
                 rp.ParseCustomer(customer);
 
                 // Payment is due one week after the slip is printed, not after the sell date.
@@ -65,8 +65,7 @@ namespace WeldeLio.AppModules
                 rp.SellDate = date;
                 rp.PayType = "przelew";
 
-                String res = String.Format("Ubezpieczenie finansowe");
-                rp.Policies.Add(new AppModules.Customer.Policies.ReportPolicy(res, policyNumber, paymentHeight, provi, (decimal)paypayment));
+                rp.Policies.Add(new AppModules.Customer.Policies.ReportPolicy("Ubezpieczenie finansowe", policyNumber, paymentHeight, provi, (decimal)paypayment));
 
                 Random r = new Random();
                 string raw;
