@@ -567,10 +567,10 @@ namespace WeldeLio.Data
                 cust = (Customer[])a.ToArray(typeof(Customer));
                 // The array is one longer than the customer list to leave room for the placeholder
                 // at index 0.
-                Customer[] cust_machina = new Customer[cust.Length+1];
-                cust.CopyTo(cust_machina, 1);
-                cust_machina[0] = cust_null;
-                cache["FindAllAndBlank"] = cust_machina;
+                Customer[] allAndBlank = new Customer[cust.Length+1];
+                cust.CopyTo(allAndBlank, 1);
+                allAndBlank[0] = cust_null;
+                cache["FindAllAndBlank"] = allAndBlank;
             }
             return cache["FindAllAndBlank"];
         }

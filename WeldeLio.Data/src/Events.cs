@@ -229,35 +229,35 @@ namespace WeldeLio.Data
 				}
 			}
 			result.Append("<div class=\"title\">Urodziny</div>\n");
-			foreach (item asdf in customerbirth)
+			foreach (item entry in customerbirth)
 			{
-				result.Append("<div class=\"content\">" + string.Format("<a href=\"?{0}/{1}\">", asdf.type, asdf.id) + asdf.nick + "</a></div>\n");
+				result.Append("<div class=\"content\">" + string.Format("<a href=\"?{0}/{1}\">", entry.type, entry.id) + entry.nick + "</a></div>\n");
 			}
 			result.Append("<div class=\"title\">Imieniny</div>\n");
-			foreach (item dddd in customerday)
+			foreach (item entry in customerday)
 			{
-				result.Append("<div class=\"content\">" + string.Format("<a href=\"?{0}/{1}\">", dddd.type, dddd.id) + dddd.nick + "</a></div>\n");
+				result.Append("<div class=\"content\">" + string.Format("<a href=\"?{0}/{1}\">", entry.type, entry.id) + entry.nick + "</a></div>\n");
 			}
 			result.Append("<div class=\"title\">Polisy życie - rocznica zawarcia</div>\n");
-			foreach (item dddd in policies)
+			foreach (item entry in policies)
 			{
 				// Only the day and month are shown; the year is omitted.
-				result.Append("<div class=\"content\">" + string.Format("<a href=\"?{0}/{1}\">", dddd.type, dddd.id) + dddd.nick + " (" + dddd.date.ToString("dd-MM") + ")</a></div>\n");
+				result.Append("<div class=\"content\">" + string.Format("<a href=\"?{0}/{1}\">", entry.type, entry.id) + entry.nick + " (" + entry.date.ToString("dd-MM") + ")</a></div>\n");
 			}
 			result.Append("<div class=\"title\">Polisy komunikacyjne - koniec trwania polisy</div>\n");
-			foreach (item dddd in carinsurancies)
+			foreach (item entry in carinsurancies)
 			{
-				result.Append("<div class=\"content\">" + string.Format("<a href=\"?{0}/{1}\">", dddd.type, dddd.id) + dddd.nick + " (" + dddd.date.ToString("dd-MM") + ")</a></div>\n");
+				result.Append("<div class=\"content\">" + string.Format("<a href=\"?{0}/{1}\">", entry.type, entry.id) + entry.nick + " (" + entry.date.ToString("dd-MM") + ")</a></div>\n");
 			}
 			result.Append("<div class=\"title\">Polisy komunikacyjne - raty</div>\n");
-			foreach (item dddd in ratesinsurancies)
+			foreach (item entry in ratesinsurancies)
 			{
-				result.Append("<div class=\"content\">" + string.Format("<a href=\"?{0}/{1}\">", dddd.type, dddd.id) + dddd.nick + " (" + dddd.date.ToString("dd-MM") + ")</a></div>\n");
+				result.Append("<div class=\"content\">" + string.Format("<a href=\"?{0}/{1}\">", entry.type, entry.id) + entry.nick + " (" + entry.date.ToString("dd-MM") + ")</a></div>\n");
 			}
 			result.Append("<div class=\"title\">Polisy majątkowe - koniec trwania polisy</div>\n");
-			foreach (item dddd in fortuneinsurancies)
+			foreach (item entry in fortuneinsurancies)
 			{
-				result.Append("<div class=\"content\">" + string.Format("<a href=\"?{0}/{1}\">", dddd.type, dddd.id) + dddd.nick + " (" + dddd.date.ToString("dd-MM") + ")</a></div>\n");
+				result.Append("<div class=\"content\">" + string.Format("<a href=\"?{0}/{1}\">", entry.type, entry.id) + entry.nick + " (" + entry.date.ToString("dd-MM") + ")</a></div>\n");
 			}
 			return result.ToString();
 		}
