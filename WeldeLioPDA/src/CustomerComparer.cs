@@ -11,12 +11,9 @@ namespace WeldeLioPDA
         int IComparer<Customer>
             .Compare(Customer x, Customer y)
         {
-            Customer cX = (Customer)x;
-            Customer cY = (Customer)y;
-
             // Ordinal culture rules come from String.CompareTo; a null ListValue side never occurs
             // because ListValue always concatenates.
-            return cX.ListValue.CompareTo(cY.ListValue);
+            return x.ListValue.CompareTo(y.ListValue);
         }
     }
 }

@@ -136,7 +136,7 @@ namespace WeldeLioPDA
             // area.
             int top = lbTitle.Location.Y + lbTitle.Height + 5;
 
-            webBrowser1.Location = new System.Drawing.Point((int)(0), top);
+            webBrowser1.Location = new System.Drawing.Point(0, top);
             webBrowser1.Width = Screen.PrimaryScreen.WorkingArea.Width-5;
             webBrowser1.Height = Screen.PrimaryScreen.WorkingArea.Height-3-top;
         }
@@ -190,7 +190,7 @@ namespace WeldeLioPDA
                             int day = int.Parse(date[2]);
 
                             singleEvent.date = new DateTime(year, month, day);
-                            singleEvent.filename = fileName.ToString();
+                            singleEvent.filename = fileName;
                             eventsList.Add(singleEvent);
                         }
                         catch (FormatException) { }
@@ -209,7 +209,7 @@ namespace WeldeLioPDA
                         customer.firstName = customerTokens[0];
                         customer.lastName = customerTokens[1];
                         customer.pesel = customerTokens[2];
-                        customer.filename = fileName.ToString();
+                        customer.filename = fileName;
                         customersList.Add(customer);
                     }
                 }
@@ -250,10 +250,9 @@ namespace WeldeLioPDA
                 // the bound list.
                 if (cbGoto.SelectedIndex == 0)
                 {
-                    DateTime dateToday = DateTime.Today;
-                    Event selECEvent = (Event)cbClients.SelectedItem;
+                    Event selectedEvent = (Event)cbClients.SelectedItem;
                     webBrowser1.Navigate(new Uri(string.Format("{0}\\data\\{1:D4}-{2:D2}-{3:D2}.htm", Utils.ApplicationPath(),
-                        (selECEvent).date.Year, (selECEvent).date.Month, (selECEvent).date.Day)));
+                        selectedEvent.date.Year, selectedEvent.date.Month, selectedEvent.date.Day)));
                 }
                 else
                 {
