@@ -174,9 +174,7 @@ namespace WeldeLio
         /// <returns></returns>
         private string GetFilename(string path)
         {
-            int start = -1;
-            string temp = path;
-            start = temp.LastIndexOfAny(new char[] { '\\', '/' });
+            int start = path.LastIndexOfAny(new char[] { '\\', '/' });
             if (start != -1)
             {
                 return path.Substring(start + 1);

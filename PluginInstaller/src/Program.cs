@@ -26,14 +26,14 @@ namespace WeldeLio
 
                 try
                 {
-                RegistryKey hklm = Registry.ClassesRoot;
+                RegistryKey classesRoot = Registry.ClassesRoot;
                 // Rejestracja rozszerzenia
-                RegistryKey key = hklm.OpenSubKey(".aup");
+                RegistryKey key = classesRoot.OpenSubKey(".aup");
                 if (key == null)
                 {
-                    key = hklm.CreateSubKey(".aup");
+                    key = classesRoot.CreateSubKey(".aup");
                     key.SetValue("", @"AgentUbezpieczeniowy.Plugin");
-                    RegistryKey rk = hklm.CreateSubKey("AgentUbezpieczeniowy.Plugin");
+                    RegistryKey rk = classesRoot.CreateSubKey("AgentUbezpieczeniowy.Plugin");
                     rk.SetValue("", @"Wtyczka programu AgentUbezpieczeniowy");
                     RegistryKey shellKey = rk.CreateSubKey("shell");
                     RegistryKey openKey = shellKey.CreateSubKey("Open");
