@@ -150,7 +150,7 @@ namespace Possible.Ixnezo.Engine
                     // and the indexed sum insured never grows.
                     switch (param.czestotliwosc)
                     {
-                        case 012:
+                        case 12:
                             h[index] = d[index];
                             break;
                         case 4:
@@ -159,7 +159,7 @@ namespace Possible.Ixnezo.Engine
                         case 2:
                             h[index] = f[index];
                             break;
-                        case 001:
+                        case 1:
                             h[index] = g[index];
                             break;
                         default:
@@ -534,7 +534,7 @@ namespace Possible.Ixnezo.Engine
                     alfabet_da = 0;
                     // A monthly instalment is the monthly amount; the other frequencies divide
                     // it again by the frequency. Any frequency other than 12, 4, 2 or 1 gives zero.
-                    switch ((int)param.czestotliwoscKontoDod)
+                    switch (param.czestotliwoscKontoDod)
                     {
                         case 12:
                             alfabet_da = alfabet_cy[index];
@@ -830,8 +830,8 @@ namespace Possible.Ixnezo.Engine
                     alfabet_ee[index] = 1 - alfabet_p[index]/alfabet_eg[index];
                     // 0.9025 is 0.95 * 0.95, i.e. two successive 5% reductions of the compounded
                     // amount.
-                    alfabet_ei[index] = alfabet_ec[index]*(decimal)0.9025;
-                    alfabet_ej[index] = alfabet_eg[index]*(decimal)0.9025;
+                    alfabet_ei[index] = alfabet_ec[index]*0.9025m;
+                    alfabet_ej[index] = alfabet_eg[index]*0.9025m;
                     if (param.zmianaSumyUbezp_U[yearIndex] != 0)
                         alfabet_eh[index] = 1;
                     else
@@ -901,9 +901,8 @@ namespace Possible.Ixnezo.Engine
                     else
                         alfabet_ff[index] = alfabet_fe[index] + alfabet_ff[index - 1];
 
-                    // The total monthly charges repeat the sum used for alfabet_r, with the fixed
-                    // fee written as a literal 9.9.
-                    alfabet_fg[index] = alfabet_u[index] + (decimal)9.9 + 0 + alfabet_t[index] + alfabet_x[index] + alfabet_v[index];
+                    // The total monthly charges repeat the sum used for alfabet_r.
+                    alfabet_fg[index] = alfabet_u[index] + AN + AO + alfabet_t[index] + alfabet_x[index] + alfabet_v[index];
 
                     if (param.czesciowyWykup_AG[index] > 0)
                         alfabet_fh[index] = 1;
@@ -923,23 +922,23 @@ namespace Possible.Ixnezo.Engine
             // main-account values and the one-off payments made at each year's first month.
             for (int year = 1; year <= param.LataTrwania; ++year)
             {
-                var monthIndex = (year * 12) - 1;
+                var index = (year * 12) - 1;
                 
                 if (param.rodzajSkladki == RodzajSkladki.Regularna)
                 {
-                    result.E[year - 1] = alfabet_n[monthIndex] + alfabet_bq[monthIndex];
-                    result.F[year - 1] = alfabet_p[monthIndex] + alfabet_bq[monthIndex];
-                    result.G[year - 1] = k[monthIndex];
-                    result.H[year - 1] = alfabet_bn[monthIndex];
+                    result.E[year - 1] = alfabet_n[index] + alfabet_bq[index];
+                    result.F[year - 1] = alfabet_p[index] + alfabet_bq[index];
+                    result.G[year - 1] = k[index];
+                    result.H[year - 1] = alfabet_bn[index];
                     result.I[year - 1] = 0;
                 }
                 else
                 {
-                    result.E[year - 1] = alfabet_cl[monthIndex] + alfabet_cm[monthIndex];
-                    result.F[year - 1] = alfabet_ct[monthIndex] + alfabet_cl[monthIndex];
+                    result.E[year - 1] = alfabet_cl[index] + alfabet_cm[index];
+                    result.F[year - 1] = alfabet_ct[index] + alfabet_cl[index];
                     result.H[year - 1] = year > 1 ? result.H[year - 2] + param.wplataDorazna_BH[(year - 1) * 12] : param.wplataDorazna_BH[(year - 1) * 12];
                     result.G[year - 1] = 0;
-                    result.I[year - 1] = alfabet_df[monthIndex];
+                    result.I[year - 1] = alfabet_df[index];
                 }
             }
 
