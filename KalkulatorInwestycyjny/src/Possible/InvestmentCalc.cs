@@ -340,7 +340,7 @@ namespace Possible
             int nper = (periodsPerYear * years) + ((periodsPerYear == 1) ? 0 : months);
             // Converts the yearly percentage into the equivalent compound rate per period, e.g. 4
             // with monthly payments gives 1.04^(1/12) - 1 ≈ 0.003274 per month.
-            yearRefund = ((decimal) Math.Pow(1.0 + (((double) yearRefund) / 100.0), 1.0 / ((double) periodsPerYear))) - 1M;
+            yearRefund = ((decimal) Math.Pow(1.0 + (((double) yearRefund) / 100.0), 1.0 / periodsPerYear)) - 1M;
             if (this.rbCollection.Checked)
             {
                 decimal payment = new decimal(0, 0, 0, false, 1);
@@ -348,13 +348,13 @@ namespace Possible
                 {
                     // The deposit goes in negated and the result is negated back, so the
                     // contribution shows as a positive amount.
-                    payment = -WeldeLio.Finance.PMT(yearRefund, (decimal) nper, -startMoney, stock, 1);
+                    payment = -WeldeLio.Finance.PMT(yearRefund, nper, -startMoney, stock, 1);
                 }
                 else
                 {
                     // With the second account, the starting deposit is scaled by the factor and
                     // the resulting payment divided by it; the target capital is passed unscaled.
-                    payment = -WeldeLio.Finance.PMT(yearRefund, (decimal) nper, -startMoney * new decimal(0x2341, 0, 0, false, 4), stock, 1) / new decimal(0x2341, 0, 0, false, 4);
+                    payment = -WeldeLio.Finance.PMT(yearRefund, nper, -startMoney * new decimal(0x2341, 0, 0, false, 4), stock, 1) / new decimal(0x2341, 0, 0, false, 4);
                 }
                 this.mbCollection.Text = WeldeLio.Finance.Format(payment);
             }
@@ -363,11 +363,11 @@ namespace Possible
                 decimal futureValue = new decimal(0, 0, 0, false, 1);
                 if (!this.cbSecondAccount.Checked)
                 {
-                    futureValue = WeldeLio.Finance.FV(yearRefund, (decimal) nper, collection, startMoney);
+                    futureValue = WeldeLio.Finance.FV(yearRefund, nper, collection, startMoney);
                 }
                 else
                 {
-                    futureValue = WeldeLio.Finance.FV(yearRefund, (decimal) nper, collection * new decimal(0x2341, 0, 0, false, 4), startMoney * new decimal(0x2341, 0, 0, false, 4));
+                    futureValue = WeldeLio.Finance.FV(yearRefund, nper, collection * new decimal(0x2341, 0, 0, false, 4), startMoney * new decimal(0x2341, 0, 0, false, 4));
                 }
                 this.mbStock.Text = WeldeLio.Finance.Format(futureValue);
             }

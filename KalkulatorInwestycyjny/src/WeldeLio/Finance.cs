@@ -6,8 +6,7 @@ namespace WeldeLio
   {
     public static string Format(decimal value) 
     { 
-      var r = string.Format("{0:N}" ,value);
-      return r;
+      return string.Format("{0:N}" ,value);
     }
 
     /// <summary>
