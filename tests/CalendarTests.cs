@@ -133,7 +133,7 @@ namespace WeldeLio.Tests
         [Fact]
         public void ReminderPopsUpForEventDueSoonAndDoneMarksIt()
         {
-            DataCalendar cal = NewEvent(DateTime.Now.AddMinutes(1), 2, "Zadzwonić do klienta"); // the reminder compares only the times of day
+            DataCalendar cal = NewEvent(DateTime.Now.AddMinutes(1), Events.EventTypeRemindId, "Zadzwonić do klienta"); // the reminder compares only the times of day
             Thread reminder = new Thread(Reminder.rThread) { IsBackground = true };
             reminder.SetApartmentState(ApartmentState.STA);
             reminder.Start();

@@ -425,7 +425,7 @@ namespace WeldeLio.Tests
             c.Email = "ewelina@example.com";
             c.Save();
             WeldeLio.Data.Calendar cal = new WeldeLio.Data.Calendar();
-            cal.CustomerId = c.Id; cal.Title = "Spotkanie w sprawie polisy"; cal.EventTypeId = 1;
+            cal.CustomerId = c.Id; cal.Title = "Spotkanie w sprawie polisy"; cal.EventTypeId = Events.EventTypeMeetingId;
             cal.Start = new DateTime(2026, 5, 4, 10, 0, 0); cal.End = cal.Start.AddHours(1);
             cal.Create();
             Mail m = new Mail();

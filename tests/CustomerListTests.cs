@@ -1,4 +1,4 @@
-// Tests of the customer list screen and its prints, reports and the payments window (008 WeldeLio), on the
+// Tests of the customer list screen and its prints, reports and the payments window (WeldeLio), on the
 // shared copy of bin/db/weldelio.db. Screens are hosted in a shown form as the main window hosts them; modal
 // dialogs are handled by a timer that finds them among the open forms, sets them and presses their button.
 using System;
@@ -284,7 +284,7 @@ namespace WeldeLio.Tests
         public void EventsReportIsShownAsHtml()
         {
             WeldeLio.Data.Calendar ev = new WeldeLio.Data.Calendar();
-            ev.Title = "Spotkanie raportowe"; ev.Description = "omówienie polisy"; ev.EventTypeId = 1;
+            ev.Title = "Spotkanie raportowe"; ev.Description = "omówienie polisy"; ev.EventTypeId = Events.EventTypeMeetingId;
             ev.Start = DateTime.Today.AddDays(1).AddHours(9); ev.End = ev.Start.AddHours(1); ev.RepeatDate = ev.Start;
             ev.Create();
             EventReport report = new EventReport();

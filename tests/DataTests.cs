@@ -1,4 +1,4 @@
-// Tests of the data layer (009 WeldeLio.Data over the Castle.ActiveRecord/NHibernate/Nullables stubs) on a copy
+// Tests of the data layer (WeldeLio.Data over the Castle.ActiveRecord/NHibernate/Nullables stubs) on a copy
 // of the built database bin/db/weldelio.db, opened through new WeldeLio.Data.Data(path) as Program does.
 using System;
 using System.IO;
@@ -139,7 +139,7 @@ namespace WeldeLio.Tests
         public void CalendarFindsEventsInRangeRepeatsAndNotDone()
         {
             DateTime day = new DateTime(2030, 5, 6);
-            Calendar once = NewEvent(day.AddHours(9), 0);
+            Calendar once = NewEvent(day.AddHours(9), (int)Calendar.Repeat.None);
             Calendar weekly = NewEvent(day.AddDays(-14).AddHours(12), (int)Calendar.Repeat.EveryWeek);
             Calendar[] found = Calendar.FindBetween(day, day.AddDays(1));
             Assert.Contains(found, x => x.Id == once.Id && x.Start == day.AddHours(9));
