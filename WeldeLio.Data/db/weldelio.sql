@@ -1,5 +1,5 @@
 -- Schema of WeldeLio.Data (db\weldelio.db), in its plainest working form: the tables and columns that the
--- ActiveRecord mappings of 009 and its raw SQL name, keys as mapped. Dates are stored as ISO text
+-- ActiveRecord mappings of WeldeLio.Data and its raw SQL name, keys as mapped. Dates are stored as ISO text
 -- 'yyyy-MM-dd HH:mm:ss'. A column mapped Unique is UNIQUE, except where the program's own rows repeat a value:
 -- Customer.Email and Pesel (saved empty; a same PESEL is saved after a warning), OfeCompany.OfeName, Credit.BankName
 -- and InvestmentFund.InvestmentFundName (one row per customer), InsuranceCompanyDesc, Company.NIP and Regon (saved

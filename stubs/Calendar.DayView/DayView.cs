@@ -1,5 +1,5 @@
 // A small replacement for the "Calendar DayView" control (namespace Calendar), which can't be had:
-// only the members the calendar panel (008 Events.cs) calls. A day/week view: one column per day,
+// only the members the calendar panel (WeldeLio Events.cs) calls. A day/week view: one column per day,
 // half-hour rows under a header of dates, hours on the left and a scroll bar on the right. Each time
 // it is drawn it asks for its appointments through ResolveAppointments. A click selects an
 // appointment (or, through the DrawTool, a time range on an empty slot); dragging an unlocked

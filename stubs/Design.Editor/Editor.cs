@@ -1,5 +1,5 @@
 // A small replacement for the HTML editor control Design.Editor, which can't be had: only the members
-// the mailing body and the mail footer use (008 Mailing.cs, Settings.cs). The HTML is edited as source
+// the mailing body and the mail footer use (WeldeLio Mailing.cs, Settings.cs). The HTML is edited as source
 // text; the tool bar wraps the selected text in bold, italic, underline, paragraph or link tags, and
 // inserts an image from a file as <img src="file:///..."> (the mailing embeds such images).
 using System;

@@ -1,5 +1,5 @@
 // A small replacement for DotNetOpenMail (Mike Bridge), which can't be had: only the members the
-// program calls (008 Mailing.cs, Login.cs, Contact.Designer.cs). The message is built and sent with
+// program calls (WeldeLio Mailing.cs, Login.cs, Contact.Designer.cs). The message is built and sent with
 // System.Net.Mail to the server it is given.
 using System.Collections.Generic;
 using System.IO;

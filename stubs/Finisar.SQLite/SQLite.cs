@@ -1,5 +1,5 @@
 // A small replacement for Finisar.SQLite (SQLite.NET), which can't be had: only the members the
-// product calls (009 Data.cs, 012 UpdateHelper.cs), each handing the work to Mono.Data.Sqlite.
+// product calls (WeldeLio.Data Data.cs, UpdateHelper UpdateHelper.cs), each handing the work to Mono.Data.Sqlite.
 using System.Data;
 using System.Data.Common;
 using System.IO;

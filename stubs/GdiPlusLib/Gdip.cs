@@ -1,5 +1,5 @@
 // A small replacement for GdiPlusLib (NETMaster's "Twain for .NET" sample, in the program's customised
-// form), which can't be had: only the members the scan preview (008 ScanShow.cs) calls. SaveDIB writes
+// form), which can't be had: only the members the scan preview (WeldeLio ScanShow.cs) calls. SaveDIB writes
 // a scanned device-independent bitmap (header, colour table, pixels) to a .bmp file in the temporary
 // folder and returns its path. With the TwainLib stand-in no scan ever reaches it.
 using System;

@@ -1,5 +1,5 @@
 // A plain stand-in for the Skype4COM interop assembly (namespace SKYPE4COMLib), a host program that
-// can't be had here: only the members the program's dialling (008 AppUtils.SkypeCall) calls. Skype is
+// can't be had here: only the members the program's dialling (WeldeLio AppUtils.SkypeCall) calls. Skype is
 // not running and can't be started: Client.Start and PlaceCall throw a COMException saying so.
 using System.Runtime.InteropServices;
 

@@ -1,5 +1,5 @@
 // A small replacement for LumenWorks.Framework.IO.Csv (Fast CSV Reader), which can't be had: only the
-// members the customer import calls (008 CsvImport.cs). Fields split on the given delimiter, double
+// members the customer import calls (WeldeLio CsvImport.cs). Fields split on the given delimiter, double
 // quotes around a field (a doubled quote inside stands for one; a quoted field may span lines),
 // spaces around an unquoted field trimmed, empty lines skipped. The first record fixes the field count.
 using System;

@@ -1,5 +1,5 @@
 // A plain stand-in for the Outlook primary interop assembly, a host program that can't be had here:
-// only the members the contact import (008 AppModules/Settings/OutlookImport/OutlookImport.cs) calls.
+// only the members the contact import (WeldeLio AppModules/Settings/OutlookImport/OutlookImport.cs) calls.
 // Outlook is not installed: new Application() throws the COMException a missing COM class gives
 // (REGDB_E_CLASSNOTREG), with a message saying so, and no folder or contact is ever returned.
 using System;

@@ -1,5 +1,5 @@
 // A plain stand-in for Microsoft ReportViewer (namespace Microsoft.Reporting.WinForms), a report
-// renderer that can't be had: only the members the program calls (008 AppModules/PrintForm.cs,
+// renderer that can't be had: only the members the program calls (WeldeLio AppModules/PrintForm.cs,
 // CheckItemReporting.cs, CustomerList.cs). No RDLC layout is rendered: the viewer says so and shows
 // the report file, its parameters and the rows of its data sources as plain text.
 using System.Collections;

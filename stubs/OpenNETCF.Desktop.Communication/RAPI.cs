@@ -1,5 +1,5 @@
 // A plain stand-in for OpenNETCF.Desktop.Communication (RAPI over ActiveSync), a device link that
-// can't be had here: only the members the Pocket PC sync (008 SynchronizationPocketPC.cs) calls.
+// can't be had here: only the members the Pocket PC sync (WeldeLio SynchronizationPocketPC.cs) calls.
 // There is no ActiveSync and no device: Connect throws saying so, DevicePresent and Connected stay
 // false, and every device file call throws.
 using System;

@@ -1,5 +1,5 @@
 // A small replacement for RSS.NET (namespace Rss), which can't be had: only the members the news
-// panel calls (008 News.cs). RssFeed.Read loads an RSS 0.91-2.0 feed (a file or URL) with System.Xml:
+// panel calls (WeldeLio News.cs). RssFeed.Read loads an RSS 0.91-2.0 feed (a file or URL) with System.Xml:
 // its channels, their items, and each item's title, description and categories.
 using System.Collections.ObjectModel;
 using System.Xml;

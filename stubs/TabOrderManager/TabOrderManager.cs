@@ -1,5 +1,5 @@
 // A small replacement for Scott McMaster's TabOrderManager (namespace SMcMaster), which can't be had:
-// only the members the data-entry forms call (008 CustomerData.cs, NewAddress.cs, NewFund.cs ...).
+// only the members the data-entry forms call (WeldeLio CustomerData.cs, NewAddress.cs, NewFund.cs ...).
 // It sets the TabIndex of a container's controls by their position on screen, container by container.
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -1,6 +1,6 @@
 // A plain stand-in for the Telerik Reporting WinForms viewer, a report renderer that can't be had:
 // only the members the program's report window (WeldeLio.TelerikReports.TelerikReportShow, used by
-// 008 CustomerList.cs and Program.cs) calls. No report layout is rendered: the viewer says so and
+// WeldeLio CustomerList.cs and Program.cs) calls. No report layout is rendered: the viewer says so and
 // shows the report's name and the rows of its data as plain text.
 using System.Collections;
 using System.Data;

@@ -1,5 +1,5 @@
 // A plain stand-in for TwainLib (NETMaster's "Twain for .NET"), a scanner interface that can't be had
-// here: only the members the attachments window (008 Attachments.cs) calls. There is no TWAIN source
+// here: only the members the attachments window (WeldeLio Attachments.cs) calls. There is no TWAIN source
 // manager, so choosing a source or starting a scan tells the user that no scanner is available; no
 // message is ever a TWAIN message and no picture is ever transferred.
 using System;
