@@ -352,6 +352,10 @@ namespace WeldeLio.Tests
             {
                 if (!(f is AppModules.Contact.Contactform)) return;
                 Contact contact = (Contact)Get(f, "contact");
+                // a topic typed in, not picked from the list
+                System.Windows.Forms.ComboBox topics = (System.Windows.Forms.ComboBox)Get(contact, "topicsList");
+                topics.SelectedIndex = -1;
+                topics.Text = "Licencja na drugi komputer";
                 ((System.Windows.Forms.RichTextBox)Get(contact, "messageBody")).Text = "Brakuje wydruku polis";
                 contact.AddAttachment(file);
                 Call(contact, "sendMessage_Click", null, EventArgs.Empty);
@@ -359,31 +363,10 @@ namespace WeldeLio.Tests
 
             string mail = smtp.Messages.Single();
             Assert.Contains("Brakuje wydruku polis", mail);
+            Assert.Contains("Temat: Licencja na drugi komputer", mail);
             Assert.Contains(Path.GetFileName(file), mail);
             Assert.Contains("jan.agent@localhost", mail);
             Assert.Contains("agent tajne", mail);
-            Assert.Equal("Uwaga została wysłana, dziękujemy", shown.Single());
-        }
-
-        [Fact]
-        public void RemarkWithATypedTopicIsSent()
-        {
-            Data.Settings.Set("ForeName", "Jan");
-            Data.Settings.Set("LastName", "Agent");
-            Data.Settings.Set("Email", "jan.agent@localhost");
-            Answering(f =>
-            {
-                if (!(f is AppModules.Contact.Contactform)) return;
-                Contact contact = (Contact)Get(f, "contact");
-                System.Windows.Forms.ComboBox topics = (System.Windows.Forms.ComboBox)Get(contact, "topicsList");
-                topics.SelectedIndex = -1;
-                topics.Text = "Licencja na drugi komputer";
-                ((System.Windows.Forms.RichTextBox)Get(contact, "messageBody")).Text = "Pytanie o licencje";
-                Call(contact, "sendMessage_Click", null, EventArgs.Empty);
-                f.Close();
-            }, () => new AppModules.Contact.Contactform().ShowDialog());
-
-            Assert.Contains("Temat: Licencja na drugi komputer", smtp.Messages.Single());
             Assert.Equal("Uwaga została wysłana, dziękujemy", shown.Single());
         }
 

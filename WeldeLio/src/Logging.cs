@@ -58,13 +58,7 @@ namespace WeldeLio
       public static void Fatal( string comment, Exception ex )
       {
          string logstring = "ERROR  - Comment: " + comment + ", Exception: "+AppUtils.GetExceptionString( ex );
-         if (LogType.Fatal >= WhatToLog && _sw != null)
-            try
-            {
-               _sw.WriteLine(Prefix[(int)LogType.Fatal] + logstring);
-               _sw.Flush();
-            }
-            catch { }
+         Fatal(logstring);
          AppUtils.LogErrorToWebservice(logstring);
       }
       public static void Fatal(string line)

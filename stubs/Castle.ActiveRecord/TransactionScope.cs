@@ -1,6 +1,6 @@
 // A small replacement for Castle ActiveRecord 1.0's TransactionScope: while it is open, every ActiveRecord call
 // of this thread runs in its one NHibernate 5 session and transaction, which Dispose commits after VoteCommit
-// (or when made with OnDispose.Commit) and otherwise rolls back.
+// and otherwise rolls back.
 using System;
 using NHibernate;
 
@@ -8,7 +8,6 @@ namespace Castle.ActiveRecord
 {
     public enum OnDispose
     {
-        Commit,
         Rollback
     }
 
@@ -20,7 +19,6 @@ namespace Castle.ActiveRecord
 
         public TransactionScope(OnDispose onDispose)
         {
-            commit = onDispose == OnDispose.Commit;
             Current = ActiveRecordStarter.OpenSession();
             transaction = Current.BeginTransaction();
         }

@@ -1000,8 +1000,6 @@ namespace WeldeLio.AppModules.Customer
 
         private static string CategoryName(int categoryId)
         {
-            if (categoryId == -1)
-                return null;
             Categories category = Categories.Find(categoryId);
             return category != null ? category.Name : null;
         }
