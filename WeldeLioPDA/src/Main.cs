@@ -165,6 +165,9 @@ namespace WeldeLioPDA
             eventsList.Clear();
             
             string[] files = System.IO.Directory.GetFiles(Utils.ApplicationPath() + @"\data\", "*.htm");
+            // In name order, which for the day pages is date order (Windows lists them so; other
+            // file systems need not).
+            Array.Sort(files);
             foreach (string file in files)
             {
                 int fileNameIndex = file.LastIndexOfAny(new char[] { '\\', '/' });
