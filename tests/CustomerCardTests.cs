@@ -407,15 +407,53 @@ namespace WeldeLio.Tests
         public void AttachmentFileIsAdded()
         {
             Customer c = Person("Anna", "Zalacznikowa", "62020212345");
-            string src = Path.Combine(Path.GetTempPath(), "umowa-" + c.Id + ".txt");
+            string src = Path.Combine(Path.GetTempPath(), "umowa-" + c.Id + ".txt"), annex = Path.Combine(Path.GetTempPath(), "aneks-" + c.Id + ".txt");
             File.WriteAllText(src, "umowa");
+            File.WriteAllText(annex, "aneks");
+            string folder = Path.Combine(Application.StartupPath, "attachments", c.Id.ToString());
+            if (Directory.Exists(folder)) Directory.Delete(folder, true); // left by an earlier run's customer of this id
             CustomerData card = Open(c.Id);
-            When("Attachments", f => { Press(f, "btNew"); f.Close(); });
+            int shownAfterDelete = -1;
+            When("Attachments", f =>
+            {
+                ListView files = Get<ListView>(f, "lvFiles");
+                Func<string, ListViewItem> item = text => files.Items.Cast<ListViewItem>().Single(i => i.Text == text);
+                Press(f, "btNew");
+                // with a file selected, the next file chosen is added beside it
+                files.Items[0].Selected = true;
+                Press(f, "btNew");
+                // in a folder, the folder stays shown after a file is deleted
+                Call(f, "tsmiNewFolder_Click");
+                item("[[ Polisy ]]").Selected = true;
+                Call(f, "lvFiles_DoubleClick");
+                Press(f, "btNew");
+                files.Items[0].Selected = true;
+                Call(f, "tsmiDelete_Click");
+                shownAfterDelete = files.Items.Count;
+                Press(f, "btUp");
+                // a folder dragged onto a folder that already holds one of its name stays where it is
+                Call(f, "tsmiNewFolder_Click");
+                Directory.CreateDirectory(Path.Combine(folder, "Archiwum", "Polisy"));
+                Rectangle from = item("[[ Polisy ]]").Bounds, to = item("[[ Archiwum ]]").Bounds;
+                Call(f, "lvFiles_MouseDown", files, new MouseEventArgs(MouseButtons.Left, 1, from.X + 5, from.Y + 5, 0));
+                Call(f, "lvFiles_MouseUp", files, new MouseEventArgs(MouseButtons.Left, 1, to.X + 5, to.Y + 5, 0));
+                f.Close();
+            });
             When("AddFile", Fill("tbFile", src, "tbTitle", "Umowa", "btOk"));
+            When("AddFile", Fill("tbFile", annex, "tbTitle", "Aneks", "btOk"));
+            When("AttachmentFolderName", Fill("tbNameFolder", "Polisy", "button1"));
+            When("AddFile", Fill("tbFile", annex, "tbTitle", "Aneks do polisy", "btOk"));
+            Answer(DialogResult.Yes);
+            When("AttachmentFolderName", Fill("tbNameFolder", "Archiwum", "button1"));
+            Answer(DialogResult.OK);
             Press(card, "btTopFiles");
-            Files file = Files.FindAll().Single(x => x.CustomerId == c.Id);
-            Assert.Equal("Umowa", file.Title);
-            Assert.True(File.Exists(Path.Combine(Application.StartupPath, "attachments", c.Id.ToString(), file.Filename)));
+            Files[] saved = Files.FindAll().Where(x => x.CustomerId == c.Id).ToArray();
+            Assert.Equal(new[] { "", "", "Aneks", "Umowa" }, saved.Select(x => x.Title).OrderBy(x => x));
+            Assert.True(File.Exists(Path.Combine(folder, Path.GetFileName(src))));
+            Assert.True(File.Exists(Path.Combine(folder, Path.GetFileName(annex))));
+            Assert.Equal(0, shownAfterDelete);
+            Assert.Equal(-1, saved.Single(x => x.Filename == "Polisy").ParentFolderId);
+            Assert.True(Directory.Exists(Path.Combine(folder, "Polisy")));
         }
 
         [Fact]

@@ -153,7 +153,7 @@ namespace WeldeLio
                         file.IsFolder = false;
                         file.ParentFolderId = currentFolder.Peek();
 
-                        if (editIndex != -1)
+                        if (fileNamePath.Length == 0)
                         {
                             file.Id = files[editIndex].Id;
                             file.Filename = files[editIndex].Filename;
@@ -220,12 +220,11 @@ namespace WeldeLio
 
         private void InternalMoveDirectory(string sourceDirPath, string descDirPath, Files srcDir, Files destDir)
         {
-            srcDir.ParentFolderId = destDir.Id;
-            srcDir.Save();
-
             try
             {
                 Directory.Move(sourceDirPath, descDirPath);
+                srcDir.ParentFolderId = destDir.Id;
+                srcDir.Save();
             }
             catch { }
         }
@@ -351,7 +350,7 @@ namespace WeldeLio
                 if (MessageBox.Show(WeldeLio.Properties.Resources.AttachmentsDeleteConfirmation,
                   "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    string directoryPath = Application.StartupPath + "\\attachments\\" + UserId.ToString();
+                    string directoryPath = Application.StartupPath + "\\attachments\\" + UserId.ToString() + WeldeLio.Data.Files.BuildDirectoryPath(currentFolder.Peek());
 
                     if (Directory.Exists(directoryPath))
                     {
@@ -372,7 +371,7 @@ namespace WeldeLio
                     }
 
                     files[editIndex].Delete();
-                    LoadAttachments(-1);
+                    LoadAttachments(currentFolder.Peek());
                 }
             }
         }
@@ -385,7 +384,7 @@ namespace WeldeLio
                   "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     files[attachmentsIndex].Delete();
-                    LoadAttachments(-1);
+                    LoadAttachments(currentFolder.Peek());
                 }
             }
         }
@@ -503,7 +502,7 @@ namespace WeldeLio
                             IntPtr img = (IntPtr)pics[j];
                             ScanShow window = new ScanShow(img, UserId, currentFolder.Peek());
                             window.ShowDialog();
-                            LoadAttachments(-1);
+                            LoadAttachments(currentFolder.Peek());
                         }
                         break;
                     }
@@ -687,8 +686,7 @@ namespace WeldeLio
                         src = dnd;
                         dest = item;
 
-                        Thread t = new Thread(new ThreadStart(DragNDropMove));
-                        t.Start();
+                        DragNDropMove();
 
                         dnd = null;
                         item = null;
