@@ -225,6 +225,26 @@ namespace WeldeLio.Tests
         }
 
         [Fact]
+        public void AddressAndPropertyPolicyFormsGivenNoCustomerSaveTheNewCustomerFirst()
+        {
+            CustomerData card = Open(-1);
+            Get<Control>(Get<Control>(card, "cdp"), "tbLastname").Text = "Bezkartowy";
+            NewAddress address = new NewAddress(card, null);
+            address.Show();
+            Get<Control>(address, "tbStreet").Text = "Krótka 1";
+            Answer(DialogResult.Yes);
+            Press(address, "btAddressSave");
+            Assert.Equal("Krótka 1", Address.FindByCustomer(card.UserId).Single().Street);
+
+            NewFortune policy = new NewFortune(card, null);
+            policy.Show();
+            Get<Control>(policy, "tbPolicyNumber").Text = "M/NOWY/1";
+            Answer(DialogResult.Yes);
+            Call(policy, "btPolicySave_Click");
+            Assert.Equal(card.UserId, FortuneInsurance.FindByNumber("M/NOWY/1").CustomerId);
+        }
+
+        [Fact]
         public void PostCodeFillsTheCityOnlyWhenEveryDigitIsTypedAndKnown()
         {
             Customer c = Person("Paweł", "Pocztowy", "71040412345");

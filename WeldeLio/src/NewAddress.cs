@@ -241,6 +241,7 @@ namespace WeldeLio
                 if (MessageBox.Show(Properties.Resources.CustomerDataSaveFirstConfirmation, "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     customerData.SaveCustomerData();
+                    this.customer = Customer.Find(customerData.UserId);
                     this.SaveAddress();
                     this.Close();
                 }

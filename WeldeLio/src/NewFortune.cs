@@ -174,6 +174,7 @@ namespace WeldeLio
                     "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes))
                 {
                     customerData.SaveCustomerData();
+                    customer = Customer.Find(customerData.UserId);
                 }
 
                 FortuneInsurance policy = new FortuneInsurance();
