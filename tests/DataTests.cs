@@ -145,6 +145,12 @@ namespace WeldeLio.Tests
             Assert.Contains(found, x => x.Id == once.Id && x.Start == day.AddHours(9));
             Assert.Contains(found, x => x.Id == weekly.Id && x.Start == day.AddHours(12));
             Assert.Equal(day.AddDays(-14).AddHours(12), Calendar.Find(weekly.Id).Start);
+            // a series whose first occurrence is in the range, at its very start too, is listed once, at its own time
+            Calendar daily = NewEvent(day.AddHours(15), (int)Calendar.Repeat.EveryDay);
+            Calendar midnight = NewEvent(day, (int)Calendar.Repeat.EveryWeek);
+            found = Calendar.FindByDay(day);
+            Assert.Equal(day.AddHours(15), Assert.Single(found, x => x.Id == daily.Id).Start);
+            Assert.Equal(day, Assert.Single(found, x => x.Id == midnight.Id).Start);
 
             Assert.Contains(Calendar.FindNotDone(day.AddDays(1)), x => x.Id == once.Id);
             once.Reported = 1; once.Save();

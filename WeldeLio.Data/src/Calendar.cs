@@ -253,11 +253,11 @@ namespace WeldeLio.Data
 		/// <summary>
 		/// Overlap test between an event and a range. Example: an event from 9:00 to 11:00 against
 		/// a range from 10:00 to 12:00 is true through the second clause, because it starts before
-		/// the range and ends inside it.
+		/// the range and ends inside it. An event starting at the range's start is inside it.
 		/// </summary>
 		public static bool CheckIfInRange(DateTime startTime, DateTime endTime,DateTime startRange,DateTime endRange)
 		{
-			if ((startTime > startRange && startTime <= endRange) || (startTime < startRange && endTime > startRange) ||
+			if ((startTime >= startRange && startTime <= endRange) || (startTime < startRange && endTime > startRange) ||
 				(startTime <= endRange && endTime >= endRange) || (startTime <= startRange && endTime >= endRange))
 				return true;
 			return false;
@@ -293,7 +293,9 @@ namespace WeldeLio.Data
 					count = -1;
 				else
 					count = c.RepeatCount;
-				if (CheckIfInRange(c.Start, c.End, start, end))
+				// The loop's first pass lists the first occurrence; a series with no repetitions
+				// (count 0) is listed here, as it is.
+				if (count == 0 && CheckIfInRange(c.Start, c.End, start, end))
 					list.Add(c);
 				// Each pass moves the loaded object's Start and End forward by one period.
 				// Example: weekly from Jan 1 with a range of Jan 10 to 20 steps Jan 1, 8, 15 and
