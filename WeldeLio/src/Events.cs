@@ -476,13 +476,14 @@ namespace WeldeLio
                 // These three lists must already be built for the current range, so
                 // LoadAppointments has to run after the other three loaders. If it ran first, it
                 // would append the previous range's entries, or null on first use. AddRange(null)
-                // throws into the empty catch below.
+                // throws into the catch below, which logs it.
                 this.m_Appointments.AddRange(this.Appointments);
                 this.m_Appointments.AddRange(this.policyAnniversaryAppointments);
                 this.m_Appointments.AddRange(this.checksAppointments);
             }
-            catch
+            catch (Exception exception)
             {
+                Logging.Error("Error loading appointments", exception);
             }
         }
 
