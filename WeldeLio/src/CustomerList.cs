@@ -1075,7 +1075,9 @@ namespace WeldeLio
       
       for (int i = 0; i < dgvClients.Columns.Count; i++)
       {
-        dgvClients.Columns[i].Visible = false;
+        int index = list.Items.IndexOf(dgvClients.Columns[i].HeaderText);
+        if (index != -1)
+          dgvClients.Columns[i].Visible = list.GetItemChecked(index);
       }
       ColumnsSave("CustomerListColumns", dgvClients);
     }
