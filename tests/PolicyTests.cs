@@ -342,6 +342,22 @@ namespace WeldeLio.Tests
         }
 
         [Fact]
+        public void CollectionTypeListStartsOnANewEntryAndRenamesTheChosenOne()
+        {
+            int count = CollectionType.FindAll().Length;
+            CustomerCollectionTypeList f = Shown(new CustomerCollectionTypeList());
+            Assert.Equal("", Get<Control>(f, "tbCollection").Text);
+            Set(f, "tbCollection", "Dwumiesięczna");
+            Press(f, "btSave");
+            Pick(f, "listCollection", "Dwumiesięczna");
+            Set(f, "tbCollection", "Co dwa miesiące");
+            Press(f, "btSave");
+            Assert.Equal(count + 1, CollectionType.FindAll().Length);
+            Assert.Single(CollectionType.FindAll(), x => x.Name == "Co dwa miesiące");
+            f.Dispose();
+        }
+
+        [Fact]
         public void FundShareMustFitWhatTheOtherFundsLeave()
         {
             Funds fund = new Funds(); fund.Name = "Fundusz obligacji"; fund.Create();

@@ -28,6 +28,9 @@ namespace WeldeLio
             type = WeldeLio.Data.CollectionType.FindAll();
             listCollection.DataSource = type;
             listCollection.DisplayMember = "Name";
+            // Binding selects the first row; the form starts on a new entry.
+            listCollection.SelectedIndex = -1;
+            tbCollection.Text = "";
             Index = -2;
         }
 
