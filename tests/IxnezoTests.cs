@@ -1,3 +1,4 @@
+using System;
 using System.Reflection;
 using Possible.Ixnezo.Engine;
 using Possible.Ixnezo.Enums;
@@ -60,6 +61,12 @@ namespace WeldeLio.Tests
             p.wysSkladkiRegularnej = 100; p.czestotliwoscKontoDod = 12;
             // twelve monthly instalments of 100
             Assert.Equal(101200m, new Core().Start(p).I[0]);
+            // the additional account grows at its own rate (2% a year), not at the regular account's (none here)
+            p = Policy(RodzajSkladki.Regularna, 500, 1);
+            p.wysSkladkiRegularnej = 100; p.czestotliwoscKontoDod = 12; p.zyskRocznyKontDod = 0.02;
+            decimal month = (decimal)Math.Pow(1.02, 1.0 / 12), additional = 0;
+            for (int i = 0; i < 12; i++) additional = (additional + 100) * month;
+            Assert.Equal(5880.60m + additional, new Core().Start(p).E[0]);
         }
     }
 }

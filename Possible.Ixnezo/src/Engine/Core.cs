@@ -413,8 +413,8 @@ namespace Possible.Ixnezo.Engine
                     var index = monthIndex + yearIndex*12;
                     alfabet_bu += param.wplataDorazna_BH[index];
                     // alfabet_bl is always 1 and alfabet_bm is never assigned, so it stays zero.
-                    // The final alfabet_bp therefore equals the regular account's growth factor
-                    // alfabet_q, whatever was assigned to it earlier.
+                    // The final alfabet_bp therefore keeps the additional account's own growth
+                    // factor assigned below.
                     alfabet_bl[index] = 1;
                     if (yearIndex == 0)
                     {
@@ -441,7 +441,7 @@ namespace Possible.Ixnezo.Engine
                             alfabet_bp[index] = alfabet_bp[index - 1];
                         }
                     }
-                    alfabet_bp[index] = (alfabet_bl[index] - alfabet_bm[index])*alfabet_q[index];
+                    alfabet_bp[index] = (alfabet_bl[index] - alfabet_bm[index])*alfabet_bp[index];
 
                     // alfabet_bs is the additional-account balance before growth. An existing
                     // policy starts from wartoscDodatkowa, and a new one from zero. Later months
@@ -463,8 +463,8 @@ namespace Possible.Ixnezo.Engine
                     }
                     alfabet_br[index] = 0;
                     // alfabet_br is always zero, so alfabet_bq is simply the balance times this
-                    // month's growth factor.
-                    alfabet_bq[index] = (alfabet_bs[index] - alfabet_br[index])*alfabet_q[index];
+                    // month's growth factor of the additional account.
+                    alfabet_bq[index] = (alfabet_bs[index] - alfabet_br[index])*alfabet_bp[index];
                     // At the year's last month, the yearly total is the one-off payments plus the
                     // first instalment of that year times the payment frequency.
                     if (monthIndex == 11)
