@@ -10,7 +10,7 @@ namespace WeldeLio.Data
 {
     /// <summary>
     /// Starts ActiveRecord and keeps one shared raw SQLite connection for hand-written queries.
-    /// Both use the file passed to the constructor.
+    /// Both use the database passed to the constructor, or the one its XML configuration names.
     /// </summary>
     public class Data
     {
@@ -24,15 +24,19 @@ namespace WeldeLio.Data
             if (!System.IO.File.Exists(filename))
                 throw new System.IO.FileNotFoundException(String.Format("No database or configuration file '{0}' not found!", filename));
 
-            // Stored before the xml branch. InitSQLiteDB builds its connection string from this
-            // path.
+            // InitSQLiteDB builds its connection string from this path.
             dbFile = filename;
 
             // A name ending in "xml" (case-sensitive) takes the whole configuration from that
-            // file. The return then skips the in-place settings and the log4net setup.
+            // file, and the raw connection opens the database its connection string names. The
+            // return then skips the in-place settings and the log4net setup.
             if (filename.EndsWith("xml"))
             {
-                ActiveRecordStarter.Initialize(new XmlConfigurationSource(filename), prepareTypes());
+                XmlConfigurationSource source = new XmlConfigurationSource(filename);
+                System.Data.Common.DbConnectionStringBuilder connection = new System.Data.Common.DbConnectionStringBuilder();
+                connection.ConnectionString = (string)source.GetConfiguration(typeof(ActiveRecordBase))["hibernate.connection.connection_string"];
+                dbFile = (string)connection["Data Source"];
+                ActiveRecordStarter.Initialize(source, prepareTypes());
                 return;
             }
 
