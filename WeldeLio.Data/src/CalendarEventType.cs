@@ -129,11 +129,11 @@ namespace WeldeLio.Data
 		}
 
 		/// <summary>
-		/// The Id is read from the state dictionary, so it must hold an "Id" entry.
+		/// The record's own Id is used; the state handed to the hook holds the mapped properties.
 		/// </summary>
 		protected override void BeforeDelete(IDictionary adapter)
 		{
-			int id = int.Parse(adapter["Id"].ToString());
+			int id = Id;
 			Calendar[] cc = Calendar.FindByEventType(id);
 			// Throwing here stops the delete of a type that calendar entries still use.
 			if (cc != null && cc.Length > 0) throw new System.InvalidOperationException("Event type is still used by calendar entries.");

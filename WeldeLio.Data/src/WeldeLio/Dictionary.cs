@@ -57,12 +57,12 @@ namespace WeldeLio
                 return _paytypename;
             }
             /// <summary>
-            /// Reads the Id from the state handed to the delete hook before continuing with the
-            /// base handling.
+            /// Reads the record's Id (the state handed to the hook holds the mapped properties)
+            /// before continuing with the base handling.
             /// </summary>
             protected override void BeforeDelete(System.Collections.IDictionary adapter)
             {
-                int id = int.Parse(adapter["Id"].ToString());
+                int id = Id;
                 base.BeforeDelete(adapter);
             }
         }
