@@ -21,10 +21,10 @@ namespace WeldeLio.Data
 		}
 
 		/// <summary>
-		/// The key is the fund id alone, so a table can hold only one row per fund. CustomerId
-		/// plays no part in identity.
+		/// The key is the fund id alone, as set by the caller, so a table can hold only one row
+		/// per fund. CustomerId plays no part in identity.
 		/// </summary>
-		[PrimaryKey(PrimaryKeyType.Native, "InvestmentFundId")]
+		[PrimaryKey(PrimaryKeyType.Assigned, "InvestmentFundId")]
 		public int InvestmentFundId
 		{
 			get { return _investmentfundid; }
