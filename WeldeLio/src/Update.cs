@@ -67,7 +67,7 @@ namespace WeldeLio
                         client = new WebClient();
                         client.DownloadProgressChanged += new DownloadProgressChangedEventHandler(client_DownloadProgressChanged);
                         client.DownloadFileCompleted += new AsyncCompletedEventHandler(client_DownloadFileCompleted);
-                        string UPDATE_URL = "http://ws.updates.example/";
+                        string UPDATE_URL = "https://ws.updates.example/";
                         //wolanie pliku przez http
                         string overriddenUri = Data.Settings.Get("UpdateURL");
                         if (overriddenUri != "")
