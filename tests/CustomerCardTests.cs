@@ -225,7 +225,7 @@ namespace WeldeLio.Tests
         }
 
         [Fact]
-        public void AddressAndPropertyPolicyFormsGivenNoCustomerSaveTheNewCustomerFirst()
+        public void AddressAndPolicyFormsGivenNoCustomerSaveTheNewCustomerFirst()
         {
             CustomerData card = Open(-1);
             Get<Control>(Get<Control>(card, "cdp"), "tbLastname").Text = "Bezkartowy";
@@ -242,6 +242,13 @@ namespace WeldeLio.Tests
             Answer(DialogResult.Yes);
             Call(policy, "btPolicySave_Click");
             Assert.Equal(card.UserId, FortuneInsurance.FindByNumber("M/NOWY/1").CustomerId);
+
+            NewDrivingPolicy motor = new NewDrivingPolicy(card, null);
+            motor.Show();
+            Get<Control>(motor, "tbPolicyNumber").Text = "K/NOWY/1";
+            Answer(DialogResult.Yes);
+            Call(motor, "btPolicySave_Click");
+            Assert.Equal(card.UserId, DrivingInsurance.FindByPolicyNumber("K/NOWY/1").CustomerId);
         }
 
         [Fact]

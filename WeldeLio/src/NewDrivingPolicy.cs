@@ -319,7 +319,10 @@ namespace WeldeLio
                 if (customer == null)
                 {
                     if (MessageBox.Show(Properties.Resources.CustomerDataSaveFirstConfirmation, "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                    {
                         customerData.SaveCustomerData();
+                        customer = Customer.Find(customerData.UserId);
+                    }
                 }               
                 
                 
