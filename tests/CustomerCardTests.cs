@@ -236,19 +236,17 @@ namespace WeldeLio.Tests
             Press(address, "btAddressSave");
             Assert.Equal("Krótka 1", Address.FindByCustomer(card.UserId).Single().Street);
 
-            NewFortune policy = new NewFortune(card, null);
-            policy.Show();
-            Get<Control>(policy, "tbPolicyNumber").Text = "M/NOWY/1";
-            Answer(DialogResult.Yes);
-            Call(policy, "btPolicySave_Click");
-            Assert.Equal(card.UserId, FortuneInsurance.FindByNumber("M/NOWY/1").CustomerId);
-
+            NewFortune property = new NewFortune(card, null);
             NewDrivingPolicy motor = new NewDrivingPolicy(card, null);
-            motor.Show();
-            Get<Control>(motor, "tbPolicyNumber").Text = "K/NOWY/1";
-            Answer(DialogResult.Yes);
-            Call(motor, "btPolicySave_Click");
-            Assert.Equal(card.UserId, DrivingInsurance.FindByPolicyNumber("K/NOWY/1").CustomerId);
+            foreach (Form policy in new Form[] { property, motor })
+            {
+                policy.Show();
+                Get<Control>(policy, "tbPolicyNumber").Text = "NOWY/" + policy.Name;
+                Answer(DialogResult.Yes);
+                Call(policy, "btPolicySave_Click");
+            }
+            Assert.Equal(card.UserId, FortuneInsurance.FindByNumber("NOWY/" + property.Name).CustomerId);
+            Assert.Equal(card.UserId, DrivingInsurance.FindByPolicyNumber("NOWY/" + motor.Name).CustomerId);
         }
 
         [Fact]
