@@ -4,7 +4,8 @@
 -- Customer.Email and Pesel (saved empty; a same PESEL is saved after a warning), OfeCompany.OfeName, Credit.BankName
 -- and InvestmentFund.InvestmentFundName (one row per customer), InsuranceCompanyDesc, Company.NIP and Regon (saved
 -- empty). CustomerList and ContractList are read-only views. The build makes bin/db/weldelio.db from this file with
--- sqlite3 when it is missing or older than this file.
+-- sqlite3 when it is missing or older than this file. Columns mapped to double are DOUBLE: Mono.Data.Sqlite reads a
+-- column declared REAL as single precision, which loses the cents of large amounts.
 
 CREATE TABLE Address (AddressId INTEGER PRIMARY KEY, Street TEXT, State TEXT, City TEXT, ZipCode TEXT, Description TEXT, CustomerId INTEGER, AddressTypeId INTEGER);
 CREATE TABLE AddressType (AddressTypeId INTEGER PRIMARY KEY, AddressTypeName TEXT);
@@ -14,17 +15,17 @@ CREATE TABLE CarModels (Id INTEGER PRIMARY KEY, Name TEXT, CarNameId INTEGER);
 CREATE TABLE CarName (CarNameId INTEGER PRIMARY KEY, CarNameName TEXT);
 CREATE TABLE CarType (CarTypeId INTEGER PRIMARY KEY, CarTypeName TEXT);
 CREATE TABLE Categories (CategoryId INTEGER PRIMARY KEY, CategoryName TEXT UNIQUE, ColorR INTEGER, ColorG INTEGER, ColorB INTEGER, Visible INTEGER);
-CREATE TABLE CheckInstallments (Id INTEGER PRIMARY KEY, CheckId INTEGER, IndexNum INTEGER, Height REAL, PayDate DATETIME, MadeDate DATETIME, Paid BOOLEAN);
+CREATE TABLE CheckInstallments (Id INTEGER PRIMARY KEY, CheckId INTEGER, IndexNum INTEGER, Height DOUBLE, PayDate DATETIME, MadeDate DATETIME, Paid BOOLEAN);
 CREATE TABLE Checks (CheckId INTEGER PRIMARY KEY, CheckInsuranceTypeId INTEGER, "Count" INTEGER);
 CREATE TABLE CollectionType (CollectionTypeId INTEGER PRIMARY KEY, CollectionTypeName TEXT UNIQUE);
 CREATE TABLE Contract (ContractId INTEGER PRIMARY KEY, ContractDictionaryId INTEGER, PolicyNumber TEXT, StartDate DATETIME, ContractTotal REAL, Payment REAL);
-CREATE TABLE Credit (CreditId INTEGER PRIMARY KEY, BankName TEXT, CustomerId INTEGER, CreditValue REAL, InterestValue REAL, Currency TEXT, Description TEXT);
+CREATE TABLE Credit (CreditId INTEGER PRIMARY KEY, BankName TEXT, CustomerId INTEGER, CreditValue DOUBLE, InterestValue REAL, Currency TEXT, Description TEXT);
 CREATE TABLE Currencies (Id INTEGER PRIMARY KEY, Name TEXT);
 CREATE TABLE Customer (CustomerId INTEGER PRIMARY KEY, FirstName TEXT, LastName TEXT, Surname TEXT, Other TEXT, CompanyName TEXT, IsCompany BOOLEAN, BirthDate DATETIME, AddressId INTEGER, MainAddressId INTEGER, NamesDay DATETIME, Occupation TEXT, Description TEXT, Email TEXT, WWW TEXT, CategoryId INTEGER, Pesel TEXT, TelephoneId INTEGER, Male BOOLEAN, Nip TEXT, Passport TEXT, Note TEXT);
 CREATE TABLE DependencyType (DependencyTypeId INTEGER PRIMARY KEY, Name TEXT);
-CREATE TABLE DrivingInsurance (DriverInsuranceId INTEGER PRIMARY KEY, CustomerId INTEGER, PolicyNumber TEXT, PolicyType INTEGER, CarType INTEGER, CarName INTEGER, Provision REAL, PaymentHeight REAL, MadeDate INTEGER, CheckId INTEGER, VinNumber TEXT, InsuranceType INTEGER, CarValue REAL, RegistrationNumber TEXT, AdditionalStuff TEXT, GlassesInsurance INTEGER, BaseValue REAL, YoungApprove INTEGER, KeysCount INTEGER, Payment INTEGER, PayCount INTEGER, PolicyEndDate DATETIME, PolicyStartDate DATETIME, Engine TEXT, Discounts TEXT, InsuranceCompanyId INTEGER, Description TEXT, CarModelId INTEGER, Number TEXT, DrivingLicenceNumber TEXT, DrivingLicenceDate DATETIME, CarFirstRegistrationDate DATETIME, CarTechnicalExaminationDate DATETIME, CarOcSeries TEXT, CarAssistanceSeries TEXT, RegOwnerName TEXT, RegOwnerPeselOrRegon TEXT, RegOwnerAddress TEXT, VehOwnerName TEXT, VehOwnerPeselOrRegon TEXT, VehOwnerAddress TEXT);
+CREATE TABLE DrivingInsurance (DriverInsuranceId INTEGER PRIMARY KEY, CustomerId INTEGER, PolicyNumber TEXT, PolicyType INTEGER, CarType INTEGER, CarName INTEGER, Provision DOUBLE, PaymentHeight DOUBLE, MadeDate INTEGER, CheckId INTEGER, VinNumber TEXT, InsuranceType INTEGER, CarValue DOUBLE, RegistrationNumber TEXT, AdditionalStuff TEXT, GlassesInsurance INTEGER, BaseValue DOUBLE, YoungApprove INTEGER, KeysCount INTEGER, Payment INTEGER, PayCount INTEGER, PolicyEndDate DATETIME, PolicyStartDate DATETIME, Engine TEXT, Discounts TEXT, InsuranceCompanyId INTEGER, Description TEXT, CarModelId INTEGER, Number TEXT, DrivingLicenceNumber TEXT, DrivingLicenceDate DATETIME, CarFirstRegistrationDate DATETIME, CarTechnicalExaminationDate DATETIME, CarOcSeries TEXT, CarAssistanceSeries TEXT, RegOwnerName TEXT, RegOwnerPeselOrRegon TEXT, RegOwnerAddress TEXT, VehOwnerName TEXT, VehOwnerPeselOrRegon TEXT, VehOwnerAddress TEXT);
 CREATE TABLE Files (FileId INTEGER PRIMARY KEY, Filename TEXT, Title TEXT, Description TEXT, CustomerId INTEGER, IsFolder BOOLEAN, ParentFolderId INTEGER);
-CREATE TABLE FortuneInsurance (Id INTEGER PRIMARY KEY, CustomerId INTEGER, Number TEXT, InsuranceCompanyId INTEGER, "Desc" TEXT, StartFrom DATETIME, CreateDate DATETIME, EndOn DATETIME, Height REAL, CurrencyId INTEGER, Collection REAL, Provision REAL, ProvisionHeight REAL, CheckId INTEGER);
+CREATE TABLE FortuneInsurance (Id INTEGER PRIMARY KEY, CustomerId INTEGER, Number TEXT, InsuranceCompanyId INTEGER, "Desc" TEXT, StartFrom DATETIME, CreateDate DATETIME, EndOn DATETIME, Height DOUBLE, CurrencyId INTEGER, Collection DOUBLE, Provision DOUBLE, ProvisionHeight DOUBLE, CheckId INTEGER);
 CREATE TABLE Funds (Id INTEGER PRIMARY KEY, Name TEXT);
 CREATE TABLE Insurance (InsuranceId INTEGER PRIMARY KEY, Company TEXT, CreatedDate DATETIME, Frequency INTEGER, CollectionValue REAL, SumValue REAL, InsuranceType INTEGER, CustomerId INTEGER);
 CREATE TABLE InsuranceComp (InsuranceCompId INTEGER PRIMARY KEY, InsuranceCompName TEXT UNIQUE, InsuranceCompDesc TEXT);
