@@ -391,10 +391,10 @@ namespace WeldeLio.Tests
         {
             Customer c = Person("Karol", "Kredytowy", "59090912345");
             CustomerData card = Open(c.Id);
-            When("NewCredit", Fill("tbBankName", "PKO", "tbCreditValue", "25000", "tbInterestValue", "7,5", "btSave"));
+            When("NewCredit", Fill("tbBankName", "PKO", "tbCreditValue", "350000,55", "tbInterestValue", "7,5", "btSave"));
             Press(card, "btCreditNew");
             Credit cr = Credit.FindByCustomer(c.Id).Single();
-            Assert.Equal(25000f, cr.CreditValue);
+            Assert.Equal(350000.55, cr.CreditValue);
             Assert.Equal(7.5f, cr.InterestValue);
 
             ListView list = Get<ListView>(card, "listView");

@@ -60,7 +60,7 @@ namespace WeldeLio.Data
         /// <summary>
         /// The value of the credit
         /// </summary>
-        float _creditvalue;
+        double _creditvalue;
 
         /// <summary>
         /// The currency of the credit: PLN, EUR, USD etc
@@ -125,9 +125,8 @@ namespace WeldeLio.Data
         /// The value of the credit
         /// </summary>
         [Property("CreditValue", NotNull = true)]
-        public float CreditValue
+        public double CreditValue
         {
-            // Single-precision float, so large amounts lose cents; 16777217 is stored as 16777216.
             get { return _creditvalue; }
             set { _creditvalue = value; }
         }

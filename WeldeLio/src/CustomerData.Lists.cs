@@ -605,13 +605,13 @@ namespace WeldeLio
 
             // A value that cannot be parsed as a number leaves the field at its default instead of
             // failing the save.
-            float c = 0;
-            if (float.TryParse(creditValue, out c))
+            double v = 0;
+            if (double.TryParse(creditValue, out v))
             {
-                credit.CreditValue = c;
+                credit.CreditValue = v;
             }
 
-            c = 0;
+            float c = 0;
             if (float.TryParse(interestValue, out c))
             {
                 credit.InterestValue = c;

@@ -94,6 +94,9 @@ namespace WeldeLio
                                 case "float":
                                     propertyInfo.SetValue(toFill, float.Parse(val), null);
                                     break;
+                                case "double":
+                                    propertyInfo.SetValue(toFill, double.Parse(val), null);
+                                    break;
                                 case "char":
                                     // Takes only the first character of the text. Empty text
                                     // throws and is swallowed below.
